@@ -1,0 +1,25 @@
+namespace Vortex.GUI
+{
+    using Partner.Framework.Utils;
+    using Partner.Framework.Windows;
+
+    public partial class FrmProcessoSelecaoUmModulo : CdBase
+    {
+        protected enum TipoCalculoAirProperties
+        {
+            Rho,
+            W,
+            Rh
+        }
+
+        /// <summary>
+        /// Which sizing grid is in use: cooling, heating or dual-exchanger selection.
+        /// </summary>
+        internal enum TipoGrid
+        {
+            Resfriamento,
+            Aquecimento,
+            DuploTrocador
+        }
+    }
+}
