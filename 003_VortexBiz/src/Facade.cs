@@ -222,9 +222,7 @@ namespace Vortex.Biz
 
                 case "Configuracoes":
 
-                    // Returns only the application directory, not a file path, so GetXml for this
-                    // type would try to open a directory.
-                    path = string.Format("{0}", pathDiretorioAplicacao.ToString());
+                    path = string.Format("{0}\\Config.xml", pathDiretorioAplicacao.ToString());
 
                     break;
                 #endregion
@@ -233,10 +231,7 @@ namespace Vortex.Biz
 
                 case "CapacidadeModuloVentiladores":
 
-                    // Unlike the other cases there is no separator here, so either
-                    // pathDiretorioAplicacao or the setting must supply the trailing or leading
-                    // backslash.
-                    path = string.Format("{0}{1}", pathDiretorioAplicacao, ConfigurationSettings.AppSettings["ArquivoCapModVentilador"].ToString());
+                    path = string.Format("{0}\\{1}", pathDiretorioAplicacao, ConfigurationSettings.AppSettings["ArquivoCapModVentilador"].ToString());
 
                     break;
                 #endregion

@@ -29,9 +29,10 @@ namespace Vortex.Biz
                 ReadOnlyAttribute attr = (ReadOnlyAttribute)TypeDescriptor.
                 GetProperties(progrid.GetType())[pi.Name].Attributes[typeof(ReadOnlyAttribute)];
 
-                // Looks up the attribute's private field by name through reflection; if the field
-                // is renamed this returns null and the SetValue calls below throw.
-                FieldInfo fi = attr.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                // Looks up the attribute's private field by name through reflection: "isReadOnly" in
+                // the .NET Framework, the IsReadOnly backing field under Mono.
+                FieldInfo fi = attr.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance)
+                    ?? attr.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
                 if (isReadonyAquecimento == true)
                 {

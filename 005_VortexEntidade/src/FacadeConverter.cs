@@ -97,6 +97,9 @@ namespace Vortex.Entidade
                 case "CapacidadeModuloVentiladores":
                     path = string.Format(@"{0}\{1}", pathDiretorioAplicacao, System.Configuration.ConfigurationSettings.AppSettings["ArquivoCapModVentilador"].ToString());
                     break;
+                case "Circuitagens":
+                    path = string.Format(@"{0}\{1}", pathDiretorioAplicacao, System.Configuration.ConfigurationSettings.AppSettings["ArquivoCircuitagem"].ToString());
+                    break;
                 // Any other type falls through with an empty path, and GetXml then tries to open
                 // that empty path.
                 default:

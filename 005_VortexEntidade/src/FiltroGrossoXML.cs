@@ -174,7 +174,7 @@ namespace Vortex.Entidade
 
         public void preencherObjeto()
         {
-            listFiltros = Common.FacadeConverter.GetXml<FiltroGrossos>();
+            listFiltros = FacadeConverter.GetXml<FiltroGrossos>();
             foreach (FiltroGrosso fg in listFiltros.FiltroGrosso)
             {
                 if(fg.DscFiltroGrosso.Equals(this.DscFiltroGrosso))
@@ -192,7 +192,7 @@ namespace Vortex.Entidade
 
         public static FiltroGrosso RetornaFiltroGrosso(string dscFiltro)
         {
-            FiltroGrossos f = Common.FacadeConverter.GetXml<FiltroGrossos>();
+            FiltroGrossos f = FacadeConverter.GetXml<FiltroGrossos>();
 
             foreach (FiltroGrosso fg in f.FiltroGrosso)
             {
@@ -205,7 +205,7 @@ namespace Vortex.Entidade
 
         public static FiltroGrosso RetornaFiltroGrosso(string dscClasse, TipoMoldura moldura)
         {
-            FiltroGrossos f = Common.FacadeConverter.GetXml<FiltroGrossos>();
+            FiltroGrossos f = FacadeConverter.GetXml<FiltroGrossos>();
 
             foreach (FiltroGrosso fg in f.FiltroGrosso)
             {
@@ -237,7 +237,7 @@ namespace Vortex.Entidade
         
         public List<string> GetList()
         {
-            FiltroGrossos f = Common.FacadeConverter.GetXml<FiltroGrossos>();
+            FiltroGrossos f = FacadeConverter.GetXml<FiltroGrossos>();
             List<String> list = new List<string>();
          
             foreach (FiltroGrosso fg in f.FiltroGrosso)

@@ -154,6 +154,14 @@ namespace Vortex.Entidade
             }
         }
 
+        /// <summary>
+        /// Sem data o elemento não é gravado (um elemento vazio não pode ser lido como data).
+        /// </summary>
+        public bool ShouldSerializeDateUltimaRevisao()
+        {
+            return this.dateUltimaRevisao.HasValue;
+        }
+
         /// <remarks/>
         [XmlIgnore]
         public string FileName

@@ -12,6 +12,30 @@ namespace Vortex.Entidade
         /// <summary>
         /// Representa a série Vortex Pro.
         /// </summary>
-        VortexPro
+        VortexPro,
+        /// <summary>
+        /// Representa a série T.
+        /// </summary>
+        T,
+        /// <summary>
+        /// Representa a série SDW.
+        /// </summary>
+        SDW,
+        /// <summary>
+        /// Representa a série SVZ.
+        /// </summary>
+        SVZ,
+        /// <summary>
+        /// Representa a série FLH.
+        /// </summary>
+        FLH,
+        /// <summary>
+        /// Representa a série UTA4.
+        /// </summary>
+        UTA4,
+        /// <summary>
+        /// Representa a série VMC_DorriVik_Vertical.
+        /// </summary>
+        VMC_DorriVik_Vertical
     }
 }

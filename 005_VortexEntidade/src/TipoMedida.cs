@@ -58,6 +58,30 @@ namespace Vortex.Entidade
         /// </summary>       
         [XmlEnum("Indefinido")]
         [Description("Indefinido")]
-        Indefinido
+        Indefinido,
+        /// <summary>
+        /// Representa o tipo de medida Altitude.
+        /// </summary>
+        [XmlEnum("Altitude")]
+        [Description("Altitude")]
+        Altitude,
+        /// <summary>
+        /// Representa o tipo de medida Umidade.
+        /// </summary>
+        [XmlEnum("Umidade")]
+        [Description("Umidade")]
+        Umidade,
+        /// <summary>
+        /// Representa o tipo de medida Potência.
+        /// </summary>
+        [XmlEnum("Potencia")]
+        [Description("Potência")]
+        Potencia,
+        /// <summary>
+        /// Representa o tipo de medida Diferença de Pressão.
+        /// </summary>
+        [XmlEnum("DifPressao")]
+        [Description("Diferença de Pressão")]
+        DifPressao
     }
 }

@@ -22,6 +22,14 @@ namespace Vortex.Entidade
         /// <summary>
         /// Representa a opção de serpentina para aquecimento e resfriamento.
         /// </summary>
-        Dupla
+        Dupla,
+        /// <summary>
+        /// Representa a serpentina já utilizada com a de água quente.
+        /// </summary>
+        Utilizada,
+        /// <summary>
+        /// Representa a serpentina normal.
+        /// </summary>
+        Normal
     }
 }

@@ -12,6 +12,22 @@ namespace Vortex.Entidade
         /// <summary>
         /// Retorna o tipo limit load.
         /// </summary>
-        LimitLoad
+        LimitLoad,
+        /// <summary>
+        /// Retorna o tipo axial.
+        /// </summary>
+        Axial,
+        /// <summary>
+        /// Retorna o tipo centrífugo.
+        /// </summary>
+        Centrifugo,
+        /// <summary>
+        /// Retorna o tipo high static.
+        /// </summary>
+        HighStatic,
+        /// <summary>
+        /// Retorna o tipo exaustão.
+        /// </summary>
+        Exaustao
     }
 }

@@ -367,7 +367,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Cliente @: " + this.projCliente;
 				case Idioma.English:
 					return "Client @: " + this.projCliente;
@@ -386,7 +386,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Obra @: " + this.projObra;
 				case Idioma.English:
 					return "Project @: " + this.projObra;
@@ -405,7 +405,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tag @: " + this.projTag;
 				case Idioma.English:
 					return "Tag @: " + this.projTag;
@@ -424,7 +424,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Por @: " + this.projPor;
 				case Idioma.English:
 					return "By @: " + this.projPor;
@@ -443,7 +443,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Série @: " + this.geralSerie;
 				case Idioma.English:
 					return "Serie @: " + this.geralSerie;
@@ -462,7 +462,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Modelo @: " + this.geralModelo;
 				case Idioma.English:
 					return "Model @: " + this.geralModelo;
@@ -481,7 +481,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Frequência @: " + this.geralFrequencia;
 				case Idioma.English:
 					return "Frequency @: " + this.geralFrequencia;
@@ -500,7 +500,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Posição @: " + this.geralPosicao;
 				case Idioma.English:
 					return "Position @: " + this.geralPosicao;
@@ -519,7 +519,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Lado Hidraúlica @: " + this.geralLadoHidraulica;
 				case Idioma.English:
 					return "Hydraulic Side @: " + this.geralLadoHidraulica;
@@ -550,7 +550,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Vazão @= " + this.resfEntradaVazao;
 				case Idioma.English:
 					return "Air Flow @= " + this.resfEntradaVazao;
@@ -569,7 +569,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.resfEntradaTbs;
 				case Idioma.English:
 					return "TDB @= " + this.resfEntradaTbs;
@@ -588,7 +588,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.resfEntradaTbu;
 				case Idioma.English:
 					return "TWB @= " + this.resfEntradaTbu;
@@ -607,7 +607,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Relativa @= " + this.resfEntradaURel;
 				case Idioma.English:
 					return "Relative Humidity @= " + this.resfEntradaURel;
@@ -626,7 +626,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Absoluta @= " + this.resfEntradaUAbs;
 				case Idioma.English:
 					return "Absolute Humidity @= " + this.resfEntradaUAbs;
@@ -645,7 +645,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Pressão @= " + this.resfEntradaPressao;
 				case Idioma.English:
 					return "Pressure @= " + this.resfEntradaPressao;
@@ -664,7 +664,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Ro @= " + this.resfEntradaRo;
 				case Idioma.English:
 					return "Ro @= " + this.resfEntradaRo;
@@ -683,7 +683,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fluído @= " + this.resfEntradaFluido;
 				case Idioma.English:
 					return "Fluid @= " + this.resfEntradaFluido;
@@ -702,7 +702,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Concentração do Fluído @= " + this.resfEntradaConcentracao;
 				case Idioma.English:
 					return "Fluid Concentration @= " + this.resfEntradaConcentracao;
@@ -721,7 +721,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Vazão de Água @= " + this.resfEntradaVazaoAgua;
 				case Idioma.English:
 					return "Water Flow Rate @= " + this.resfEntradaVazaoAgua;
@@ -740,7 +740,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Temperatura da Água @= " + this.resfEntradaTempAgua;
 				case Idioma.English:
 					return "Water Temperature @= " + this.resfEntradaTempAgua;
@@ -759,7 +759,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Carga Térmica @= " + this.resfSaidaCargaTermica;
 				case Idioma.English:
 					return "Total Capacity @= " + this.resfSaidaCargaTermica;
@@ -778,7 +778,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Carga Sensível @= " + this.resfSaidaCargaSensivel;
 				case Idioma.English:
 					return "Sensible Capacity @= " + this.resfSaidaCargaSensivel;
@@ -797,7 +797,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.resfSaidaTbs;
 				case Idioma.English:
 					return "TDB @= " + this.resfSaidaTbs;
@@ -816,7 +816,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.resfSaidaTbu;
 				case Idioma.English:
 					return "TWB @= " + this.resfSaidaTbu;
@@ -835,7 +835,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Relativa @= " + this.resfSaidaURel;
 				case Idioma.English:
 					return "Relative Humidity @= " + this.resfSaidaURel;
@@ -854,7 +854,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Ar Veloc. Face @= " + this.resfSaidaArVelocFace;
 				case Idioma.English:
 					return "Air Face Velocity @= " + this.resfSaidaArVelocFace;
@@ -873,7 +873,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fluído Temperatura @= " + this.resfSaidaFluidoTemperatura;
 				case Idioma.English:
 					return "Temperature Fluid @= " + this.resfSaidaFluidoTemperatura;
@@ -892,7 +892,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Perda Carga Água @= " + this.resfSaidaPerdaCargaAgua;
 				case Idioma.English:
 					return "Drop Pressure Water @= " + this.resfSaidaPerdaCargaAgua;
@@ -923,7 +923,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.resfInsuflamentoTbs;
 				case Idioma.English:
 					return "TDB @= " + this.resfInsuflamentoTbs;
@@ -942,7 +942,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.resfInsuflamentoTbu;
 				case Idioma.English:
 					return "TWB @= " + this.resfInsuflamentoTbu;
@@ -961,7 +961,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Capacidade Total @= " + this.resfInsuflamentoCapTotal;
 				case Idioma.English:
 					return "Capacity Total @= " + this.resfInsuflamentoCapTotal;
@@ -980,7 +980,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Capacidade Sensível @= " + this.resfInsuflamentoCapSensible;
 				case Idioma.English:
 					return "Capacity Sensible @= " + this.resfInsuflamentoCapSensible;
@@ -1023,7 +1023,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tubo @= " + this.serpResfTubo;
 				case Idioma.English:
 					return "Tube @= " + this.serpResfTubo;
@@ -1042,7 +1042,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Aleta @= " + this.serpResfAleta;
 				case Idioma.English:
 					return "Aleta @= " + this.serpResfAleta;
@@ -1061,7 +1061,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "D. Int. @= " + this.serpResfDInt;
 				case Idioma.English:
 					return "D. Int. @= " + this.serpResfDInt;
@@ -1080,7 +1080,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "D. Ext. @= " + this.serpResfDExt;
 				case Idioma.English:
 					return "D. Ext. @= " + this.serpResfDExt;
@@ -1099,7 +1099,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Esp.  @= " + this.serpResfEsp;
 				case Idioma.English:
 					return "Esp.  @= " + this.serpResfEsp;
@@ -1118,7 +1118,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "FPI @= " + this.serpResfFpi;
 				case Idioma.English:
 					return "FPI @= " + this.serpResfFpi;
@@ -1137,7 +1137,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Área de Face @= " + this.serpResfAreaFace;
 				case Idioma.English:
 					return "Face Area @= " + this.serpResfAreaFace;
@@ -1156,7 +1156,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Comprimento Aletado @= " + this.serpResfComprimentoAletado;
 				case Idioma.English:
 					return "Tube Length @= " + this.serpResfComprimentoAletado;
@@ -1175,7 +1175,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fator Incrustação @= " + this.serpResfFatorIncrustacao;
 				case Idioma.English:
 					return "Fouling Factor @= " + this.serpResfFatorIncrustacao;
@@ -1194,7 +1194,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Filas @= " + this.serpResfNroFilas;
 				case Idioma.English:
 					return "Rows Numbers @= " + this.serpResfNroFilas;
@@ -1213,7 +1213,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Circuitos @= " + this.serpResfNroCircuitos;
 				case Idioma.English:
 					return "Circuit Numbers @= " + this.serpResfNroCircuitos;
@@ -1232,7 +1232,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Tubos @= " + this.serpResfNroTubos;
 				case Idioma.English:
 					return "Tube Numbers @= " + this.serpResfNroTubos;
@@ -1251,7 +1251,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Conexão @= " + this.serpResfConexao;
 				case Idioma.English:
 					return "Conection @= " + this.serpResfConexao;
@@ -1270,7 +1270,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Vazão @= " + this.aquecEntradaVazao;
 				case Idioma.English:
 					return "Air Flow @= " + this.aquecEntradaVazao;
@@ -1289,7 +1289,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.aquecEntradaTbs;
 				case Idioma.English:
 					return "TDB @= " + this.aquecEntradaTbs;
@@ -1308,7 +1308,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.aquecEntradaTbu;
 				case Idioma.English:
 					return "TWB @= " + this.aquecEntradaTbu;
@@ -1327,7 +1327,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Relativa @= " + this.aquecEntradaURel;
 				case Idioma.English:
 					return "Relative Humidity @= " + this.aquecEntradaURel;
@@ -1346,7 +1346,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Absoluta @= " + this.aquecEntradaUAbs;
 				case Idioma.English:
 					return "Absolute Humidity @= " + this.aquecEntradaUAbs;
@@ -1365,7 +1365,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Pressão @= " + this.aquecEntradaPressao;
 				case Idioma.English:
 					return "Pressure @= " + this.aquecEntradaPressao;
@@ -1384,7 +1384,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Ro @= " + this.aquecEntradaRo;
 				case Idioma.English:
 					return "Ro @= " + this.aquecEntradaRo;
@@ -1403,7 +1403,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fluído @= " + this.aquecEntradaFluido;
 				case Idioma.English:
 					return "Fluid @= " + this.aquecEntradaFluido;
@@ -1422,7 +1422,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Concentração do Fluído @= " + this.aquecEntradaConcentracao;
 				case Idioma.English:
 					return "Fluid Concentration @= " + this.aquecEntradaConcentracao;
@@ -1441,7 +1441,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Vazão de Água @= " + this.aquecEntradaVazaoAgua;
 				case Idioma.English:
 					return "Water FlowRate @= " + this.aquecEntradaVazaoAgua;
@@ -1460,7 +1460,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Temperatura da Água @= " + this.aquecEntradaTempAgua;
 				case Idioma.English:
 					return "Water Temperature @= " + this.aquecEntradaTempAgua;
@@ -1479,7 +1479,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Carga Térmica @= " + this.aquecSaidaCargaTermica;
 				case Idioma.English:
 					return "Total Capacity @= " + this.aquecSaidaCargaTermica;
@@ -1498,7 +1498,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.aquecSaidaTbs;
 				case Idioma.English:
 					return "TDB @= " + this.aquecSaidaTbs;
@@ -1517,7 +1517,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.aquecSaidaTbu;
 				case Idioma.English:
 					return "TWB @= " + this.aquecSaidaTbu;
@@ -1536,7 +1536,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Umidade Relativa @= " + this.aquecSaidaURel;
 				case Idioma.English:
 					return "Relative Humidity @= " + this.aquecSaidaURel;
@@ -1555,7 +1555,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fluído Temperatura @= " + this.aquecSaidaFluidoTemperatura;
 				case Idioma.English:
 					return "Temperature Fluid@= " + this.aquecSaidaFluidoTemperatura;
@@ -1574,7 +1574,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Perda Carga Água @= " + this.aquecSaidaPerdaCargaAgua;
 				case Idioma.English:
 					return "Drop Pressure Water @= " + this.aquecSaidaPerdaCargaAgua;
@@ -1593,7 +1593,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBS @= " + this.aquecInsuflamentoTbs;
 				case Idioma.English:
 					return "TDB @= " + this.aquecInsuflamentoTbs;
@@ -1612,7 +1612,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "TBU @= " + this.aquecInsuflamentoTbu;
 				case Idioma.English:
 					return "TWB @= " + this.aquecInsuflamentoTbu;
@@ -1631,7 +1631,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Capacidade Total @= " + this.aquecInsuflamentoCapTotal;
 				case Idioma.English:
 					return "Capacity Total @= " + this.aquecInsuflamentoCapTotal;
@@ -1650,7 +1650,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Capacidade Sensível @= " + this.aquecInsuflamentoCapSensible;
 				case Idioma.English:
 					return "Capacity Sensible @= " + this.aquecInsuflamentoCapSensible;
@@ -1681,7 +1681,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tubo @= " + this.serpAquecTubo;
 				case Idioma.English:
 					return "Tube @= " + this.serpAquecTubo;
@@ -1700,7 +1700,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Aleta @= " + this.serpAquecAleta;
 				case Idioma.English:
 					return "Aleta @= " + this.serpAquecAleta;
@@ -1719,7 +1719,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "D. Int. @= " + this.serpAquecDInt;
 				case Idioma.English:
 					return "D. Int. @= " + this.serpAquecDInt;
@@ -1738,7 +1738,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "D. Ext. @= " + this.serpAquecDExt;
 				case Idioma.English:
 					return "D. Ext. @= " + this.serpAquecDExt;
@@ -1757,7 +1757,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Esp. @= " + this.serpAquecEsp;
 				case Idioma.English:
 					return "Esp. @= " + this.serpAquecEsp;
@@ -1776,7 +1776,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "FPI @= " + this.serpAquecFpi;
 				case Idioma.English:
 					return "FPI @= " + this.serpAquecFpi;
@@ -1795,7 +1795,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Área Face @= " + this.serpAquecAreaFace;
 				case Idioma.English:
 					return "Face Area @= " + this.serpAquecAreaFace;
@@ -1814,7 +1814,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Comprimento Aletado @= " + this.serpAquecComprimentoAletado;
 				case Idioma.English:
 					return "Tube Length @= " + this.serpAquecComprimentoAletado;
@@ -1833,7 +1833,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Fator Incrustação @= " + this.serpAquecFatorIncrustacao;
 				case Idioma.English:
 					return "Fouling Factor @= " + this.serpAquecFatorIncrustacao;
@@ -1852,7 +1852,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Filas @= " + this.serpAquecNroFilas;
 				case Idioma.English:
 					return "Rows Number @= " + this.serpAquecNroFilas;
@@ -1871,7 +1871,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Circuitos @= " + this.serpAquecNroCircuitos;
 				case Idioma.English:
 					return "Circuit Numbers @= " + this.serpAquecNroCircuitos;
@@ -1890,7 +1890,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Nro. Tubos @= " + this.serpAquecNroTubos;
 				case Idioma.English:
 					return "Tubes Number @= " + this.serpAquecNroTubos;
@@ -1909,7 +1909,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Conexão @= " + this.serpAquecConexao;
 				case Idioma.English:
 					return "Conection @= " + this.serpAquecConexao;
@@ -1928,7 +1928,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Potência Total @= " + this.umidifPotenciaTotal;
 				case Idioma.English:
 					return "Total Power @= " + this.umidifPotenciaTotal;
@@ -1947,7 +1947,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Número de Tanques @= " + this.umidifNumeroTanque;
 				case Idioma.English:
 					return "Humidification Tank Number @= " + this.umidifNumeroTanque;
@@ -1966,7 +1966,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Potência do Tanque @= " + this.umidifPotenciaTanque;
 				case Idioma.English:
 					return "Humidification Tank Power @= " + this.umidifPotenciaTanque;
@@ -1985,7 +1985,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Damper @= " + this.caixaMisturaDamper;
 				case Idioma.Español:
 					return "Damper @= " + this.caixaMisturaDamper;
@@ -2004,7 +2004,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Potência do Circuito @= " + this.resistPotenciaCircuito;
 				case Idioma.English:
 					return "Circuit Power @= " + this.resistPotenciaCircuito;
@@ -2023,7 +2023,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Número de Circuitos @= " + this.resistNumeroCircuitos;
 				case Idioma.English:
 					return "Circuit Numbers @= " + this.resistNumeroCircuitos;
@@ -2042,7 +2042,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Potência Total @= " + this.resistPotenciaTotal;
 				case Idioma.English:
 					return "Total Power @= " + this.resistPotenciaTotal;
@@ -2061,7 +2061,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Descrição @= " + this.resistDescricao;
 				case Idioma.English:
 					return "Description @= " + this.resistDescricao;
@@ -2080,7 +2080,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Mistura @= " + this.perdaCargaMistura;
 				case Idioma.English:
 					return "Mix @= " + this.perdaCargaMistura;
@@ -2099,7 +2099,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Resfriamento @= " + this.perdaCargaResfriamento;
 				case Idioma.English:
 					return "Cooling @= " + this.perdaCargaResfriamento;
@@ -2118,7 +2118,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Aquecimento @= " + this.perdaCargaAquecimento;
 				case Idioma.English:
 					return "Heating @= " + this.perdaCargaAquecimento;
@@ -2137,7 +2137,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Equalizador @= " + this.perdaCargaEqualizador;
 				case Idioma.English:
 					return "Equalizer @= " + this.perdaCargaEqualizador;
@@ -2156,7 +2156,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Resistência @= " + this.perdaCargaResistencia;
 				case Idioma.English:
 					return "Resistance @= " + this.perdaCargaResistencia;
@@ -2175,7 +2175,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Atenuador @= " + this.perdaCargaAtenuador;
 				case Idioma.English:
 					return "Attenuator @= " + this.perdaCargaAtenuador;
@@ -2194,7 +2194,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Filtro Fino @= " + this.perdaCargaFiltroFino;
 				case Idioma.English:
 					return "Fine Filter @= " + this.perdaCargaFiltroFino;
@@ -2213,7 +2213,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Filtro Absoluto @= " + this.perdaCargaFiltroAbsoluto;
 				case Idioma.English:
 					return "Absolute Filter @= " + this.perdaCargaFiltroAbsoluto;
@@ -2232,7 +2232,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Pré-Filtro @= " + this.perdaCargaFiltroGrosso;
 				case Idioma.English:
 					return "Pre Filter @= " + this.perdaCargaFiltroGrosso;
@@ -2251,7 +2251,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Pressão Disponível no Duto @= " + this.perdaCargaCargaExterna;
 				case Idioma.English:
 					return "External Pressure Avaliable in the Duct @= " + this.perdaCargaCargaExterna;
@@ -2270,7 +2270,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Total @= " + this.perdaCargaTotal;
 				case Idioma.English:
 					return "Total @= " + this.perdaCargaTotal;
@@ -2301,7 +2301,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Modelo @= " + this.ventModelo;
 				case Idioma.English:
 					return "Model @= " + this.ventModelo;
@@ -2320,7 +2320,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Rotação @= " + this.ventRotacao;
 				case Idioma.English:
 					return "Rotation @= " + this.ventRotacao;
@@ -2339,7 +2339,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Consumo Elétrico Estimado @= " + this.ventConsumoEstimado;
 				case Idioma.English:
 					return "Estimated Electricity Consume @= " + this.ventConsumoEstimado;
@@ -2358,7 +2358,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Velocidade de Descarga @= " + this.ventVelocidadeDescarga;
 				case Idioma.English:
 					return "Discharge Velocity @= " + this.ventVelocidadeDescarga;
@@ -2377,7 +2377,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Posição @= " + this.ventPosicaoMontagem;
 				case Idioma.English:
 					return "Position @= " + this.ventPosicaoMontagem;
@@ -2396,7 +2396,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Lado do Motor @= " + this.ventLadoMotor;
 				case Idioma.English:
 					return "Engine Side @= " + this.ventLadoMotor;
@@ -2415,7 +2415,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Ventilador Pintado @= " + this.ventPintado;
 				case Idioma.English:
 					return "Painted Fan @= " + this.ventPintado;
@@ -2434,7 +2434,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tipo do Amortecedor @= " + this.ventTipoAmortecedor;
 				case Idioma.English:
 					return "Type of Buffer @= " + this.ventTipoAmortecedor;
@@ -2453,7 +2453,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Polia Ventilador @= " + this.ventPoliaVentilador;
 				case Idioma.English:
 					return "Fan Pulley @= " + this.ventPoliaVentilador;
@@ -2472,7 +2472,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					// {0:N} is applied to a string here, so it has no effect and the hole diameter
 					// prints exactly as stored, followed by " mm".
 					return string.Format("Furo da Polia do Ventilador @= {0:N} mm", this.ventFuroPoliaVentilador);
@@ -2493,7 +2493,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Motor @= " + this.ventMotor;
 				case Idioma.English:
 					return "Engine @= " + this.ventMotor;
@@ -2512,7 +2512,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tensão de Alimentação  @= " + this.ventTensaoAlimentacao;
 				case Idioma.English:
 					return "Alimentation Tension @= " + this.ventTensaoAlimentacao;
@@ -2531,7 +2531,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tensão do Motor @= " + this.ventTensaoMotor;
 				case Idioma.English:
 					return "Engine Tension @= " + this.ventTensaoMotor;
@@ -2550,7 +2550,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Tipo do Motor @= " + this.ventTipoMotor;
 				case Idioma.English:
 					return "Engine Type @= " + this.ventTipoMotor;
@@ -2569,7 +2569,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Polos  @= " + this.ventPolos;
 				case Idioma.English:
 					return "Poles  @= " + this.ventPolos;
@@ -2588,7 +2588,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Polia do Motor @= " + this.ventPoliaMotor;
 				case Idioma.English:
 					return "Engine Pulley @= " + this.ventPoliaMotor;
@@ -2607,7 +2607,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return string.Format("Furo da Polia do Motor @= {0:N} mm", this.ventFuroPoliaMotor);
 				case Idioma.English:
 					return string.Format("Engine Pulley Hole @= {0:N} mm", this.ventFuroPoliaMotor);
@@ -2634,7 +2634,7 @@ namespace Vortex.Entidade
 				// prints "63 Hz @= 65.2" for a centrifugal fan (80 - 14.8) and "57.8" for any
 				// other type (80 - 22.2). double.Parse uses the current culture, so the stored
 				// string must match its decimal separator, and a null or non-numeric value throws.
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("63 Hz @= {0:N1}", double.Parse(this.pot63) - 14.8);
 				}
@@ -2650,7 +2650,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("125 Hz @= {0:N1}", double.Parse(this.pot125) - 8.8);
 				}
@@ -2666,7 +2666,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("250 Hz @= {0:N1}", double.Parse(this.pot250) - 8.8);
 				}
@@ -2682,7 +2682,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("500 Hz @= {0:N1}", double.Parse(this.pot500) - 7.8);
 				}
@@ -2698,7 +2698,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("1000 Hz @= {0:N1}", double.Parse(this.pot1000) - 5.8);
 				}
@@ -2714,7 +2714,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("2000 Hz @= {0:N1}", double.Parse(this.pot2000) - 7.8);
 				}
@@ -2730,7 +2730,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("4000 Hz @= {0:N1}", double.Parse(this.pot4000) - 10.8);
 				}
@@ -2746,7 +2746,7 @@ namespace Vortex.Entidade
 		{
 			get
 			{
-				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentiladorAbreviado.Centrifugo)
+				if (this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo)
 				{
 					return string.Format("8000 Hz @= {0:N1}", double.Parse(this.pot8000) - 17.8);
 				}
@@ -2778,7 +2778,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Pré-Filtro @= " + this.outrosFiltroGrosso;
 				case Idioma.English:
 					return "Pre Filter @= " + this.outrosFiltroGrosso;
@@ -2797,7 +2797,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Filtro Fino @= " + this.outrosFiltroFino;
 				case Idioma.English:
 					return "Fine Filter @= " + this.outrosFiltroFino;
@@ -2816,7 +2816,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Filtro Absoluto @= " + this.outrosFiltroAbsoluto;
 				case Idioma.English:
 					return "Absolute Filter @= " + this.outrosFiltroAbsoluto;
@@ -2835,7 +2835,7 @@ namespace Vortex.Entidade
 			{
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					return "Observação @= " + this.outrosObservacao;
 				case Idioma.English:
 					return "Observation @= " + this.outrosObservacao;
@@ -2911,7 +2911,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Projeto:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Projeto", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2925,7 +2925,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Geral:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Geral", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2939,7 +2939,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.ModulosMaquina:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Módulos da Máquina", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2953,7 +2953,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Resfriamento:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Resfriamento", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2967,7 +2967,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.SerpentinaResfriamento:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Serpentina de Resfriamento", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2981,7 +2981,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Aquecimento:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Aquecimento", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -2995,7 +2995,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.SerpentinaAquecimento:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Serpentina de Aquecimento", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3009,7 +3009,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Umidificador:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Umidificador", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3023,7 +3023,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.PerdaCargaAr:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Perda de Carga do Ar", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3037,7 +3037,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Ventilador:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase(string.Format("Ventilador : {0}", this.ventTipoVentilador), this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3051,7 +3051,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Filtros:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Filtros", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3065,7 +3065,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.CaixaMistura:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Caixa de Mistura", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3079,7 +3079,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.Resistencia:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Resistência", this.fonteTitulo);
 					break;
 				case Idioma.English:
@@ -3093,7 +3093,7 @@ namespace Vortex.Entidade
 			case V_RELATORIO.ModulosRelatorio.PotenciaSonora:
 				switch (this.idiomaRelatorio)
 				{
-				case Idioma.Portugues:
+				case Idioma.Português:
 					titulo = new Phrase("Potência Sonora do Ventilador(dB(A))", this.fonteTitulo);
 					subtitulo = new Phrase("Potência Sonora do Ventilador desconsiderando atenuação", this.fonteDetalhePotSon);
 					break;
@@ -3110,9 +3110,9 @@ namespace Vortex.Entidade
 				break;
 			}
 			columns.AddElement(titulo);
-			// subtitulo stays null except for the Portuguese sound-power section, so null is
-			// passed to AddElement in every other case.
-			columns.AddElement(subtitulo);
+			// subtitulo stays null except for the Portuguese sound-power section.
+			if (subtitulo != null)
+				columns.AddElement(subtitulo);
 			PdfPTable pdfPTable;
 			// The machine-modules list is plain text with no label/value pairs, so it uses a
 			// single column. Every other section uses two.
@@ -3666,13 +3666,12 @@ namespace Vortex.Entidade
 			conteudoTitulo.SetFontAndSize(BaseFont.CreateFont(BaseFont.HELVETICA, "Cp1252", false), 8f);
 			conteudoTitulo.ShowText(FacadeConverter.tituloSofware);
 			conteudoTitulo.EndText();
-			// The divider image path is built by replacing the last backslash-separated segment of
-			// the logo path with "line.jpg". The divider must therefore sit in the same folder as
-			// the logo, and a path that uses '/' would be replaced entirely.
+			// The divider image path is built by replacing the last segment of the logo path with
+			// "line.jpg". The divider must therefore sit in the same folder as the logo.
 			string caminhoLogotipo = pathLogotipoCarrier;
 			string[] partesCaminho = caminhoLogotipo.Split(new char[]
 			{
-				'\\'
+				'\\', '/'
 			});
 			partesCaminho.SetValue("line.jpg", partesCaminho.Length - 1);
 			string caminhoLinha = string.Empty;
@@ -3684,7 +3683,7 @@ namespace Vortex.Entidade
 				}
 				else
 				{
-					caminhoLinha = caminhoLinha + partesCaminho.GetValue(i).ToString() + "\\";
+					caminhoLinha = caminhoLinha + partesCaminho.GetValue(i).ToString() + Path.DirectorySeparatorChar;
 				}
 			}
 			iTextSharp.text.Image logotipo = iTextSharp.text.Image.GetInstance(pathLogotipoCarrier);
@@ -3700,7 +3699,7 @@ namespace Vortex.Entidade
 			Phrase tituloRelatorio;
 			switch (this.idiomaRelatorio)
 			{
-			case Idioma.Portugues:
+			case Idioma.Português:
 				tituloRelatorio = new Phrase("RELATÓRIO DE SELEÇÃO", new Font(this.bf, 14f, 0));
 				break;
 			case Idioma.English:

@@ -195,6 +195,7 @@ namespace Partner.Framework.Windows.Controls
             pD.Tag = value.Key;
             pD.Text = value.Value;
             pD.AutoSize = true;
+            pD.CheckedChanged += delegate(object sender, EventArgs e) { OnCheckedChanged(e); };
             grpOption.Controls.Add(pD);
         }
 

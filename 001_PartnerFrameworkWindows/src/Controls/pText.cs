@@ -4,7 +4,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
-using ConversorNullable;
+using Partner.Framework.Windows;
 
 #endregion
 
@@ -35,7 +35,14 @@ namespace Partner.Framework.Windows.Controls
         {
             Texto = 0,
             Inteiro = 1,
-            Decimal = 2
+            Decimal = 2,
+            // Nomes usados pelos designers do programa.
+            Letras = Texto,
+            TextoLivre = Texto,
+            normal = Texto,
+            Numerico = Decimal,
+            numero = Decimal,
+            NumericoPonto = Decimal
         }
 
         public enum eFoco
@@ -43,7 +50,13 @@ namespace Partner.Framework.Windows.Controls
             Nenhum = 0,
             AutoMarca = 1,
             Inicio = 2,
-            Fim = 3
+            Fim = 3,
+            // Nomes usados pelos designers do programa.
+            todos = AutoMarca,
+            SomenteParaEntrada = AutoMarca,
+            Direita = Fim,
+            PrimeiraLetraMaiuscula = Inicio,
+            Editando = Nenhum
         }
 
         #endregion
