@@ -48,10 +48,10 @@ namespace Vortex.GUI
 
             if (montagemModulos.Serpentina.StartsWith("picSerpentinaAgAq"))
             {
-                double? K = procuraPerdaCarga(ModuloMoldura.Serpentina, "Resistência", "R");
+                double? K = procuraPerdaCarga(ModuloMoldura.Serpentina, "Serpentina", "S");
                 if (K.HasValue)
                 {
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Serpentina, "Resistência", "R").Value;
+                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Serpentina, "Serpentina", "S").Value;
                 }
                 else
                     ValorK += 0;
@@ -60,11 +60,11 @@ namespace Vortex.GUI
 
             if (montagemModulos.Resistencia != string.Empty)
             {
-                double? K = procuraPerdaCarga(ModuloMoldura.Serpentina, "Resistência", "R");
+                double? K = procuraPerdaCarga(ModuloMoldura.Resistencia, "Resistência", "R");
 
                 if (K.HasValue)
                 {
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Serpentina, "Resistência", "R").Value;
+                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Resistencia, "Resistência", "R").Value;
                 }
                 else
                     ValorK += 0;
@@ -120,8 +120,8 @@ namespace Vortex.GUI
 
             if (montagemModulos.Umidificador != string.Empty)
             {
-                if(procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador", "A")!=null)
-                 ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador", "A").Value;
+                if(procuraPerdaCarga(ModuloMoldura.Umidificador, "Umidificador", "U")!=null)
+                 ValorK += (double)procuraPerdaCarga(ModuloMoldura.Umidificador, "Umidificador", "U").Value;
             }
 
             // Fine and absolute filters add their K only when the module is mounted and a filter
@@ -324,22 +324,22 @@ namespace Vortex.GUI
             switch (cmbDamper.SelectedItem.ToString())
             {
                 case "Retorno Superior/Externo Esquerda":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao1.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao1.jpg"));
                     break;
                 case "Retorno Superior/Externo Frontal":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao2.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao2.jpg"));
                     break;
                 case "Retorno Superior/Externo Direita":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao3.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao3.jpg"));
                     break;
                 case "Retorno Frontal/Externo Esquerda":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao4.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao4.jpg"));
                     break;
                 case "Retorno Frontal/Externo Direita":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao5.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao5.jpg"));
                     break;
                 case "Retorno Frontal/Externo Superior":
-                    picDamper.Image = Image.FromFile(Application.StartupPath + @"\imagens\imagensDampers\posicao6.jpg");
+                    picDamper.Image = Image.FromFile(CaminhoImagem(Application.StartupPath + @"\imagens\imagensDampers\posicao6.jpg"));
                     break;
             }
         }
@@ -368,31 +368,31 @@ namespace Vortex.GUI
             {
                 case "V1":
                     picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v1.jpg";
-                    picConjuntoMotorVentilador.Image = Image.FromFile(localizacaoImagens + "picVentiladorV1.png");
+                    picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorV1.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "V2":
                     picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v2.jpg";
-                    picConjuntoMotorVentilador.Image = Image.FromFile(localizacaoImagens + "picVentiladorV2.png");
+                    picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorV2.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "V3":
                     picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v3.jpg";
-                    picConjuntoMotorVentilador.Image = Image.FromFile(localizacaoImagens + "picVentilador.png");
+                    picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentilador.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "H4":
                     picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h4.jpg";
-                    picConjuntoMotorVentilador.Image = Image.FromFile(localizacaoImagens + "picVentilador.png");
+                    picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentilador.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "H5":
                     picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h5.jpg";
-                    picConjuntoMotorVentilador.Image = Image.FromFile(localizacaoImagens + "picVentiladorH5.png");
+                    picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorH5.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
             }

@@ -69,7 +69,7 @@ namespace Vortex.GUI
             conversao.Medida = medidaVazao;
 
             vtmMedidaTr.DscMedida = this.ambiente.ResfVazao.Medida.DscMedida;
-            vtmMedidaTr.DscTipoMedida = TipoMedida.VAZAO;
+            vtmMedidaTr.DscTipoMedida = TipoMedida.Vazao;
             vtmMedidaTr.VlrMedida = conversao.Converter(((Medida)comAmbienteVazao.SelectedItem).VlrMedida);
 
             return vtmMedidaTr.VlrMedida;            
@@ -90,7 +90,7 @@ namespace Vortex.GUI
                 Conversao vtmConversao = new Conversao();
                 // Converts from the first flow unit in listMedidas to the unit selected in the
                 // combo. It relies on that first flow unit being the one FrmQtNominal reports in.
-                vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.VAZAO; });
+                vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.Vazao; });
                 vtmConversao.Vlr = Double.Parse(vtmForm.VazaoAgua.ToString());
 
                 txtResfVazao.Text = vtmConversao.Converter(((Medida)this.comResfMedidaVazao.SelectedItem).VlrMedida).ToString();
@@ -113,7 +113,7 @@ namespace Vortex.GUI
 
             if (vtmForm.VazaoAgua != 0) {
                 Conversao vtmConversao = new Conversao();
-                vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.VAZAO; });
+                vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.Vazao; });
                 vtmConversao.Vlr = Double.Parse(vtmForm.VazaoAgua.ToString());
 
                 txtAquecVazao.Text = vtmConversao.Converter(((Medida)this.comAquecMedidaVazao.SelectedItem).VlrMedida).ToString();
@@ -131,7 +131,7 @@ namespace Vortex.GUI
         private void ucQtAquec_Aplicou(Object sender, UC.AplicouEventArgs e)
         {
             Conversao vtmConversao = new Conversao();
-            vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.VAZAO; });
+            vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.Vazao; });
             vtmConversao.Vlr = e.VazaoAgua;
 
             this.txtAquecVazao.Text = vtmConversao.Converter(((Medida)this.comAquecMedidaVazao.SelectedItem).VlrMedida).ToString();
@@ -169,7 +169,7 @@ namespace Vortex.GUI
         private void ucQtResf_Aplicou(Object sender, UC.AplicouEventArgs e)
         {
             Conversao vtmConversao = new Conversao();            
-            vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.VAZAO; });
+            vtmConversao.Medida = this.listMedidas.Medida.Find(delegate(Medida m) { return m.DscTipoMedida == TipoMedida.Vazao; });
             vtmConversao.Vlr = e.VazaoAgua;
 
             this.txtResfVazao.Text = vtmConversao.Converter(((Medida)this.comResfMedidaVazao.SelectedItem).VlrMedida).ToString();
@@ -310,7 +310,7 @@ namespace Vortex.GUI
             ResetSelecao();
             ResetBorderAndGrid();
             
-            this.montagemModulos.AddModulo(Modulo.SERPENTINA, this.picSerpentinaSemFiltro.Name);
+            this.montagemModulos.AddModulo(Modulo.Serpentina, this.picSerpentinaSemFiltro.Name);
             this.maquina.Serpentina = new Serpentina();
             this.MontaModulos();
 
@@ -335,7 +335,7 @@ namespace Vortex.GUI
                 string.IsNullOrEmpty(montagemModulos.FiltroAbsoluto) && 
                 this.maquina.SerieMaquina == Serie.SDW && 
                 this.maquina.ConjuntoMotorVentilador != null && 
-                this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO
+                this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo
             );
 
             this.tspSerpentina.Visible = false;
@@ -353,7 +353,7 @@ namespace Vortex.GUI
             ResetSelecao();
             ResetBorderAndGrid();
 
-            this.montagemModulos.AddModulo(Modulo.VENTILADOR, this.picConjuntoMotorVentilador.Name);
+            this.montagemModulos.AddModulo(Modulo.ConjuntoMotorVentilador, this.picConjuntoMotorVentilador.Name);
             this.conjMotorVentilador = new ConjuntoMotorVentilador();
             this.maquina.ConjuntoMotorVentilador = this.conjMotorVentilador;
 
@@ -378,7 +378,7 @@ namespace Vortex.GUI
                 this.maquina.SerieMaquina == Serie.SDW &&
                 this.montagemModulos.Modulos.Count > 2 &&
                 this.maquina.ConjuntoMotorVentilador != null &&
-                this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO
+                this.maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo
             );
 
             this.tspVentilador.Visible = false;
@@ -398,10 +398,12 @@ namespace Vortex.GUI
         /// </summary>
         private void resizeFlowLayout()
         {
-            // Each module tile takes 62 px, plus 2 px of border. An empty panel is kept one tile
-            // wide, for example 3 tiles gives 3*62+2 = 188 px.
-            flowLayoutPanel1.Width = ((flowLayoutPanel1.Controls.Count == 0 ? 1 : flowLayoutPanel1.Controls.Count) * 62)+2;
-            flowLayoutPanel2.Width = ((flowLayoutPanel2.Controls.Count == 0 ? 1 : flowLayoutPanel2.Controls.Count) * 62)+2;
+            // Each module tile takes the picture width plus its margins (62 px at the designed
+            // font scale), plus 2 px of border. An empty panel is kept one tile wide, for example
+            // 3 tiles gives 3*62+2 = 188 px.
+            int larguraModulo = picCaixaMistura.Width + picCaixaMistura.Margin.Horizontal;
+            flowLayoutPanel1.Width = ((flowLayoutPanel1.Controls.Count == 0 ? 1 : flowLayoutPanel1.Controls.Count) * larguraModulo)+2;
+            flowLayoutPanel2.Width = ((flowLayoutPanel2.Controls.Count == 0 ? 1 : flowLayoutPanel2.Controls.Count) * larguraModulo)+2;
 
             // Both rows are set to the wider width so the upper and lower modules stay lined up.
             if (flowLayoutPanel1.Width > flowLayoutPanel2.Width)
@@ -475,22 +477,22 @@ namespace Vortex.GUI
         #region MouseUp Atenuadores
         private void picAtenuador2_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.ATENUADOR2;
+            modulo = Modulo.Atenuador2;
         }
 
         private void picAtenuador3_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.ATENUADOR3;
+            modulo = Modulo.Atenuador3;
         }
 
         private void picAtenuador4_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.ATENUADOR4;
+            modulo = Modulo.Atenuador4;
         }
 
         private void picAtenuador5_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.ATENUADOR5;
+            modulo = Modulo.Atenuador5;
         }
         #endregion
 
@@ -515,12 +517,12 @@ namespace Vortex.GUI
         #region Mouse Up Equalizador
         private void picEqualizador4_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.EQUALIZADOR4;
+            modulo = Modulo.Equalizador4;
         }
 
         private void picEqualizador5_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.EQUALIZADOR5;
+            modulo = Modulo.Equalizador5;
         }
 
         private void picEqualizador6_Click(object sender, EventArgs e)
@@ -543,17 +545,17 @@ namespace Vortex.GUI
 
         private void picEqualizador6_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.EQUALIZADOR6;
+            modulo = Modulo.Equalizador6;
         }
 
         private void picEqualizador7_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.EQUALIZADOR7;
+            modulo = Modulo.Equalizador7;
         }
 
         private void picEqualizador8_MouseUp(object sender, MouseEventArgs e)
         {
-            modulo = Modulo.EQUALIZADOR8;
+            modulo = Modulo.Equalizador8;
         }
         #endregion
 
@@ -587,9 +589,8 @@ namespace Vortex.GUI
             int iFilAbs = montagemModulos.Modulos.IndexOf("");//nulo
             string ctrlFiltroAbsoluto = string.Empty;
             // An empty string in Modulos is taken as the absolute filter's slot, and the entry
-            // just before it is taken as that filter's control name. An empty string at index 0
-            // would make this read index -1 and throw.
-            if (iFilAbs > -1)
+            // just before it is taken as that filter's control name.
+            if (iFilAbs > 0)
                 ctrlFiltroAbsoluto = montagemModulos.Modulos[iFilAbs - 1]; //nome do controle pic
 
             if (ctrlArrastado.StartsWith("picAtenuador"))

@@ -1,8 +1,6 @@
 using System;
 using Vortex.Biz;
-using Partner.Utils;
 using Vortex.GUI;
-using Partner.Framework.Windows.Controls.pGridInterno;
 using WeifenLuo.WinFormsUI.Docking;
 using Vortex.Entidade;
 using System.Windows.Forms;
@@ -263,15 +261,6 @@ namespace Vortex.GUI
             {
                 ((Control)sender).DoDragDrop(((Control)sender).Name, DragDropEffects.Move | DragDropEffects.Copy);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

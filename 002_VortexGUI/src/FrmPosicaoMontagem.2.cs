@@ -34,7 +34,7 @@ namespace Vortex.GUI
             isChanged = true;
             resetarSelecao = true;
 
-            if ( modulo == Modulo.CAIXA_MISTURA )
+            if ( modulo == Modulo.CaixaMistura )
             {
 
                 // Add buttons are only re-enabled while more than two modules remain, so with just
@@ -49,49 +49,49 @@ namespace Vortex.GUI
                 caixaMistura = new CaixaMistura();
                 VerificaCaixaMistura();
 
-                montagemModulos.RemoveModulo( Modulo.CAIXA_MISTURA );
+                montagemModulos.RemoveModulo( Modulo.CaixaMistura );
 
             }
-            else if ( modulo == Modulo.EQUALIZADOR )
+            else if ( modulo == Modulo.Equalizador )
             {
                 // For the plain equalizer branch, nothing is removed in a vertical assembly; in a
                 // horizontal one the EQUALIZADOR_3 slot is what gets removed, not EQUALIZADOR.
                 if ( !montagemModulos.PosicaoMontagemVertical )
                 {
-                    montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_3 );
+                    montagemModulos.RemoveModulo( Modulo.Equalizador3 );
                 }
 
             }
-            else if ( modulo == Modulo.EQUALIZADOR_2 )
+            else if ( modulo == Modulo.Equalizador2 )
             {
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_2 );
+                montagemModulos.RemoveModulo( Modulo.Equalizador2 );
             }
-            else if ( modulo == Modulo.EQUALIZADOR_4 )
-            {
-                tspEqualizador.Enabled = true;
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_4 );
-            }
-            else if ( modulo == Modulo.EQUALIZADOR_5 )
+            else if ( modulo == Modulo.Equalizador4 )
             {
                 tspEqualizador.Enabled = true;
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_5 );
+                montagemModulos.RemoveModulo( Modulo.Equalizador4 );
             }
-            else if ( modulo == Modulo.EQUALIZADOR_UMID )
+            else if ( modulo == Modulo.Equalizador5 )
             {
                 tspEqualizador.Enabled = true;
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_UMID );
+                montagemModulos.RemoveModulo( Modulo.Equalizador5 );
             }
-            else if ( modulo == Modulo.EQUALIZADOR_RESISTENCIA )
+            else if ( modulo == Modulo.Umidificador )
             {
                 tspEqualizador.Enabled = true;
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_RESISTENCIA );
+                montagemModulos.RemoveModulo( Modulo.Umidificador );
             }
-            else if ( modulo == Modulo.EQUALIZADOR_6 )
+            else if ( modulo == Modulo.EqualizadorUmidRes )
             {
                 tspEqualizador.Enabled = true;
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_6 );
+                montagemModulos.RemoveModulo( Modulo.EqualizadorUmidRes );
             }
-            else if ( modulo == Modulo.MODULO_RESISTENCIA )
+            else if ( modulo == Modulo.Equalizador6 )
+            {
+                tspEqualizador.Enabled = true;
+                montagemModulos.RemoveModulo( Modulo.Equalizador6 );
+            }
+            else if ( modulo == Modulo.ModuloResistencia )
             {
                 if ( montagemModulos.Modulos.Count > 2 )
                 {
@@ -100,25 +100,25 @@ namespace Vortex.GUI
 
                 // Removing the resistance only frees the hot-water coil button when the coil is
                 // not a double exchanger; a double exchanger keeps it disabled.
-                if ( serpentinaProGrid.DuploTrocador == OpcaoSimNao.NAO )
+                if ( serpentinaProGrid.DuploTrocador == OpcaoSimNao.Não )
                 {
                     tspSerpentinaAgAq.Enabled = true;
                 }
 
                 // The module selected is MODULO_RESISTENCIA, but the entry removed from the
                 // assembly is RESISTENCIA.
-                montagemModulos.RemoveModulo( Modulo.RESISTENCIA );
+                montagemModulos.RemoveModulo( Modulo.Resistencia );
             }
-            else if ( modulo == Modulo.EQUALIZADOR_UMIDIFICADOR )
+            else if ( modulo == Modulo.EqualizadorUmidificador )
             {
                 if ( montagemModulos.Modulos.Count > 2 )
                 {
                     tspEqualizadorUmidificador.Enabled = true;
                 }
 
-                montagemModulos.RemoveModulo( Modulo.UMIDIFICADOR );
+                montagemModulos.RemoveModulo( Modulo.Umidificador );
             }
-            else if ( modulo == Modulo.ATENUADOR )
+            else if ( modulo == Modulo.Atenuador )
             {
                 // Attenuator buttons come back only for series T machines with more than two
                 // modules; other series leave the button as it was.
@@ -126,42 +126,42 @@ namespace Vortex.GUI
                 {
                     tspAtenuador.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR );
+                montagemModulos.RemoveModulo( Modulo.Atenuador );
             }
-            else if ( modulo == Modulo.ATENUADOR2 )
+            else if ( modulo == Modulo.Atenuador2 )
             {
                 if ( maquina.SerieMaquina == Serie.T && montagemModulos.Modulos.Count > 2 )
                 {
                     tspAtenuador.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR2 );
+                montagemModulos.RemoveModulo( Modulo.Atenuador2 );
             }
-            else if ( modulo == Modulo.ATENUADOR3 )
+            else if ( modulo == Modulo.Atenuador3 )
             {
                 if ( maquina.SerieMaquina == Serie.T && montagemModulos.Modulos.Count > 2 )
                 {
                     tspAtenuador.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR3 );
+                montagemModulos.RemoveModulo( Modulo.Atenuador3 );
             }
-            else if ( modulo == Modulo.ATENUADOR4 )
+            else if ( modulo == Modulo.Atenuador4 )
             {
                 if ( maquina.SerieMaquina == Serie.T && montagemModulos.Modulos.Count > 2 )
                 {
                     tspAtenuador.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR4 );
+                montagemModulos.RemoveModulo( Modulo.Atenuador4 );
             }
-            else if ( modulo == Modulo.ATENUADOR5 )
+            else if ( modulo == Modulo.Atenuador5 )
             {
                 if ( maquina.SerieMaquina == Serie.T && montagemModulos.Modulos.Count > 2 )
                 {
                     tspAtenuador.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR5 );
+                montagemModulos.RemoveModulo( Modulo.Atenuador5 );
 
             }
-            else if ( modulo == Modulo.FILTRO_GROSSO )
+            else if ( modulo == Modulo.FiltroFino )
             {
                 // The absolute filter needs a series T machine, more than two modules and a
                 // centrifugal fan. The null check on ConjuntoMotorVentilador must come before
@@ -169,7 +169,7 @@ namespace Vortex.GUI
                 tspFiltroAbsoluto.Enabled = maquina.SerieMaquina == Serie.T &&
                                             montagemModulos.Modulos.Count > 2 &&
                                             maquina.ConjuntoMotorVentilador != null &&
-                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO;
+                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo;
 
                 if ( montagemModulos.Modulos.Count > 2 )
                 {
@@ -180,39 +180,39 @@ namespace Vortex.GUI
                 // default, so a later add starts from the standard place.
                 montagemModulos.PosicaoFiltroFinoPadrao = true;
 
-                montagemModulos.RemoveModulo( Modulo.FILTRO_GROSSO );
+                montagemModulos.RemoveModulo( Modulo.FiltroFino );
 
             }
-            else if ( modulo == Modulo.FILTRO_ABSOLUTO )
+            else if ( modulo == Modulo.FiltroAbsoluto )
             {
                 tspFiltroAbsoluto.Enabled = maquina.SerieMaquina == Serie.T &&
                                             montagemModulos.Modulos.Count > 2 &&
                                             maquina.ConjuntoMotorVentilador != null &&
-                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO;
+                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo;
 
-                montagemModulos.RemoveModulo( Modulo.FILTRO_ABSOLUTO );
+                montagemModulos.RemoveModulo( Modulo.FiltroAbsoluto );
 
             }
-            else if ( modulo == Modulo.SERPENTINA_AGUA_QUENTE )
+            else if ( modulo == Modulo.SerpentinaAgAq )
             {
                 tspSerpentinaAgAq.Enabled = true;
                 tspModuloResistencia.Enabled = true;
                 // Both hot-water coil variants remove the SERPENTINA_SEM_FILTRO slot; the
                 // hot-water coil is stored in that slot rather than under its own Modulo value.
-                montagemModulos.RemoveModulo( Modulo.SERPENTINA_SEM_FILTRO );
+                montagemModulos.RemoveModulo( Modulo.Serpentina );
             }
 
-            else if ( modulo == Modulo.SERPENTINA_AGUA_QUENTE_FILTRO )
+            else if ( modulo == Modulo.SerpentinaAgAqFiltro )
             {
                 tspSerpentinaAgAq.Enabled = true;
                 if ( montagemModulos.Modulos.Count > 2 )
                 {
                     tspModuloResistencia.Enabled = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.SERPENTINA_SEM_FILTRO );
+                montagemModulos.RemoveModulo( Modulo.Serpentina );
 
             }
-            else if ( modulo == Modulo.CONJ_MOTOR_VENTILADOR )
+            else if ( modulo == Modulo.ConjuntoMotorVentilador )
             {
                 // The fan can only be deleted when a coil is present and the assembly holds at
                 // most two modules, so the fan is never removed while other modules still depend
@@ -220,7 +220,7 @@ namespace Vortex.GUI
                 // shown again.
                 if ( !string.IsNullOrEmpty( montagemModulos.Serpentina ) && montagemModulos.Modulos.Count <= 2 )
                 {
-                    montagemModulos.RemoveModulo( Modulo.CONJ_MOTOR_VENTILADOR );
+                    montagemModulos.RemoveModulo( Modulo.ConjuntoMotorVentilador );
                     maquina.ConjuntoMotorVentilador = null;
 
                     tsbCaixaMistura.Enabled = false;
@@ -240,13 +240,13 @@ namespace Vortex.GUI
                     isChanged = false;
                 }
             }
-            else if ( modulo == Modulo.SERPENTINA )
+            else if ( modulo == Modulo.SerpentinaSemFiltro )
             {
                 // This mirrors the fan rule: the coil can only be deleted when a fan exists and no
                 // more than two modules remain.
                 if ( !string.IsNullOrEmpty( montagemModulos.Ventilador ) && montagemModulos.Modulos.Count <= 2 )
                 {
-                    montagemModulos.RemoveModulo( Modulo.SERPENTINA );
+                    montagemModulos.RemoveModulo( Modulo.SerpentinaSemFiltro );
                     maquina.Serpentina = null;
 
                     tsbCaixaMistura.Enabled = false;
@@ -266,13 +266,13 @@ namespace Vortex.GUI
                 }
             }
 
-            else if ( modulo == Modulo.SERPENTINA_SEM_FILTRO )
+            else if ( modulo == Modulo.Serpentina )
             {
                 // The hot-water coil button returns only when no resistance module exists and the
                 // coil is not a double exchanger; both exclude a hot-water coil elsewhere in this
                 // screen.
                 if ( montagemModulos.Resistencia == string.Empty &&
-                     serpentinaProGrid.DuploTrocador == OpcaoSimNao.NAO )
+                     serpentinaProGrid.DuploTrocador == OpcaoSimNao.Não )
                 {
                     tspSerpentinaAgAq.Enabled = true;
                 }
@@ -284,16 +284,16 @@ namespace Vortex.GUI
                 OpcaoSimNao duploTrocador = serpentinaProGrid.DuploTrocador;
                 serpentinaProGrid = new SerpentinaProGrid();
                 serpentinaProGrid.DuploTrocador = duploTrocador;
-                rbDeltaTResf.Enabled = serpentinaProGrid.DuploTrocador == OpcaoSimNao.NAO;
+                rbDeltaTResf.Enabled = serpentinaProGrid.DuploTrocador == OpcaoSimNao.Não;
                 if ( !rbDeltaTResf.Enabled )
                 {
                     rbDeltaTResf.Checked = false;
                     rbVazaoResf.Checked = true;
                 }
-                montagemModulos.RemoveModulo( Modulo.SERPENTINA_SEM_FILTRO );
+                montagemModulos.RemoveModulo( Modulo.Serpentina );
             }
 
-            else if ( modulo == Modulo.EQUALIZADOR_3 &&
+            else if ( modulo == Modulo.Equalizador3 &&
                       string.IsNullOrEmpty( montagemModulos.Atenuador ) &&
                       string.IsNullOrEmpty( montagemModulos.Atenuador2 ) &&
                       string.IsNullOrEmpty( montagemModulos.Atenuador3 ) &&
@@ -314,9 +314,9 @@ namespace Vortex.GUI
                 tspFiltroAbsoluto.Enabled = maquina.SerieMaquina == Serie.T &&
                                             montagemModulos.Modulos.Count > 2 &&
                                             maquina.ConjuntoMotorVentilador != null &&
-                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO;
+                                            maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo;
 
-                montagemModulos.RemoveModulo( Modulo.EQUALIZADOR_3 );
+                montagemModulos.RemoveModulo( Modulo.Equalizador3 );
             }
 
             // This order matters: selection and borders are cleared before MontaModulos rebuilds
@@ -336,66 +336,66 @@ namespace Vortex.GUI
         private void tsmPropriedades_Click( object sender, EventArgs e )
         {
             ResetBorderAndGrid();
-            if ( modulo == Modulo.CAIXA_MISTURA )
+            if ( modulo == Modulo.CaixaMistura )
             {
                 picCaixaMistura.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = caixaMistura;
             }
-            else if ( modulo == Modulo.ATENUADOR )
+            else if ( modulo == Modulo.Atenuador )
             {
                 picAtenuador.BorderStyle = BorderStyle.Fixed3D;
             }
-            else if ( modulo == Modulo.ATENUADOR2 )
+            else if ( modulo == Modulo.Atenuador2 )
             {
                 picAtenuador2.BorderStyle = BorderStyle.Fixed3D;
             }
-            else if ( modulo == Modulo.ATENUADOR3 )
+            else if ( modulo == Modulo.Atenuador3 )
             {
                 picAtenuador3.BorderStyle = BorderStyle.Fixed3D;
             }
-            else if ( modulo == Modulo.ATENUADOR4 )
+            else if ( modulo == Modulo.Atenuador4 )
             {
                 picAtenuador4.BorderStyle = BorderStyle.Fixed3D;
             }
-            else if ( modulo == Modulo.ATENUADOR5 )
+            else if ( modulo == Modulo.Atenuador5 )
             {
                 picAtenuador5.BorderStyle = BorderStyle.Fixed3D;
             }
-            else if ( modulo == Modulo.FILTRO_GROSSO )
+            else if ( modulo == Modulo.FiltroFino )
             {
                 // FILTRO_GROSSO is linked to the fine filter picture and object here, in the same
                 // way the MouseUp handlers link the fine filter pictures to FILTRO_GROSSO.
                 picFiltroFino.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = filtroFino;
             }
-            else if ( modulo == Modulo.FILTRO_ABSOLUTO )
+            else if ( modulo == Modulo.FiltroAbsoluto )
             {
                 picFiltroAbsoluto.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = filtroAbsoluto;
             }
-            else if ( modulo == Modulo.CONJ_MOTOR_VENTILADOR )
+            else if ( modulo == Modulo.ConjuntoMotorVentilador )
             {
                 picConjuntoMotorVentilador.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = conjMotorVentilador;
             }
-            else if ( modulo == Modulo.SERPENTINA )
+            else if ( modulo == Modulo.SerpentinaSemFiltro )
             {
-                // Modulo.SERPENTINA is shown on picSerpentinaSemFiltro and SERPENTINA_SEM_FILTRO
+                // Modulo.SerpentinaSemFiltro is shown on picSerpentinaSemFiltro and SERPENTINA_SEM_FILTRO
                 // on picSerpentina; this crossed mapping matches the MouseUp handlers below.
                 picSerpentinaSemFiltro.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = serpentinaProGrid;
             }
-            else if ( modulo == Modulo.SERPENTINA_SEM_FILTRO )
+            else if ( modulo == Modulo.Serpentina )
             {
                 picSerpentina.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = serpentinaProGrid;
             }
-            else if ( modulo == Modulo.SERPENTINA_AGUA_QUENTE )
+            else if ( modulo == Modulo.SerpentinaAgAq )
             {
                 picSerpentinaAgAq.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = serpentinaProGrid;
             }
-            else if ( modulo == Modulo.SERPENTINA_AGUA_QUENTE_FILTRO )
+            else if ( modulo == Modulo.SerpentinaAgAqFiltro )
             {
                 picSerpentinaAgAqFiltro.BorderStyle = BorderStyle.Fixed3D;
                 proGrid.SelectedObject = serpentinaProGrid;
@@ -485,7 +485,7 @@ namespace Vortex.GUI
             {
                 // This compares the value of whichever grid item is selected, not the fan type
                 // specifically, so any property whose text equals AXIAL sets the rubber damper.
-                if ( proGrid.SelectedGridItem.Value.ToString().Equals( TipoVentilador.AXIAL.ToString() ) && conjMotorVentilador != null )
+                if ( proGrid.SelectedGridItem.Value.ToString().Equals( TipoVentilador.Axial.ToString() ) && conjMotorVentilador != null )
                 {
                     conjMotorVentilador.TipoAmortecedor = "Borracha";
                 }
@@ -617,17 +617,17 @@ namespace Vortex.GUI
                     // A double exchanger cannot coexist with a hot-water coil. The value is
                     // reverted and the method returns early, so the absolute filter and attenuator
                     // checks at the end are skipped for this edit.
-                    if ( (OpcaoSimNao) proGrid.SelectedGridItem.Value == OpcaoSimNao.SIM &&
+                    if ( (OpcaoSimNao) proGrid.SelectedGridItem.Value == OpcaoSimNao.Sim &&
                          montagemModulos.Serpentina.Contains( "AgAq" ) )
                     {
                         MessageDialogs.ShowInformation( "Não é possível Selecionar um Duplo Trocador, pois há um Trocador de Aquecimento selecionado. Para utilizar o Duplo Trocador é necessário que retire o Trocador de Aquecimento" );
-                        serpentinaProGrid.DuploTrocador = OpcaoSimNao.NAO;
+                        serpentinaProGrid.DuploTrocador = OpcaoSimNao.Não;
                         return;
                     }
                     else
                     {
                         maquina.Serpentina.DuploTrocador = (OpcaoSimNao)proGrid.SelectedGridItem.Value;
-                        rbDeltaTResf.Enabled = maquina.Serpentina.DuploTrocador == OpcaoSimNao.NAO;
+                        rbDeltaTResf.Enabled = maquina.Serpentina.DuploTrocador == OpcaoSimNao.Não;
                         if ( !rbDeltaTResf.Enabled )
                         {
                             rbDeltaTResf.Checked = false;
@@ -636,7 +636,7 @@ namespace Vortex.GUI
 
                         // A double exchanger disables adding the hot-water coil. Turning it off
                         // re-enables that button only when no resistance module exists.
-                        if ( (OpcaoSimNao)proGrid.SelectedGridItem.Value == OpcaoSimNao.SIM )
+                        if ( (OpcaoSimNao)proGrid.SelectedGridItem.Value == OpcaoSimNao.Sim )
                         {
                             tspSerpentinaAgAq.Enabled = false;
                             CarregaPictureDuploTrocador( true );
@@ -675,12 +675,12 @@ namespace Vortex.GUI
             // check.
             if ( ( !string.IsNullOrEmpty( montagemModulos.FiltroAbsoluto ) &&
                    ( maquina.SerieMaquina != Serie.T ||
-                     maquina.ConjuntoMotorVentilador.DscTipoVentilador != TipoVentilador.CENTRIFUGO ) ) ||
+                     maquina.ConjuntoMotorVentilador.DscTipoVentilador != TipoVentilador.Centrifugo ) ) ||
                  ( !string.IsNullOrEmpty( montagemModulos.Atenuador ) &&
-                   maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO ) )
+                   maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo ) )
             {
-                montagemModulos.RemoveModulo( Modulo.FILTRO_ABSOLUTO );
-                montagemModulos.RemoveModulo( Modulo.ATENUADOR );
+                montagemModulos.RemoveModulo( Modulo.FiltroAbsoluto );
+                montagemModulos.RemoveModulo( Modulo.Atenuador );
                 ResetBorderAndGrid();
                 MontaModulos();
                 proGrid.SelectedObject = maquina;
@@ -691,10 +691,10 @@ namespace Vortex.GUI
             tspFiltroAbsoluto.Enabled = maquina.SerieMaquina == Serie.T &&
                                         string.IsNullOrEmpty( montagemModulos.FiltroAbsoluto ) &&
                                         maquina.ConjuntoMotorVentilador != null &&
-                                        maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO;
+                                        maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo;
 
             tspAtenuador.Enabled = maquina.ConjuntoMotorVentilador != null &&
-                                   maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.CENTRIFUGO;
+                                   maquina.ConjuntoMotorVentilador.DscTipoVentilador == TipoVentilador.Centrifugo;
         }
 
         /// <summary>
@@ -754,41 +754,41 @@ namespace Vortex.GUI
 
         private void picCaixaMistura_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.CAIXA_MISTURA;
+            modulo = Modulo.CaixaMistura;
         }
 
         private void picCaixaMisturaComFiltro_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.CAIXA_MISTURA;
+            modulo = Modulo.CaixaMistura;
         }
 
         private void picConjuntoMotorVentilador_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.CONJ_MOTOR_VENTILADOR;
+            modulo = Modulo.ConjuntoMotorVentilador;
         }
 
         private void picAtenuador_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.ATENUADOR;
+            modulo = Modulo.Atenuador;
         }
 
         private void picFiltroFino_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.FILTRO_GROSSO;
+            modulo = Modulo.FiltroFino;
         }
 
         private void picFiltroAbsoluto_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.FILTRO_ABSOLUTO;
+            modulo = Modulo.FiltroAbsoluto;
         }
 
         private void picSerpentinaSemFiltro_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.SERPENTINA;
+            modulo = Modulo.SerpentinaSemFiltro;
         }
         private void picSerpentinaAgAq_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.SERPENTINA_AGUA_QUENTE;
+            modulo = Modulo.SerpentinaAgAq;
         }
 
         /// <summary>
@@ -797,62 +797,62 @@ namespace Vortex.GUI
         /// </summary>
         private void picSerpentinaAgAq_MouseHover( object sender, EventArgs e )
         {
-            modulo = Modulo.SERPENTINA_AGUA_QUENTE;
+            modulo = Modulo.SerpentinaAgAq;
         }
 
         private void picSerpentinaAgAqFiltro_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.SERPENTINA_AGUA_QUENTE_FILTRO;
+            modulo = Modulo.SerpentinaAgAqFiltro;
         }
 
         private void picSerpentina_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.SERPENTINA_SEM_FILTRO;
+            modulo = Modulo.Serpentina;
         }
 
         private void picUmidificador_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.UMIDIFICADOR;
+            modulo = Modulo.Umidificador;
         }
 
         private void picEqualizador_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.EQUALIZADOR;
+            modulo = Modulo.Equalizador;
         }
 
         private void picModuloResistencia_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.MODULO_RESISTENCIA;
+            modulo = Modulo.ModuloResistencia;
         }
 
         private void picEqualizadorUmidificador_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.EQUALIZADOR_UMIDIFICADOR;
+            modulo = Modulo.EqualizadorUmidificador;
         }
 
         private void picEqualizadorUmidRes_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.EQUALIZADOR_UMID_RES;
+            modulo = Modulo.EqualizadorUmidRes;
         }
 
         private void picEqualizador3_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.EQUALIZADOR_3;
+            modulo = Modulo.Equalizador3;
         }
 
         private void picEqualizador2_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.EQUALIZADOR_2;
+            modulo = Modulo.Equalizador2;
         }
 
         private void picFiltroAbsolutoConeParaEsquerda_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.FILTRO_ABSOLUTO;
+            modulo = Modulo.FiltroAbsoluto;
         }
 
         private void picFiltroFinoConeParaEsquerda_MouseUp( object sender, MouseEventArgs e )
         {
-            modulo = Modulo.FILTRO_GROSSO;
+            modulo = Modulo.FiltroFino;
         }
 
         /// <summary>

@@ -620,7 +620,7 @@ namespace Vortex.GUI
 
                 // The argument 1 goes into the slot where other calls pass a Medida's VlrMedida.
                 // The result is the pressure handed to the humidity calculation.
-                double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+                double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
                 this.txtResfUr.Text = this.CalcularUmidadeRelativa(resfTbs, restTbu, resfPressaoBarometrica).ToString();
 
@@ -662,7 +662,7 @@ namespace Vortex.GUI
                 resfTbu = 0;
             }
 
-            double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+            double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
             this.txtResfUr01.Text = this.CalcularUmidadeRelativa(resfTbs, resfTbu, resfPressaoBarometrica).ToString();
         }
@@ -699,7 +699,7 @@ namespace Vortex.GUI
                 resfTbu = 0;
             }
 
-            double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+            double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
             this.txtResfUr02.Text = this.CalcularUmidadeRelativa(resfTbs, resfTbu, resfPressaoBarometrica).ToString();
         }
@@ -741,7 +741,7 @@ namespace Vortex.GUI
                     resfTbu = 0;
                 }
 
-                double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+                double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
                 // Any exception from the humidity calculation is discarded here, and the humidity
                 // box keeps its previous text.
@@ -786,7 +786,7 @@ namespace Vortex.GUI
                 resfTbu = 0;
             }
 
-            double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+            double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
             this.txtResfUr01.Text = this.CalcularUmidadeRelativa(resfTbs, resfTbu, resfPressaoBarometrica).ToString();
         }
@@ -824,7 +824,7 @@ namespace Vortex.GUI
                 resfTbu = 0;
             }
 
-            double resfPressaoBarometrica = this.conversaoAmbientePressao.Converter(1);
+            double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
             this.txtResfUr02.Text = this.CalcularUmidadeRelativa(resfTbs, resfTbu, resfPressaoBarometrica).ToString();
         }

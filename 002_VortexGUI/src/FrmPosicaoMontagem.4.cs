@@ -593,13 +593,13 @@ namespace Vortex.GUI
             Serpentina serpentina = new Serpentina();
 
             // A double exchanger makes the coil combined heating and cooling.
-            if (serpentinaProGrid.DuploTrocador == OpcaoSimNao.Nao)
+            if (serpentinaProGrid.DuploTrocador == OpcaoSimNao.Não)
             {
                 serpentina.DscTipoSerpentina = TipoSerpentina.Resfriamento;
             }
             else
             {
-                serpentina.DscTipoSerpentina = TipoSerpentina.AquecimentoEResfriamento;
+                serpentina.DscTipoSerpentina = TipoSerpentina.Dupla;
             }
 
             // A freshly built Serpentina is checked here. If it carries no fluid, it takes the
@@ -621,7 +621,7 @@ namespace Vortex.GUI
 
             // Delta-T sizing is offered only for a single exchanger. With a double exchanger, the
             // flow option is forced on.
-            rbDeltaTResf.Enabled = serpentina.DuploTrocador == OpcaoSimNao.Nao;
+            rbDeltaTResf.Enabled = serpentina.DuploTrocador == OpcaoSimNao.Não;
 
             if (!rbDeltaTResf.Enabled)
             {

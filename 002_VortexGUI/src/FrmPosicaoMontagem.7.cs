@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Vortex.GUI.Classes;
 using System.Windows.Forms;
-using GeralForms.Workarea;
 using Vortex.Biz;
 using Vortex.Entidade;
 using System.Drawing.Printing;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using Partner.Framework.Windows;
-using Partner.Framework.Utilities;
 using Vortex.Entidade;
 
 namespace Vortex.GUI {
@@ -40,14 +39,14 @@ namespace Vortex.GUI {
                     if (comResfTbs.Text == "0F" && comResfTbu.Text == "C") {
                         // A null Vlr or a lone "-" counts as 0 before conversion. Unlike the final
                         // else branch, this branch still calculates when a row is blank.
-                        conversaoResfriamentoTbs.Vlr=txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
-                        tbsResf = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr=txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
+                        tbsResf = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs01.Vlr != null && !txtResfTbs01.Text.Equals("-") ? double.Parse(txtResfTbs01.Vlr.ToString()) : 0;
-                        tbsResf01 = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs01.Vlr != null && !txtResfTbs01.Text.Equals("-") ? double.Parse(txtResfTbs01.Vlr.ToString()) : 0;
+                        tbsResf01 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
-                        tbsResf02 = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
+                        tbsResf02 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
                         dbtsResfKpa = dbtsResfKpa * 1.8 + 32;
 
@@ -60,14 +59,14 @@ namespace Vortex.GUI {
                     else if (comResfTbs.Text == "C" && comResfTbu.Text == "0F") {
                         // This mirrors the branch above with the scales swapped: the wet-bulb side
                         // is converted and the dry-bulb text is parsed directly.
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
-                        tbuResf = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
+                        tbuResf = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu01.Vlr != null && !txtResfTbu01.Text.Equals("-") ? double.Parse(txtResfTbu01.Vlr.ToString()) : 0;
-                        tbuResf01 = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu01.Vlr != null && !txtResfTbu01.Text.Equals("-") ? double.Parse(txtResfTbu01.Vlr.ToString()) : 0;
+                        tbuResf01 = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0;
-                        tbuResf02 = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0;
+                        tbuResf02 = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
                         txtResfUr.Text = CalculoUmidadeRelativa(double.Parse(txtResfTbs.Text), double.Parse(tbuResf.ToString()), pressaoKpa).ToString();
                         txtResfUr01.Text = CalculoUmidadeRelativa(double.Parse(txtResfTbs01.Text), double.Parse(tbuResf01.ToString()), pressaoKpa).ToString();
@@ -76,28 +75,28 @@ namespace Vortex.GUI {
                     } else if (comResfTbs.Text == "0F" && comResfTbu.Text == "0F") {
                         // Both sides are on the "0F" scale, so all six temperatures are converted
                         // before any humidity is calculated.
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
-                        tbsResf = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
+                        tbsResf = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs01.Vlr != null && !txtResfTbs01.Text.Equals("-") ? double.Parse(txtResfTbs01.Vlr.ToString()) : 0;
-                        tbsResf01 = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs01.Vlr != null && !txtResfTbs01.Text.Equals("-") ? double.Parse(txtResfTbs01.Vlr.ToString()) : 0;
+                        tbsResf01 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
-                        tbsResf02 = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
+                        tbsResf02 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
-                        tbuResf = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
+                        tbuResf = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu01.Vlr != null && !txtResfTbu01.Text.Equals("-") ? double.Parse(txtResfTbu01.Vlr.ToString()) : 0;
-                        tbuResf01 = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu01.Vlr != null && !txtResfTbu01.Text.Equals("-") ? double.Parse(txtResfTbu01.Vlr.ToString()) : 0;
+                        tbuResf01 = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        conversaoResfriamentoTbu.Vlr = txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0;
-                        tbuResf02 = conversaoResfriamentoTbu.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBU.Vlr = txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0;
+                        tbuResf02 = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        conversaoResfriamentoTbs.Vlr = txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
-                        tbsResf = conversaoResfriamentoTbs.Converter(medidaResftbs.VlrMedida);
-                        conversaoResfriamentoTbs.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
-                        tbuResf = conversaoResfriamentoTbs.Converter(medidaResftbu.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0;
+                        tbsResf = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
+                        conversaoResfTBS.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
+                        tbuResf = conversaoResfTBS.Converter(medidaResftbu.VlrMedida);
 
 
                         // Round-tripping through ToString and double.Parse relies on the current
@@ -128,14 +127,14 @@ namespace Vortex.GUI {
                     // In this branch the dry-bulb values are copied from Vlr without a Converter
                     // call.
                     if (comAquecTbs.Text == "0F" && comAquecTbu.Text == "C") {
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0;
-                        tbsAquec = conversaoAquecimentoTbs.Vlr;
+                        conversaoAquecTBS.Vlr = txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0;
+                        tbsAquec = conversaoAquecTBS.Vlr;
 
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0;
-                        tbsAquec01 = conversaoAquecimentoTbs.Vlr;
+                        conversaoAquecTBS.Vlr = txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0;
+                        tbsAquec01 = conversaoAquecTBS.Vlr;
 
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0;
-                        tbsAquec02 = conversaoAquecimentoTbs.Vlr;
+                        conversaoAquecTBS.Vlr = txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0;
+                        tbsAquec02 = conversaoAquecTBS.Vlr;
 
                         // The pressure is refreshed from the ambient box only in this heating
                         // branch. The other branches use the pressaoKpa value already held by the
@@ -147,16 +146,16 @@ namespace Vortex.GUI {
                         txtAquecUr02.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec02.ToString()), double.Parse(txtAquecTbu02.Text), pressaoKpa).ToString();
                     }
                     else if (comAquecTbs.Text == "C" && comAquecTbu.Text == "0F") {
-                        // The wet-bulb side is converted through conversaoAquecimentoTbu using the
+                        // The wet-bulb side is converted through conversaoAquecTBU using the
                         // unit selected in the wet-bulb combo.
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu.Vlr != null && !txtAquecTbu.Text.Equals("-") ? double.Parse(txtAquecTbu.Vlr.ToString()) : 0;
-                        tbuAquec = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu.Vlr != null && !txtAquecTbu.Text.Equals("-") ? double.Parse(txtAquecTbu.Vlr.ToString()) : 0;
+                        tbuAquec = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu01.Vlr != null && !txtAquecTbu01.Text.Equals("-") ? double.Parse(txtAquecTbu01.Vlr.ToString()) : 0;
-                        tbuAquec01 = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu01.Vlr != null && !txtAquecTbu01.Text.Equals("-") ? double.Parse(txtAquecTbu01.Vlr.ToString()) : 0;
+                        tbuAquec01 = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0;
-                        tbuAquec02 = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0;
+                        tbuAquec02 = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
                         txtAquecUr.Text = CalculoUmidadeRelativa(double.Parse(txtAquecTbs.Text), double.Parse(tbuAquec.ToString()), pressaoKpa).ToString();
                         txtAquecUr01.Text = CalculoUmidadeRelativa(double.Parse(txtAquecTbs01.Text), double.Parse(tbuAquec01.ToString()), pressaoKpa).ToString();
@@ -164,23 +163,23 @@ namespace Vortex.GUI {
                     } else if (comAquecTbs.Text == "0F" && comAquecTbu.Text == "0F") {
                         // Both heating sides are converted before the three rows are calculated,
                         // matching the cooling "0F"/"0F" branch.
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0;
-                        tbsAquec = conversaoAquecimentoTbs.Converter(medidaAquectbs.VlrMedida);
+                        conversaoAquecTBS.Vlr = txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0;
+                        tbsAquec = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0;
-                        tbsAquec01 = conversaoAquecimentoTbs.Converter(medidaAquectbs.VlrMedida);
+                        conversaoAquecTBS.Vlr = txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0;
+                        tbsAquec01 = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
-                        conversaoAquecimentoTbs.Vlr = txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0;
-                        tbsAquec02 = conversaoAquecimentoTbs.Converter(medidaAquectbs.VlrMedida);
+                        conversaoAquecTBS.Vlr = txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0;
+                        tbsAquec02 = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu.Vlr != null && !txtAquecTbu.Text.Equals("-") ? double.Parse(txtAquecTbu.Vlr.ToString()) : 0;
-                        tbuAquec = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu.Vlr != null && !txtAquecTbu.Text.Equals("-") ? double.Parse(txtAquecTbu.Vlr.ToString()) : 0;
+                        tbuAquec = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu01.Vlr != null && !txtAquecTbu01.Text.Equals("-") ? double.Parse(txtAquecTbu01.Vlr.ToString()) : 0;
-                        tbuAquec01 = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu01.Vlr != null && !txtAquecTbu01.Text.Equals("-") ? double.Parse(txtAquecTbu01.Vlr.ToString()) : 0;
+                        tbuAquec01 = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
-                        conversaoAquecimentoTbu.Vlr = txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0;
-                        tbuAquec02 = conversaoAquecimentoTbu.Converter(medidaAquectbu.VlrMedida);
+                        conversaoAquecTBU.Vlr = txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0;
+                        tbuAquec02 = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
                         txtAquecUr.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec.ToString()), double.Parse(tbuAquec.ToString()), pressaoKpa).ToString();
                         txtAquecUr01.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec01.ToString()), double.Parse(tbuAquec01.ToString()), pressaoKpa).ToString();

@@ -1,25 +1,230 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Vortex.Entidade;
 using Vortex.Biz;
-using Vortex.Entidade.ModuloSeletor;
-using Vortex.Entidade.ModuloTrocador;
 using Projeto = Vortex.Entidade.Projeto;
-using Vortex.Biz.Core;
 using Maquina = Vortex.Entidade.Maquina;
 using WeifenLuo.WinFormsUI.Docking;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Vortex.GUI.Reports;
-using Vortex.GUI.DVM;
 using System.Drawing.Imaging;
 
 namespace Vortex.GUI
 {
     public partial class FrmPosicaoMontagem : DockContent
     {
+        #region Tipos
+
+        /// <summary>
+        /// Cálculos das vazões e das temperaturas de mistura (renovação/retorno) das condições de projeto.
+        /// </summary>
+        private enum TipoCalculo
+        {
+            PorcentagemRenovacao,
+            PorcentagemRetorno,
+            VazaoTotal,
+            VazaoRenovacao,
+            VazaoRetorno,
+            TBSTotal,
+            TBSRenovacao,
+            TBSRetorno,
+            TBUTotal,
+            TBURenovacao,
+            TBURetorno
+        }
+
+        /// <summary>
+        /// Aba das condições de projeto a que um cálculo se refere.
+        /// </summary>
+        private enum TipoAmbiente
+        {
+            Resfriamento,
+            Aquecimento
+        }
+
+        /// <summary>
+        /// Campo de vazão que está sendo editado.
+        /// </summary>
+        private enum TextBoxOnEdit
+        {
+            TxtAmbienteVazao01,
+            TxtAmbienteVazao02
+        }
+
+        #endregion
+
+        #region Variáveis
+
+        private VortexMdi vortex;
+        private Projeto projeto;
+        private Maquina maquina;
+        private bool novo;
+        private Ambiente ambiente;
+        private Montagem montagemModulos;
+        private SerpentinaProGrid serpentinaProGrid;
+        private UmidificadorProGrid umidificadorProGrid;
+        private ModuloResistenciaProGrid moduloResistenciaProGrid;
+        private ConjuntoMotorVentilador conjMotorVentilador;
+        private CaixaMistura caixaMistura;
+        private FiltroFino filtroFino;
+        private FiltroAbsoluto filtroAbsoluto;
+        private FiltroGrosso filtroGrosso;
+        private DP.dpSelecao dpSelecao;
+        private frmDampers frmDampers;
+        private DamperConverter damper = new DamperConverter();
+        private PosMontagemVentilador posMontagemVentilador = new PosMontagemVentilador();
+        private Modulo modulo;
+        private Modulos modulos;
+        private Medidas listMedidas;
+        private Cidades listCidades;
+        private List<Medida> listMedidaPressao;
+        private Fluidos fluidos;
+        private Fpis fpis;
+        private CapacidadeModuloVentiladores capacidadeModuloVentilador;
+        private Bitmap bitMap;
+        private System.Globalization.CultureInfo oCulture = System.Globalization.CultureInfo.CurrentCulture;
+        private LadoEquipamento ladoEqUsado;
+        private string nomOriginal;
+        private int posFiltroFinoVertical;
+
+        private Conversao conversaoAmbVazao;
+        private Conversao conversaoAmbVelocidadeFace;
+        private Conversao conversaoAmbVelocidadeDescarga;
+        private Conversao conversaoAmbAltitudeLocal;
+        private Conversao conversaoAmbPressao;
+        private Conversao conversaoAmbPressaoExterna;
+        private Conversao conversaoResfTBS;
+        private Conversao conversaoResfTBU;
+        private Conversao conversaoResfVazao;
+        private Conversao conversaoResfTemperaturaEntrada;
+        private Conversao conversaoResfDeltaT;
+        private Conversao conversaoAquecTBS;
+        private Conversao conversaoAquecTBU;
+        private Conversao conversaoAquecVazao;
+        private Conversao conversaoAquecTemperaturaEntrada;
+        private Conversao conversaoAquecDeltaT;
+
+        private object txtAmbienteArRenovacaoVlr;
+        private object txtAmbienteArRetornoVlr;
+        private object txtAmbienteVazaoVlr;
+        private object txtAmbienteVazao01Vlr;
+        private object txtAmbienteVazao02Vlr;
+
+        private bool horizontal;
+        private bool isChanged;
+        private bool editando;
+        private bool editandoTbs;
+        private bool editarRetRenov;
+        private bool isTBSEditing;
+        private bool isTBUEditing;
+        private bool toCalculate;
+        private bool varIsInit;
+        private bool selecaoEnabled;
+        private bool resetarSelecao;
+        private bool conjSugandoPraCima;
+        private bool transformaMontagem;
+        private bool _UrMudou;
+        private bool editandoAquec;
+        private int indexCapSelecionada;
+
+        private static double pressaoKpa;
+        private static double uAbs;
+        private static double Rho;
+        private static Conversao conversaoAmbientePressao;
+        private static int indiceAondeSobeMontagem;
+
+        #endregion
+
+        #region Construtor e propriedades
+
+        public FrmPosicaoMontagem()
+        {
+            InitializeComponent();
+        }
+
+        public FrmPosicaoMontagem(VortexMdi vortex, Projeto projeto, Maquina maquina, bool novo)
+        {
+            this.vortex = vortex;
+            this.projeto = projeto;
+            this.maquina = maquina;
+            this.novo = novo;
+
+            InitializeComponent();
+            Init();
+        }
+
+        public Maquina Maquina
+        {
+            get { return maquina; }
+        }
+
+        public Projeto Projeto
+        {
+            get { return projeto; }
+            set { projeto = value; }
+        }
+
+        public Montagem MontagemModulos
+        {
+            get { return montagemModulos; }
+        }
+
+        public SerpentinaProGrid SerpentinaProGrid
+        {
+            get { return serpentinaProGrid; }
+        }
+
+        public static int IndiceAondeSobeMontagem
+        {
+            get { return indiceAondeSobeMontagem; }
+        }
+
+        /// <summary>
+        /// Renomeia a máquina aberta nesta janela (chamado pela árvore do projeto): o novo nome fica na
+        /// máquina e no título, marcado como alterado até ser salvo.
+        /// </summary>
+        public void MudaNome(string nomeAntigo, string nomeNovo, string serie)
+        {
+            if (!maquina.DscNomeMaquina.Equals(nomeAntigo))
+                return;
+
+            maquina.DscNomeMaquina = nomeNovo;
+            this.Text = nomeNovo + serie;
+            isChanged = true;
+            Editando();
+        }
+
+        /// <summary>
+        /// Mostra a seleção atual da máquina no painel de baixo.
+        /// </summary>
+        public void ExibeSelecao()
+        {
+            if (maquina.Selecao == null)
+                return;
+
+            if (dpSelecao == null)
+                dpSelecao = new DP.dpSelecao(null, projeto, maquina, serpentinaProGrid, conjMotorVentilador, umidificadorProGrid, vortex, capacidadeModuloVentilador, montagemModulos, this);
+
+            dpSelecao.Selecao = maquina.Selecao;
+            dpSelecao.LoadSelecao();
+            dockPanel1.Visible = true;
+            vortex.HabilitaDesabilitaPreviewERelatorio(true);
+            dpSelecao.Show(dockPanel1, DockState.DockBottom);
+        }
+
+        /// <summary>
+        /// Image.FromFile recebe o caminho com o separador do sistema (os caminhos do código usam '\\').
+        /// </summary>
+        private static string CaminhoImagem(string caminho)
+        {
+            return caminho.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        }
+
+        #endregion
+
         /// <summary>
         /// Builds the screen from the machine being edited. Any exception is shown to the user and
         /// the rest of the setup is skipped, so the form can be left partly initialised.
@@ -119,7 +324,7 @@ namespace Vortex.GUI
                     serpentinaProGrid.DuploTrocador = maquina.Serpentina.DuploTrocador;
                     // With a double exchanger, the cooling delta-T option is disabled and cooling
                     // is switched to flow input.
-                    rbDeltaTResf.Enabled = serpentinaProGrid.DuploTrocador == OpcaoSimNao.Nao;
+                    rbDeltaTResf.Enabled = serpentinaProGrid.DuploTrocador == OpcaoSimNao.Não;
 
                     if (!rbDeltaTResf.Enabled)
                     {
@@ -270,7 +475,7 @@ namespace Vortex.GUI
                 //Verifica se existe o módulo ventilador para carregar as opções de montagem do Ventilador
                 if (montagemModulos.Modulos[montagemModulos.Modulos.Count - 1].Equals(montagemModulos.Ventilador))
                 {
-                    PosicaoMontagemVentilador posMontagemVentiladorSelected = PosicaoMontagemVentilador.HorizontalSoprandoPositivoInternoBrasil;
+                    PosicaoMontagemVentilador posMontagemVentiladorSelected = PosicaoMontagemVentilador.H4;
                     if (cmbPosMontagem.SelectedItem != null)
                         posMontagemVentiladorSelected = (PosicaoMontagemVentilador)cmbPosMontagem.SelectedItem;
 
@@ -291,7 +496,7 @@ namespace Vortex.GUI
                 // through the same handlers the user would trigger.
                 if ((conjMotorVentilador != null) && conjMotorVentilador.PosicaoMontagem.ToString().StartsWith("V"))
                 {
-                    cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.HorizontalSoprandoPositivoInternoBrasil;
+                    cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.H4;
                     cmbPosMontagem_SelectedIndexChanged(null, null);
                     btnPosMontagem_Click(null, null);
                 }
@@ -367,7 +572,7 @@ namespace Vortex.GUI
                             }
                             else
                             {
-                                cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.SoprandoPositivoInternoBrasil;
+                                cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.V1;
                                 cmbPosMontagem_SelectedIndexChanged(null, null);
                                 btnPosMontagem_Click(null, null);
                             }
@@ -394,7 +599,7 @@ namespace Vortex.GUI
                             }
                             else
                             {
-                                cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.SoprandoPositivoInternoBrasil;
+                                cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.V1;
                                 cmbPosMontagem_SelectedIndexChanged(null, null);
                                 btnPosMontagem_Click(null, null);
                             }
@@ -405,10 +610,10 @@ namespace Vortex.GUI
                         // The fan is in the lower part. If the break marker comes right after the
                         // fan, only SoprandoPositivoInternoBrasil is offered and applied.
                         int posVentilador = montagemModulos.Modulos.IndexOf("picConjuntoMotorVentilador");
-                        if (montagemModulos.Modulos[posVentilador + 1].Equals(string.Empty))
+                        if (posVentilador != -1 && montagemModulos.Modulos[posVentilador + 1].Equals(string.Empty))
                         {
-                            cmbPosMontagem.DataSource = posMontagemVentilador.GetList("V", PosicaoMontagemVentilador.SoprandoPositivoInternoBrasil);
-                            cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.SoprandoPositivoInternoBrasil;
+                            cmbPosMontagem.DataSource = posMontagemVentilador.GetList("V", PosicaoMontagemVentilador.V1);
+                            cmbPosMontagem.SelectedItem = PosicaoMontagemVentilador.V1;
                             cmbPosMontagem_SelectedIndexChanged(null, null);
                             btnPosMontagem_Click(null, null);
                         }
@@ -478,8 +683,8 @@ namespace Vortex.GUI
             tspSerpentinaAgAq.Enabled = false;
             // The resistance module and the heating/cooling coil exclude each other. Adding one
             // removes the other and disables both buttons.
-            montagemModulos.AddModulo(Modulo.MR, picModuloResistencia.Name);
-            montagemModulos.RemoveModulo(Modulo.SerpentinaAgAq);
+            montagemModulos.AddModulo(Modulo.Resistencia, picModuloResistencia.Name);
+            montagemModulos.RemoveModulo(Modulo.Serpentina);
 
             // With a filter other than "N/A", the coil picture becomes picSerpentina. With no
             // filter at all, it becomes picSerpentinaSemFiltro. An "N/A" filter leaves the coil
@@ -530,13 +735,13 @@ namespace Vortex.GUI
             // resistance module.
             if (serpentinaProGrid.FiltroGrosso != null && !serpentinaProGrid.FiltroGrosso.Equals("N/A"))
             {
-                montagemModulos.AddModulo(Modulo.SerpentinaAgAq, picSerpentinaAgAqFiltro.Name);
+                montagemModulos.AddModulo(Modulo.Serpentina, picSerpentinaAgAqFiltro.Name);
             }
             else
             {
-                montagemModulos.AddModulo(Modulo.SerpentinaAgAq, picSerpentinaAgAq.Name);
+                montagemModulos.AddModulo(Modulo.Serpentina, picSerpentinaAgAq.Name);
             }
-            montagemModulos.RemoveModulo(Modulo.MR);
+            montagemModulos.RemoveModulo(Modulo.Resistencia);
             MontaModulos();
         }
 

@@ -85,7 +85,7 @@ namespace Vortex.GUI
                     // model is found in the grid. When a heating row also matches, it overwrites
                     // the cooling value.
                     double dblLinhaDif = 0;
-                    if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                    if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                     {
                         // This concatenated header text is not read anywhere below.
                         var sColunas = gridSerpentinaResfriamento.Columns[0].HeaderText +
@@ -240,7 +240,7 @@ namespace Vortex.GUI
                 {
                     // Without a saved file, the grids are shown in the units from config instead
                     // of the units saved with a selection.
-                    if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                    if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                     {
                         ConverteUnidade(3, RetornaMedida("kW"),
                                         config.Qt, TipoGrid.Resfriamento);
@@ -310,7 +310,6 @@ namespace Vortex.GUI
                     }
 
                     loadXml = false;
-                    medidaEmUsoDpWaterAquec = RetornaMedida("kPa");
                 }
             }
             #endregion

@@ -7,7 +7,6 @@ using Partner.Framework.Windows;
 using Partner.Framework.Windows.Controls;
 using Vortex.Biz;
 using Vortex.Entidade;
-using Vortex.GUI.Helpers;
 using Vortex.GUI.Properties;
 
 namespace Vortex.GUI
@@ -195,7 +194,7 @@ namespace Vortex.GUI
                 {
                     throw new ApplicationException(string.Format("Não foi possível Filtrar as Capacidades da Seleção com esta Velocidade de Descarga. \nTente mudar o valor na Velocidade de Descarga."));
                 }
-                else if (ventilador.VlrCapacidade >= 50 && serieMaquina != Serie.SerieSTG)
+                else if (ventilador.VlrCapacidade >= 50 && serieMaquina != Serie.Vortex)
                 {
                     throw new ApplicationException("Para modelos Vortex, não são permitidas Máquinas com Capacidade igual ou acima de 50 TR.");
                 }
@@ -528,7 +527,7 @@ namespace Vortex.GUI
             if (gridSerpentinaResfriamento.SelectedRows.Count > 0)
             {
                 Medida medidaBtuh = RetornaMedida("TR");
-                if (serpentinaResfriamento.DuploTrocador == Vortex.Entidade.OpcaoSimNao.Nao)
+                if (serpentinaResfriamento.DuploTrocador == Vortex.Entidade.OpcaoSimNao.Não)
                 {
                     foreach (Trocador t in trocadoresResfriamento.ListTrocador)
                     {

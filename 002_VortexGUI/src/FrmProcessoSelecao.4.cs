@@ -199,6 +199,7 @@ namespace Vortex.GUI
             }
 
             double dblDTWater = double.Parse("0", oCulture);
+            double dblDTWaterCoil2 = double.Parse("0", oCulture);
             double dblCapTotalCoil1 = double.Parse("0", oCulture);
             double dblCapSensibleCoil1 = double.Parse("0", oCulture);
             double dblDPAirCoil1 = double.Parse("0", oCulture);
@@ -291,9 +292,9 @@ namespace Vortex.GUI
                 // The coil data file has to be loaded for this model before each RunWaterCoil
                 // call, because the two coils may be different models and the calls alternate.
                 GetArquivoTrocador(trocadorSelecionado.Modelo);
-                double tubos = 0;
+                dblDTWater = 0;
                 WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil1, ref dblTdbIn, ref dblTwbIn, ref dblPressaoCoil1, ref fatorIncrustacao, ref dblSurfEff, ref dblFpi1,
-                                                ref dblTWaterInCoil1, ref tubos, ref dblVazaoCoil1, ref numTypeWater, ref fluidConcentration,
+                                                ref dblTWaterInCoil1, ref dblDTWater, ref dblVazaoCoil1, ref numTypeWater, ref fluidConcentration,
                                                 ref dblCapTotalCoil1, ref dblCapSensibleCoil1, ref dblDPAirCoil1, ref dblDPWaterCoil1, ref dblTdbCoil1, ref dblTwbCoil1, ref dblTWaterCoil1, ref dblWPDCoil1);
 
                 //Serpentina do DUPLO TROCADOR
@@ -307,9 +308,9 @@ namespace Vortex.GUI
                 dblVFaceCoil2 = cfmCoil2 / dblFace2 / 3600;
 
                 GetArquivoTrocador(trocadorSelecionado2.Modelo);
-                double tubosCoil = 0;
+                dblDTWaterCoil2 = 0;
                 WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil2, ref dblTdbInCoil2, ref dblTwbInCoil2, ref dblPressaoCoil2, ref fatorIncrustacao, ref dblSurfEff, ref dblFpi2,
-                                                ref dblTWaterIn, ref tubosCoil, ref dblVazaoCoil2, ref numTypeWater, ref fluidConcentration,
+                                                ref dblTWaterIn, ref dblDTWaterCoil2, ref dblVazaoCoil2, ref numTypeWater, ref fluidConcentration,
                                                 ref dblCapTotalCoil2, ref dblCapSensibleCoil2, ref dblDPAirCoil2, ref dblDPWaterCoil2, ref dblTdbCoil2, ref dblTwbCoil2, ref dblTWaterCoil2, ref dblWPDCoil2);
 
                 diferenca = dblTWaterCoil2 - dblTWaterEntreCoils;
@@ -340,7 +341,7 @@ namespace Vortex.GUI
 
             //2 - Valores da segunda serpentina
             trocadorSelecionado2.Vface = dblVFaceCoil2;
-            trocadorSelecionado2.DtWater = double.Parse(string.Format("{0:N2}", dblDTWater), OCulture);
+            trocadorSelecionado2.DtWater = double.Parse(string.Format("{0:N2}", dblDTWaterCoil2), OCulture);
             trocadorSelecionado2.DpAir = double.Parse(string.Format("{0:N2}", dblDPAirCoil2), OCulture);
             trocadorSelecionado2.MedidaDpAir = RetornaMedida("Pa");
             trocadorSelecionado2.DpWater = double.Parse(string.Format("{0:N2}", dblDPWaterCoil2), OCulture);
@@ -362,7 +363,7 @@ namespace Vortex.GUI
             return new DuploTrocador { Coil1 = trocadorSelecionado, Coil2 = trocadorSelecionado2 };
         }
 
-        private double AIR_V_PWT_SI(double p, double w, double t)
+        internal static double AIR_V_PWT_SI(double p, double w, double t)
         {
             // SI wrapper: kPa is divided by 6.89475728 to get psi and °C is converted to °F for
             // the IP formula. The result is then divided by 16.018463306 to go from ft³/lb to
@@ -370,7 +371,7 @@ namespace Vortex.GUI
             return AIR_V_PWT(p/6.89475728, w, ((t * 9.0) / 5.0) + 32.0) / 16.018463306;
         }
 
-        private double AIR_V_PWT(double p, double w, double t)
+        internal static double AIR_V_PWT(double p, double w, double t)
         {
             // Temperatures below -400 are treated as a special encoded input rather than °F.
             // Otherwise °F is converted to Rankine by adding 459.67.
@@ -378,7 +379,7 @@ namespace Vortex.GUI
             return (ra * t) * (1 + w / rmw) / (p * 144);
         }
 
-        private double AIR_W_PTTw_SI(double p, double tdb, double twb)
+        internal static double AIR_W_PTTw_SI(double p, double tdb, double twb)
         {
             return AIR_W_PTTw(p / 6.89475728, ((tdb * 9.0) / 5.0) + 32.0, ((twb * 9.0) / 5.0) + 32.0);
         }
@@ -387,7 +388,7 @@ namespace Vortex.GUI
         /// Humidity ratio from dry-bulb and wet-bulb in IP units. It uses the saturation ratio at
         /// the wet-bulb and the enthalpy of water at the wet-bulb.
         /// </summary>
-        private double AIR_W_PTTw(double p, double tdb, double twb)
+        internal static double AIR_W_PTTw(double p, double tdb, double twb)
         {
             double _R = AIR_W_PRT(p, 1, twb);
             double _X = cpa * twb + (_R * (hfg + cpw * twb));
@@ -399,7 +400,7 @@ namespace Vortex.GUI
         /// Saturation vapour pressure uses one curve below 32 °F (over ice), another from 32 to 300
         /// °F, and a straight line above 300 °F. At -148 °F or below it is set to zero.
         /// </summary>
-        private double AIR_W_PRT(double p, double r, double t)
+        internal static double AIR_W_PRT(double p, double r, double t)
         {
             double T = t + 459.67;
             double PWS;
@@ -436,7 +437,7 @@ namespace Vortex.GUI
         /// Enthalpy of water or ice in Btu/lb by temperature band in °F. Between 30 and 32 °F a
         /// steep line spans the melting step.
         /// </summary>
-        private double AIR_Hw_T(double t)
+        internal static double AIR_Hw_T(double t)
         {
             if (t > 32.0)
             {
@@ -467,6 +468,7 @@ namespace Vortex.GUI
             {
                 if (serpentinaResfriamento.Fpi == null)
                 {
+                    serpentinaResfriamento.Fpi = new Fpi();
                     serpentinaResfriamento.Fpi.DscFpi = "9 FPI";
                     serpentinaResfriamento.Fpi.VlrFpi = 9;
                 }
@@ -502,7 +504,7 @@ namespace Vortex.GUI
                     {
                         if (trocador.VlrFpi.Equals(serpentinaResfriamento.Fpi.VlrFpi))
                         {
-                            if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                            if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                             {
                                 GetArquivoTrocador(trocador.Modelo);
                                 Trocador trocadorDDD = this.WaterCoil(trocador);
@@ -548,7 +550,7 @@ namespace Vortex.GUI
                 double vazaoAux = 0;
                 double coilCapacidade = 0;
                 double vazao = 0;
-                if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                 {
                     
                     foreach (Trocador trocador in trocadoresResfriamento.ListTrocador)
@@ -667,7 +669,7 @@ namespace Vortex.GUI
                     double coilCapacidade = 0;
                     double vazao = 0;
 
-                    if (serpentinaAquecimento.DuploTrocador == OpcaoSimNao.Nao)
+                    if (serpentinaAquecimento.DuploTrocador == OpcaoSimNao.Não)
                     {
                         foreach (Trocador trocador in trocadoresAquecimento.ListTrocador)
                         {

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Partner.Framework.Windows;
 using Partner.Framework.Windows.Controls;
 using Vortex.Biz;
-using Vortex.Biz.Properties;
-using Vortex.Common.Util;
 using Vortex.Entidade;
-using Vortex.Entidade.Info;
 using System.Globalization;
 
 namespace Vortex.GUI

@@ -99,7 +99,7 @@ namespace Vortex.GUI
                     double dpAir = 0;
                     if (displaySerpentinas)
                     {
-                        if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                        if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                         {
                             string strTotalKW =
                                gridSerpentinaResfriamento.Columns[3].HeaderText;
@@ -292,7 +292,7 @@ namespace Vortex.GUI
 
                     if (displaySerpentinas)
                     {
-                        if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao)
+                        if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                         {
                             // On a new selection, the columns are converted from the default units
                             // into the units in the current configuration (config).
@@ -358,9 +358,6 @@ namespace Vortex.GUI
                         gridSerpentinaResfriamento_CellClick(null, new DataGridViewCellEventArgs(0, 0));
                     }
                     loadXml = false;
-                    // The heating water pressure drop unit is reset to kPa after the conversions
-                    // above.
-                    medidaEmUsoDpWaterAquec = RetornaMedida("kPa");
                 }
                 return;
             }

@@ -562,7 +562,7 @@ namespace Vortex.GUI
                 // The selected grid row is matched by model name. The sensible capacity is read
                 // after the total capacity, and the loop stops at the first match. When nothing
                 // matches, both values stay 0.
-                if ((int)serpentinaResfriamento.DuploTrocador == (int)OpcaoSimNao.Nao)
+                if ((int)serpentinaResfriamento.DuploTrocador == (int)OpcaoSimNao.Não)
                 {
                     foreach (Trocador trocador in trocadoresResfriamento.ListTrocador)
                     {
@@ -818,7 +818,7 @@ namespace Vortex.GUI
             // Every argument is passed by ref, so iRow, iQAirIn and the w* values carry the
             // results back.
             WaterCoilInterface.RunWaterCoil(ref ibtav, ref iTdbAir, ref iTwbAir, ref iMP, ref icfact, ref iAref, ref iFPI,
-            ref iWaterInTemp, ref iRow, ref iQAirIn, ref waterIdFluido, ref waterConcentration, ref wairCapacity, ref wtrans, ref wsens, ref wDPAirWC,
+            ref iWaterInTemp, ref iRow, ref iQAirIn, ref waterIdFluido, ref waterConcentration, ref wtrans, ref wsens, ref wDPAirWC,
             ref wDPWaterWC, ref wtdbAirOutWC, ref wtwbAirOutWC, ref wtWaterOutWC, ref iFlag);
 
             // Results are rounded to 2 decimals by formatting and then parsing with OCulture.

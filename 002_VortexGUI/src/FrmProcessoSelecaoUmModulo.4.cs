@@ -21,6 +21,8 @@ namespace Vortex.GUI
 					if(ventiladorMotor != null && conjMotorVentilador != null)
 					{
 						bool tipoCados = true;
+						poliaVentilador = null;
+						poliaMotor = null;
 						// Ratio the pulleys must reach: motor speed divided by the required fan
 						// speed from txtRotacao. For example, 1750 / 875 = 2.0, so a 300 fan
 						// pulley over a 150 motor pulley (300 / 150 = 2.0) just qualifies. The
@@ -207,7 +209,7 @@ namespace Vortex.GUI
 									// inside the range of the two ratios (VlrDiam01 ratio < vlrRPM
 									// < VlrDiam02 ratio). With the 2.0 and 3.0 example, 2.5 keeps
 									// the pair, while 2.0 or 3.0 drop it.
-									if(vlrRPM >= data[i, j-1] || vlrRPM <= data[i, j])
+									if(vlrRPM <= data[i, j-1] || vlrRPM >= data[i, j])
 									{
 										data[i, j-1] = 0;
 										data[i, j] = 0;
@@ -345,6 +347,7 @@ namespace Vortex.GUI
 						break;
 					}
 				}
+				PopulaComboBoxTensaoMotores();
 				SelecaoPolias();
 			}
 		}
@@ -609,7 +612,7 @@ namespace Vortex.GUI
 					if(this.gridSerpentinaResfriamento.Columns.Count > 0)
 					{
 						//Verifica se a serpentina é do tipo b / b para realizar a converssao de medida corretamente
-						if (serpentinaResfriamento != null && serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Nao) 
+						if (serpentinaResfriamento != null && serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não) 
 						{
 							// Each call converts one grid column, given by index, from the unit
 							// passed second to the unit captured from the header before the

@@ -34,8 +34,8 @@ namespace Vortex.GUI
                 // empty string, so the element at Length - 2 is the unit. This only works while
                 // the header ends with the closing parenthesis.
                 string[] source = this.gridSerpentinaAquecimento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
-                Medida medida = this.RetornaMedida(source.GetValue(source.Length - 2).ToString());
-                Medida pMunidadeExibicao = this.RetornaMedida("mmH2O");
+                Medida medida = RetornaMedida(source.GetValue(source.Length - 2).ToString());
+                Medida pMunidadeExibicao = RetornaMedida("mmH2O");
                 double num = Convert.ToDouble(this.gridSerpentinaAquecimento["DpAir", e.RowIndex].Value);
                 // The heating coil's air pressure drop is put in mmH2O before anything is added to
                 // it. This way values shown in different units on the two grids add up in one
@@ -53,8 +53,8 @@ namespace Vortex.GUI
                         if (this.gridSerpentinaResfriamento[0, i].Selected)
                         {
                             string[] strArray2 = this.gridSerpentinaResfriamento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
-                            Medida medida3 = this.RetornaMedida(strArray2.GetValue(strArray2.Length - 2).ToString());
-                            Medida medida4 = this.RetornaMedida("mmH2O");
+                            Medida medida3 = RetornaMedida(strArray2.GetValue(strArray2.Length - 2).ToString());
+                            Medida medida4 = RetornaMedida("mmH2O");
                             double num3 = Convert.ToDouble(this.gridSerpentinaResfriamento["DpAir", i].Value);
                             pMvlr += this.ConverteUnidade(medida3, medida4, num3);
                         }
@@ -65,8 +65,8 @@ namespace Vortex.GUI
                     // With no cooling row selected, the first cooling row stands in for the
                     // cooling coil.
                     string[] strArray3 = this.gridSerpentinaAquecimento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
-                    Medida medida5 = this.RetornaMedida(strArray3.GetValue(strArray3.Length - 2).ToString());
-                    Medida medida6 = this.RetornaMedida("mmH2O");
+                    Medida medida5 = RetornaMedida(strArray3.GetValue(strArray3.Length - 2).ToString());
+                    Medida medida6 = RetornaMedida("mmH2O");
                     double num5 = Convert.ToDouble(this.gridSerpentinaResfriamento["DpAir", 0].Value);
                     pMvlr += this.ConverteUnidade(medida5, medida6, num5);
                 }
@@ -237,12 +237,12 @@ namespace Vortex.GUI
                 // stored source unit in step with the latest conversion.
                 if (!this.unidadeColunasGridResfriamento.ContainsKey(e.ColumnIndex))
                 {
-                    Medida pValor = this.RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
+                    Medida pValor = RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
                     this.unidadeColunasGridResfriamento.Add(e.ColumnIndex, pValor);
                 }
                 else
                 {
-                    this.unidadeColunasGridResfriamento[e.ColumnIndex] = this.RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
+                    this.unidadeColunasGridResfriamento[e.ColumnIndex] = RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
                 }
                 Point position = new Point(e.X + X, e.Y);
                 // Velocity columns get no menu.
@@ -288,12 +288,12 @@ namespace Vortex.GUI
                 string[] strArray = this.gridSerpentinaAquecimento.Columns[e.ColumnIndex].HeaderText.Split(new char[] { '(', ')' });
                 if (!this.unidadeColunasGridAquecimento.ContainsKey(e.ColumnIndex))
                 {
-                    Medida pValor = this.RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
+                    Medida pValor = RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
                     this.unidadeColunasGridAquecimento.Add(e.ColumnIndex, pValor);
                 }
                 else
                 {
-                    this.unidadeColunasGridAquecimento[e.ColumnIndex] = this.RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
+                    this.unidadeColunasGridAquecimento[e.ColumnIndex] = RetornaMedida(((string) strArray.GetValue(strArray.Length - 2)));
                 }
                 Point position = new Point(e.X + X, e.Y);
                 if (this.gridSerpentinaAquecimento.Columns[e.ColumnIndex].HeaderText.StartsWith("Qt") || this.gridSerpentinaAquecimento.Columns[e.ColumnIndex].HeaderText.StartsWith("Qs"))

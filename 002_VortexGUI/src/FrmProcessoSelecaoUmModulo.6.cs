@@ -503,7 +503,7 @@ namespace Vortex.GUI
                 // Single-coil sorting is used only when a cooling coil exists and is marked as not
                 // double. A null coil or any other option sorts the double-coil list.
                 if (serpentinaResfriamento != null && 
-                    serpentinaResfriamento.DuploTrocador == Vortex.Entidade.OpcaoSimNao.Nao)
+                    serpentinaResfriamento.DuploTrocador == Vortex.Entidade.OpcaoSimNao.Não)
                 {
                     OrdenaGrid(trocadoresResfriamento.ListTrocador, dscColuna, TipoGrid.Resfriamento);
                 }
@@ -513,6 +513,11 @@ namespace Vortex.GUI
                 }
                 
 
+            }
+            // Under Mono a right click on a header raises only this event, not CellMouseUp.
+            else if (e.Button == MouseButtons.Right)
+            {
+                gridSerpentinaResfriamento_CellMouseUp(sender, e);
             }
         }
 
@@ -529,6 +534,11 @@ namespace Vortex.GUI
 
                 OrdenaGrid(trocadoresAquecimento.ListTrocador, dscColuna, TipoGrid.Aquecimento);
 
+            }
+            // Under Mono a right click on a header raises only this event, not CellMouseUp.
+            else if (e.Button == MouseButtons.Right)
+            {
+                gridSerpentinaAquecimento_CellMouseUp(sender, e);
             }
         }
 

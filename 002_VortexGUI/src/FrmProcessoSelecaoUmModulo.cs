@@ -309,7 +309,7 @@ namespace Vortex.GUI
 
             // This is looked up once here so later pressure conversions to mH2O do not need to
             // search the measure list again.
-            this.medidaMH2O = this.RetornaMedida("mH2O");
+            this.medidaMH2O = RetornaMedida("mH2O");
             
             // The humidifier and heater combos stay disabled unless the mounting defines these
             // modules. A null value counts as defined here, since only String.Empty is checked.

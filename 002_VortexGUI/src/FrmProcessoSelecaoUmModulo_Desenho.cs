@@ -1,6 +1,5 @@
 namespace Vortex.GUI
 {
-    using Partner.Framework.Utils;
     using Partner.Framework.Windows;
 
     public partial class FrmProcessoSelecaoUmModulo : CdBase

@@ -20,6 +20,9 @@ namespace Vortex.GUI
         [STAThread]
         static void Main()
         {
+            // O programa lê e mostra números no formato brasileiro (ex.: "2,5"), qualquer que seja o idioma da máquina.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("pt-BR");
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
@@ -43,6 +46,8 @@ namespace Vortex.GUI
             Facade.versionSoftware = 4.15;
             Facade.tituloSoftware = "Vortex Selection - V. 4.15";
             Vortex.Entidade.FacadeConverter.tituloSofware = Facade.tituloSoftware;
+            Facade.pathDiretorioAplicacao = Application.StartupPath;
+            Vortex.Entidade.FacadeConverter.pathDiretorioAplicacao = Application.StartupPath;
             bool fechaSoftware = true;
             bool erro = false;
 

@@ -386,9 +386,12 @@ namespace Vortex.GUI.DP {
                 frmEscolhaSerie frm = new frmEscolhaSerie();
                 // When newProject is true, the project must already hold at least one machine. The
                 // chosen series goes to the first machine, and the file is saved before the tree
-                // is filled.
+                // is filled. Cancelling the series leaves the project out of the tree.
                 if (newProject == true) {
-                    frm.ShowDialog();
+                    if (frm.ShowDialog() != DialogResult.OK) {
+                        tn.Remove();
+                        return;
+                    }
                     projeto.Maquinas.Maquina[0].SerieMaquina = frm.ModeloMaquina;
                     Facade.SetXml(projeto, projeto.FileName);
                 }
@@ -403,8 +406,8 @@ namespace Vortex.GUI.DP {
                             string.Format("{0}({1})", m.DscNomeMaquina, m.SerieMaquina.ToString()));
                         tnMaquina.ImageIndex = 1;
                         tnMaquina.SelectedImageIndex = 1;
-                        // Machine nodes created here get no Tag. BeforeLabelEdit fills it when an
-                        // edit starts.
+                        // Tag holds the series suffix, as in LoadTreeView.
+                        tnMaquina.Tag = string.Format("({0})", m.SerieMaquina.ToString());
                         tn.Nodes.Add(tnMaquina);
                         // Each machine node is selected in turn. The last machine ends up
                         // selected, and BeginEdit below renames it.
@@ -523,7 +526,7 @@ namespace Vortex.GUI.DP {
             CdProjeto frm = new CdProjeto(tvProjeto.SelectedNode.Tag.ToString());
             frm.ShowDialog();
             //Se os nomes forem diferentes atualizo o node
-            if (!frm.txtNomeprojeto.Equals(tvProjeto.SelectedNode.Text))
+            if (!frm.txtNomeprojeto.Text.Equals(tvProjeto.SelectedNode.Text))
                 tvProjeto.SelectedNode.Text = frm.txtNomeprojeto.Text;
         }
         /// <summary>
@@ -649,7 +652,9 @@ namespace Vortex.GUI.DP {
             Vortex.Entidade.Maquina maquina = new Vortex.Entidade.Maquina();
 
             frmEscolhaSerie frm = new frmEscolhaSerie();
-            frm.ShowDialog();
+            if (frm.ShowDialog() != DialogResult.OK) {
+                return;
+            }
             try {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 maquina.SerieMaquina = frm.ModeloMaquina;
@@ -673,6 +678,7 @@ namespace Vortex.GUI.DP {
                     string.Format("{0}({1})", maquina.DscNomeMaquina, maquina.SerieMaquina.ToString()));
                 tn.ImageIndex = 1;
                 tn.SelectedImageIndex = 1;
+                tn.Tag = string.Format("({0})", maquina.SerieMaquina.ToString());
                 tvProjeto.SelectedNode.Nodes.Add(tn);
                 tvProjeto.SelectedNode = tn;
                 //Abro a máquina e a posição de montagem aberta
@@ -819,6 +825,7 @@ namespace Vortex.GUI.DP {
                 return;
             }
             NodeSelecionado = tvProjeto.Nodes[tvProjeto.Nodes.Count - 1];
+            tvProjeto.SelectedNode = NodeSelecionado;
             if (projetoPrincipal) {
                 tsmDefinirComoProjetoPrincipal_Click(null, null);
             }
@@ -845,6 +852,7 @@ namespace Vortex.GUI.DP {
                 return;
             }
             NodeSelecionado = tvProjeto.Nodes[0];
+            tvProjeto.SelectedNode = NodeSelecionado;
 
             tsmDefinirComoProjetoPrincipal_Click(null, null);
         }
@@ -890,6 +898,7 @@ namespace Vortex.GUI.DP {
                     string.Format("{0}({1})", maquina.DscNomeMaquina, maquina.SerieMaquina.ToString()));
                 tn.ImageIndex = 1;
                 tn.SelectedImageIndex = 1;
+                tn.Tag = string.Format("({0})", maquina.SerieMaquina.ToString());
                 NodeSelecionado.Nodes.Add(tn);
                 NodeSelecionado = tn;
                 //Abro a máquina e a posição de montagem aberta
@@ -926,10 +935,9 @@ namespace Vortex.GUI.DP {
 
                         Vortex.Entidade.Maquina maq = null;
                         foreach (Vortex.Entidade.Maquina m in projeto.Maquinas.Maquina) {
-                            // Tag is null on machine nodes added by AddTreeview, AddMaqAuto or the
-                            // new-machine and duplicate handlers until an edit has started on
-                            // them. For those nodes the name is recovered by stripping "*" and the
-                            // series suffix from the text.
+                            // Machine nodes keep their series suffix in Tag. For a node without
+                            // one the name is recovered by stripping "*" and the series suffix
+                            // from the text.
                             if (tvProjeto.SelectedNode.Tag != null) {
                                 if (m.DscNomeMaquina.Equals(tvProjeto.SelectedNode.Text.Replace(tvProjeto.SelectedNode.Tag.ToString(), string.Empty))) {
                                     maq = m;
@@ -978,6 +986,7 @@ namespace Vortex.GUI.DP {
                             string.Format("{0}({1})", maquina.DscNomeMaquina, maquina.SerieMaquina.ToString()));
                         tn.ImageIndex = 1;
                         tn.SelectedImageIndex = 1;
+                        tn.Tag = string.Format("({0})", maquina.SerieMaquina.ToString());
                         tvProjeto.SelectedNode.Parent.Nodes.Add(tn);
                         tvProjeto.SelectedNode = tn;
                         //Abro a máquina e a posição de montagem aberta

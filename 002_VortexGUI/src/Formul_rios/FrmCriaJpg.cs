@@ -163,6 +163,7 @@ namespace Vortex.GUI.Formulários
             this.pesoTotal = pesoTotal;
             this.tipoSerie = tipoSerie;
             this.frmPosicaoMontagem = frmPosicaoMontagem;
+            transformaMontagem = transformaMontagemm;
 
             Init();
         }
@@ -322,9 +323,9 @@ namespace Vortex.GUI.Formulários
                 yLargura = 0;
                 yLargura = pictureBox[i].Location.Y + pictureBox[i].Height - 3;
 
-                // Upper-row modules get their label 15 px above their top instead. This test reads
-                // this class's static indiceOndeSobeMontagem, while the layout reads
-                // FrmPosicaoMontagem.IndiceAondeSobeMontagem.
+                // Upper-row modules get their label 15 px above their top instead. The caller sets
+                // the static indiceOndeSobeMontagem from FrmPosicaoMontagem.IndiceAondeSobeMontagem,
+                // which the layout reads.
                 if (indiceOndeSobeMontagem != 0 && i >= indiceOndeSobeMontagem)
                     yLargura = pictureBox[i].Location.Y - 15;
                 grPic = Graphics.FromImage(pictureBox[i].Image);
@@ -441,17 +442,17 @@ namespace Vortex.GUI.Formulários
                         switch (frmPosicaoMontagem.Maquina.ConjuntoMotorVentilador.PosicaoMontagem)
                         {
 
-                            case PosicaoMontagemVentilador.Vertical_Direita:
+                            case PosicaoMontagemVentilador.V1:
                                 // Find(...)[0] throws when no control has that name. Every module
                                 // name therefore needs a matching "<name>Dim" picture box inside
                                 // panelImagens. The fan module instead picks its picture by
                                 // mounting position.
                                 picDim[i] = (PictureBox)panelImagens.Controls.Find("picConjuntoMotorVentiladorV1Dim", true)[0];
                                 break;
-                            case PosicaoMontagemVentilador.Vertical_Esquerda:
+                            case PosicaoMontagemVentilador.V2:
                                 picDim[i] = (PictureBox)panelImagens.Controls.Find("picConjuntoMotorVentiladorV2Dim", true)[0];
                                 break;
-                            case PosicaoMontagemVentilador.Horizontal_Trocador:
+                            case PosicaoMontagemVentilador.H5:
                                 picDim[i] = (PictureBox)panelImagens.Controls.Find("picConjuntoMotorVentiladorH5Dim", true)[0];
                                 break;
                             default:
@@ -534,10 +535,6 @@ namespace Vortex.GUI.Formulários
                     if (!Directory.Exists(vortex.Config.DiretorioProjetos + @"\modulos"))
                     {
                         Directory.CreateDirectory(vortex.Config.DiretorioProjetos + @"\modulos");
-                    }
-                    if (!Directory.Exists(vortex.Config.DiretorioProjetos + @"\modulos\modulo"))
-                    {
-                        Directory.CreateDirectory(vortex.Config.DiretorioProjetos + @"\modulos\modulo");
                     }
                     // Saves the module's own image, not the dimension template. The file goes into
                     // the modulos folder with the index in its name, so i = 2 gives
@@ -726,7 +723,7 @@ namespace Vortex.GUI.Formulários
             Width = panelImagens.Width + 25;
 
             // Written on every paint; the file is marked hidden afterwards.
-            bmvortex.Save(vortex.Config.DiretorioProjetos + @"\img_rodape.jpg");
+            NonLockingSave(bmvortex, vortex.Config.DiretorioProjetos + @"\img_rodape.jpg", ImageFormat.Png);
 
             if (File.Exists(vortex.Config.DiretorioProjetos + @"\img_rodape.jpg"))
             {
@@ -817,6 +814,7 @@ namespace Vortex.GUI.Formulários
         private PictureBox picConjuntoMotorVentiladorDim;
         private PictureBox picSerpentinaDim;
         private PictureBox picEqualizadorUmidificadorDim;
+        private PictureBox picEqualizadorUmidResDim;
         private PictureBox picEqualizador3Dim;
         private PictureBox picEqualizador2Dim;
         private PictureBox picFiltroAbsolutoDim;
@@ -886,6 +884,7 @@ namespace Vortex.GUI.Formulários
             this.picFiltroFinoDim = new PictureBox();
             this.picAtenuadorDim = new PictureBox();
             this.picEqualizadorUmidificadorDim = new PictureBox();
+            this.picEqualizadorUmidResDim = new PictureBox();
             this.picModuloResistenciaDim = new PictureBox();
             this.picEqualizadorDim = new PictureBox();
             this.picConjuntoMotorVentiladorDim = new PictureBox();
@@ -921,6 +920,7 @@ namespace Vortex.GUI.Formulários
             ((ISupportInitialize)(this.picFiltroFinoDim)).BeginInit();
             ((ISupportInitialize)(this.picAtenuadorDim)).BeginInit();
             ((ISupportInitialize)(this.picEqualizadorUmidificadorDim)).BeginInit();
+            ((ISupportInitialize)(this.picEqualizadorUmidResDim)).BeginInit();
             ((ISupportInitialize)(this.picModuloResistenciaDim)).BeginInit();
             ((ISupportInitialize)(this.picEqualizadorDim)).BeginInit();
             ((ISupportInitialize)(this.picConjuntoMotorVentiladorDim)).BeginInit();
@@ -959,6 +959,7 @@ namespace Vortex.GUI.Formulários
             this.panelImagens.Controls.Add(this.picFiltroFinoDim);
             this.panelImagens.Controls.Add(this.picAtenuadorDim);
             this.panelImagens.Controls.Add(this.picEqualizadorUmidificadorDim);
+            this.panelImagens.Controls.Add(this.picEqualizadorUmidResDim);
             this.panelImagens.Controls.Add(this.picModuloResistenciaDim);
             this.panelImagens.Controls.Add(this.picEqualizadorDim);
             this.panelImagens.Controls.Add(this.picConjuntoMotorVentiladorDim);
@@ -1292,6 +1293,18 @@ namespace Vortex.GUI.Formulários
             this.picEqualizadorUmidificadorDim.TabStop = false;
             this.picEqualizadorUmidificadorDim.Visible = false;
             // 
+            // picEqualizadorUmidResDim
+            // 
+            this.picEqualizadorUmidResDim.ErrorImage = null;
+            this.picEqualizadorUmidResDim.Image = ((Image)(resources.GetObject("picEqualizadorUmidResDim.Image")));
+            this.picEqualizadorUmidResDim.Location = new Point(124, 653);
+            this.picEqualizadorUmidResDim.Name = "picEqualizadorUmidResDim";
+            this.picEqualizadorUmidResDim.Size = new Size(115, 127);
+            this.picEqualizadorUmidResDim.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.picEqualizadorUmidResDim.TabIndex = 33;
+            this.picEqualizadorUmidResDim.TabStop = false;
+            this.picEqualizadorUmidResDim.Visible = false;
+            // 
             // picModuloResistenciaDim
             // 
             this.picModuloResistenciaDim.ErrorImage = null;
@@ -1409,6 +1422,7 @@ namespace Vortex.GUI.Formulários
             ((ISupportInitialize)(this.picFiltroFinoDim)).EndInit();
             ((ISupportInitialize)(this.picAtenuadorDim)).EndInit();
             ((ISupportInitialize)(this.picEqualizadorUmidificadorDim)).EndInit();
+            ((ISupportInitialize)(this.picEqualizadorUmidResDim)).EndInit();
             ((ISupportInitialize)(this.picModuloResistenciaDim)).EndInit();
             ((ISupportInitialize)(this.picEqualizadorDim)).EndInit();
             ((ISupportInitialize)(this.picConjuntoMotorVentiladorDim)).EndInit();
