@@ -925,6 +925,7 @@ namespace Vortex.GUI
             this.picSerpentinaAgAqFiltro.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picSerpentinaAgAqFiltro.TabIndex = 18;
             this.picSerpentinaAgAqFiltro.TabStop = false;
+            this.picSerpentinaAgAqFiltro.WaitOnLoad = true;
             this.picSerpentinaAgAqFiltro.Visible = false;
             this.picSerpentinaAgAqFiltro.Click += new System.EventHandler(this.picSerpentinaAgAqFiltro_Click);
             this.picSerpentinaAgAqFiltro.VisibleChanged += new System.EventHandler(this.picSerpentinaAgAqFiltro_VisibleChanged);
@@ -940,6 +941,7 @@ namespace Vortex.GUI
             this.picSerpentinaAgAq.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picSerpentinaAgAq.TabIndex = 17;
             this.picSerpentinaAgAq.TabStop = false;
+            this.picSerpentinaAgAq.WaitOnLoad = true;
             this.picSerpentinaAgAq.Visible = false;
             this.picSerpentinaAgAq.Click += new System.EventHandler(this.picSerpentinaAgAq_Click);
             this.picSerpentinaAgAq.VisibleChanged += new System.EventHandler(this.picSerpentinaAgAq_VisibleChanged);
@@ -969,6 +971,7 @@ namespace Vortex.GUI
             this.picSerpentinaSemFiltro.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picSerpentinaSemFiltro.TabIndex = 12;
             this.picSerpentinaSemFiltro.TabStop = false;
+            this.picSerpentinaSemFiltro.WaitOnLoad = true;
             this.picSerpentinaSemFiltro.Visible = false;
             this.picSerpentinaSemFiltro.Click += new System.EventHandler(this.picSerpentinaSemFiltro_Click);
             this.picSerpentinaSemFiltro.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picSerpentinaSemFiltro_MouseUp);
@@ -983,6 +986,7 @@ namespace Vortex.GUI
             this.picSerpentina.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picSerpentina.TabIndex = 11;
             this.picSerpentina.TabStop = false;
+            this.picSerpentina.WaitOnLoad = true;
             this.picSerpentina.Visible = false;
             this.picSerpentina.Click += new System.EventHandler(this.picSerpentina_Click);
             this.picSerpentina.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picSerpentina_MouseUp);
@@ -1258,6 +1262,7 @@ namespace Vortex.GUI
             this.picPosVentilador.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picPosVentilador.TabIndex = 0;
             this.picPosVentilador.TabStop = false;
+            this.picPosVentilador.WaitOnLoad = true;
             // 
             // tabAmbiente
             // 
@@ -1493,6 +1498,7 @@ namespace Vortex.GUI
             this.picMaquinaSelecionada.Size = new System.Drawing.Size(163, 67);
             this.picMaquinaSelecionada.TabIndex = 65;
             this.picMaquinaSelecionada.TabStop = false;
+            this.picMaquinaSelecionada.WaitOnLoad = true;
             // 
             // comAmbientePressaoExt
             // 
@@ -3308,6 +3314,7 @@ namespace Vortex.GUI
             this.picLadoMotor.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picLadoMotor.TabIndex = 0;
             this.picLadoMotor.TabStop = false;
+            this.picLadoMotor.WaitOnLoad = true;
             // 
             // proGrid
             // 

@@ -235,6 +235,9 @@ namespace Vortex.GUI
                                                              new DataGridViewCellEventArgs(0,
                                                                                            gridSerpentinaResfriamento
                                                                                                .SelectedRows[0].Index));
+                    // That call is not the user's pick, so the restored row stays selected (CellFormatting)
+                    // until the user clicks one.
+                    alteracaoTrocadorResf = false;
                 }
                 else
                 {
