@@ -367,31 +367,31 @@ namespace Vortex.GUI
             switch (cmbPosMontagem.SelectedItem.ToString())
             {
                 case "V1":
-                    picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v1.jpg";
+                    picPosVentilador.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v1.jpg");
                     picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorV1.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "V2":
-                    picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v2.jpg";
+                    picPosVentilador.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v2.jpg");
                     picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorV2.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "V3":
-                    picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v3.jpg";
+                    picPosVentilador.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\v3.jpg");
                     picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentilador.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "H4":
-                    picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h4.jpg";
+                    picPosVentilador.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h4.jpg");
                     picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentilador.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
 
                 case "H5":
-                    picPosVentilador.ImageLocation = Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h5.jpg";
+                    picPosVentilador.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensPosMtgVentiladores\h5.jpg");
                     picConjuntoMotorVentilador.Image = Image.FromFile(CaminhoImagem(localizacaoImagens + "picVentiladorH5.png"));
                     picConjuntoMotorVentilador.Refresh();
                     break;
@@ -422,11 +422,11 @@ namespace Vortex.GUI
             // Any text other than "Direito" shows the left-side motor picture.
             if (cmbLadoMotor.Text.Equals("Direito"))
             {
-                picLadoMotor.ImageLocation = Application.StartupPath + @"\imagens\imagensLadoMotor\motorDireita.Jpg";
+                picLadoMotor.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensLadoMotor\motorDireita.Jpg");
             }
             else
             {
-                picLadoMotor.ImageLocation = Application.StartupPath + @"\imagens\imagensLadoMotor\motorEsquerda.Jpg";
+                picLadoMotor.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensLadoMotor\motorEsquerda.Jpg");
             }
 
             if (conjMotorVentilador != null)

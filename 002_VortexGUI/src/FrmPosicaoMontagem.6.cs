@@ -34,13 +34,13 @@ namespace Vortex.GUI
 
 			if (maquina.SerieMaquina == Serie.Vortex)
 			{
-				picMaquinaSelecionada.ImageLocation = Application.StartupPath + @"\imagens\logoSeriesVortex\logoVortex.jpg";
+				picMaquinaSelecionada.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\logoSeriesVortex\logoVortex.jpg");
 				tspAtenuador.Enabled = false;
 				tspFiltroAbsoluto.Enabled = false;
 			}
 			else
 			{
-				picMaquinaSelecionada.ImageLocation = Application.StartupPath + @"\imagens\logoSeriesVortex\logoVortexPro.jpg";
+				picMaquinaSelecionada.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\logoSeriesVortex\logoVortexPro.jpg");
 
 			}
 

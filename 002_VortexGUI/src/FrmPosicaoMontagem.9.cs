@@ -844,17 +844,17 @@ namespace Vortex.GUI
                 //Desabilita o uso de serpentina Ag Aq (pois com duplo trocador não há a necessidade desta opção)
                 this.tspSerpentinaAgAq.Enabled = false;
 
-                this.picSerpentina.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgFiltroDuplo.png";
-                this.picSerpentinaAgAq.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqDuplo.png";
-                this.picSerpentinaAgAqFiltro.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqFiltroDuplo.png";
-                this.picSerpentinaSemFiltro.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgDuplo.png";
+                this.picSerpentina.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgFiltroDuplo.png");
+                this.picSerpentinaAgAq.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqDuplo.png");
+                this.picSerpentinaAgAqFiltro.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqFiltroDuplo.png");
+                this.picSerpentinaSemFiltro.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgDuplo.png");
             }
             else
             {
-                this.picSerpentina.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgFiltro.png";
-                this.picSerpentinaAgAq.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAq.png";
-                this.picSerpentinaAgAqFiltro.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqFiltro.png";
-                this.picSerpentinaSemFiltro.ImageLocation = Application.StartupPath + @"\imagens\imagensModulos\serpentinaAg.png";
+                this.picSerpentina.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgFiltro.png");
+                this.picSerpentinaAgAq.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAq.png");
+                this.picSerpentinaAgAqFiltro.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAgAqFiltro.png");
+                this.picSerpentinaSemFiltro.ImageLocation = CaminhoImagem(Application.StartupPath + @"\imagens\imagensModulos\serpentinaAg.png");
             }          
         }
 
