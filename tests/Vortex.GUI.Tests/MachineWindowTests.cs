@@ -223,6 +223,47 @@ namespace Vortex.GUI.Tests
                 txt("txtAmbienteConcFluido").Text = "60";
                 List<string> msgs = new Roteiro().Executa(() => Chama(txt("txtAmbienteConcFluido"), "OnValidated", EventArgs.Empty));
                 Assert.Contains("A Concentração do Fluído não pode ser superior a 50%", msgs);
+
+                // Dry bulb 25 °C and wet bulb 20 °C at 92.6 kPa: 64.4 % (ASHRAE); 50 % typed back gives 17.7 °C.
+                Chama(frm, "txtResfTbs_IniciouEdicao", null, EventArgs.Empty);
+                txt("txtResfTbs").Text = "25";
+                Chama(frm, "txtResfTbu_IniciouEdicao", null, EventArgs.Empty);
+                txt("txtResfTbu").Text = "20";
+                Assert.Equal(64.4, double.Parse(txt("txtResfUr").Text), 0);
+                Chama(frm, "txtResfUr_IniciouEdicao", null, EventArgs.Empty);
+                Chama(txt("txtResfUr"), "OnEnter", EventArgs.Empty);
+                txt("txtResfUr").Text = "50";
+                Chama(txt("txtResfUr"), "OnLeave", EventArgs.Empty);
+                Assert.InRange(double.Parse(txt("txtResfTbu").Text), 17.5, 17.9);
+
+                // Units convert when the unit is changed.
+                Func<string, string, Medida> unid = (combo, dsc) =>
+                {
+                    ComboBox c = Campo<ComboBox>(frm, combo);
+                    c.SelectedItem = c.Items.Cast<Medida>().First(m => m.DscMedida == dsc);
+                    Chama(c, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    return (Medida)c.SelectedItem;
+                };
+                unid("comResfTbs", "F");
+                Assert.Equal(77, double.Parse(txt("txtResfTbs").Text), 6);
+                unid("comAmbientePressao", "Pa");
+                Assert.Equal(92600, double.Parse(txt("txtAmbientePressao").Text), 0);
+
+                // Face velocity over 3 m/s (700 ft/min) comes back as 3 m/s in ft/min.
+                unid("comAmbienteVelFace", "ft/min");
+                txt("txtAmbienteVelFace").Text = "700";
+                msgs = new Roteiro().Executa(() => Chama(txt("txtAmbienteVelFace"), "OnValidated", EventArgs.Empty));
+                Assert.Contains("A Velocidade de Face não pode ser maior que 3 m/s", msgs);
+                Assert.Equal(590.55, double.Parse(txt("txtAmbienteVelFace").Text), 2);
+
+                msgs = new Roteiro().Executa(() => txt("txtAquecEntrada").Text = "95");
+                Assert.Contains("Limite máxima para Temperatura de Entrada da Água: 90 ºC", msgs);
+                Assert.Equal(90, double.Parse(txt("txtAquecEntrada").Text));
+
+                // 50000 Pa is 50 kPa, under 65 kPa: the selection stops.
+                txt("txtAmbientePressao").Text = "50000";
+                msgs = new Roteiro().Executa(() => Chama(frm, "btnProcessoSelecao_Click", null, EventArgs.Empty));
+                Assert.Contains("Pressão atmosférica fora dos limites de aplicação", msgs);
             });
         }
 
