@@ -153,6 +153,7 @@ namespace Vortex.GUI
             this.novo = novo;
 
             InitializeComponent();
+            MenusDosModulos(this);
             Init();
         }
 
@@ -221,6 +222,22 @@ namespace Vortex.GUI
         private static string CaminhoImagem(string caminho)
         {
             return caminho.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// Sob o Mono, o clique que marca o módulo (BorderStyle) recria a janela da figura e fecha o menu de
+        /// contexto que abria junto: o menu é aberto de novo depois do clique.
+        /// </summary>
+        private static void MenusDosModulos(Control pai)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return;
+            foreach (Control c in pai.Controls)
+            {
+                if (c is PictureBox && c.ContextMenuStrip != null)
+                    c.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) c.BeginInvoke((Action)(() => c.ContextMenuStrip.Show(Cursor.Position))); };
+                MenusDosModulos(c);
+            }
         }
 
         #endregion
