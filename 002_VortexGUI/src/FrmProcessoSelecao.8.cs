@@ -131,23 +131,8 @@ namespace Vortex.GUI
         /// </summary>
         private void CalculaCargasTermicas(Selecao nova)
         {
-            Trocador resf = nova.TrocadorResfriamento ?? (nova.DuploTrocador != null ? nova.DuploTrocador.Coil2 : null);
-            if (nova.DuploTrocador != null)
-            {
-                nova.CargaTermicaTotalResf = SelecaoComum.TextoCarga(nova.DuploTrocador.CapTotal, resf.MedidaCapTotal);
-                nova.CargaTermicaSensivelResf = SelecaoComum.TextoCarga(nova.DuploTrocador.CapSensible, resf.MedidaCapSensible);
-            }
-            else if (resf != null)
-            {
-                nova.CargaTermicaTotalResf = SelecaoComum.TextoCarga(resf.CapTotal, resf.MedidaCapTotal);
-                nova.CargaTermicaSensivelResf = SelecaoComum.TextoCarga(resf.CapSensible, resf.MedidaCapSensible);
-            }
+            Trocador resf = SelecaoComum.CargasTermicas(nova);
             Trocador aquec = nova.TrocadorAquecimento;
-            if (aquec != null)
-            {
-                nova.CargaTermicaTotalAquec = SelecaoComum.TextoCarga(aquec.CapTotal, aquec.MedidaCapTotal);
-                nova.CargaTermicaSensivelAquec = SelecaoComum.TextoCarga(aquec.CapSensible, aquec.MedidaCapSensible);
-            }
 
             if (nova.Motor == null || motor == null)
             {

@@ -283,6 +283,32 @@ namespace Vortex.GUI
         }
 
         /// <summary>
+        /// Cargas térmicas das serpentinas escolhidas, em texto com a unidade de cada valor. Devolve a
+        /// serpentina de resfriamento (a segunda do duplo trocador, quando há duas).
+        /// </summary>
+        internal static Trocador CargasTermicas(Selecao nova)
+        {
+            Trocador resf = nova.TrocadorResfriamento ?? (nova.DuploTrocador != null ? nova.DuploTrocador.Coil2 : null);
+            if (nova.DuploTrocador != null)
+            {
+                nova.CargaTermicaTotalResf = TextoCarga(nova.DuploTrocador.CapTotal, resf.MedidaCapTotal);
+                nova.CargaTermicaSensivelResf = TextoCarga(nova.DuploTrocador.CapSensible, resf.MedidaCapSensible);
+            }
+            else if (resf != null)
+            {
+                nova.CargaTermicaTotalResf = TextoCarga(resf.CapTotal, resf.MedidaCapTotal);
+                nova.CargaTermicaSensivelResf = TextoCarga(resf.CapSensible, resf.MedidaCapSensible);
+            }
+            Trocador aquec = nova.TrocadorAquecimento;
+            if (aquec != null)
+            {
+                nova.CargaTermicaTotalAquec = TextoCarga(aquec.CapTotal, aquec.MedidaCapTotal);
+                nova.CargaTermicaSensivelAquec = TextoCarga(aquec.CapSensible, aquec.MedidaCapSensible);
+            }
+            return resf;
+        }
+
+        /// <summary>
         /// Texto "valor unidade" de uma carga térmica.
         /// </summary>
         internal static string TextoCarga(double valor, Medida medida)
