@@ -202,11 +202,11 @@ namespace Vortex.GUI.Tests
                 Assert.Equal(3000, double.Parse(txt("txtAmbienteVazao01").Text));
                 Assert.Equal(7000, double.Parse(txt("txtAmbienteVazao02").Text));
 
-                // A city fills altitude and pressure.
+                // A city fills altitude and pressure (92.6 kPa, in the box's first unit: mmHg).
                 ComboBox cidade = Campo<ComboBox>(frm, "comAmbienteCidade");
                 cidade.SelectedItem = cidade.Items.Cast<Cidade>().First(c => c.DscCidade == "São Paulo");
                 Chama(cidade, "OnSelectionChangeCommitted", EventArgs.Empty);
-                Assert.Equal(92.6, double.Parse(txt("txtAmbientePressao").Text), 2);
+                Assert.Equal(694.56, double.Parse(txt("txtAmbientePressao").Text), 2);
                 Assert.Equal(760, double.Parse(txt("txtAmbienteAltitudeLocal").Text), 2);
 
                 // Nominal capacity: 10 TR with a water ΔT of 5 °C -> 30240 kcal/h / 5000 = 6.048 m³/h.

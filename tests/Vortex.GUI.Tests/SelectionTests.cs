@@ -20,7 +20,7 @@ namespace Vortex.GUI.Tests
 
         /// <summary>
         /// A machine with coil and fan (plus the modules given), with the conditions a user types:
-        /// 6000 m3/h, 101.3 kPa and the external pressure given.
+        /// 6000 m3/h (the first unit), the default pressure (760 mmHg) and the external pressure given.
         /// </summary>
         private static FrmPosicaoMontagem Maquina(double pressaoExterna, params string[] modulos)
         {
@@ -28,10 +28,7 @@ namespace Vortex.GUI.Tests
             foreach (string botao in modulos)
                 Clica(pos, botao);
 
-            ComboBox unidade = Campo<ComboBox>(pos, "comAmbienteVazao");
-            unidade.SelectedItem = unidade.Items.Cast<Medida>().First(m => m.DscMedida == "m3/h");
             Campo<Control>(pos, "txtAmbienteVazao").Text = "6000";
-            Campo<Control>(pos, "txtAmbientePressao").Text = "101,3";
             Campo<Control>(pos, "txtAmbientePressaoExt").Text = pressaoExterna.ToString();
             return pos;
         }
@@ -208,7 +205,7 @@ namespace Vortex.GUI.Tests
             {
                 FrmPosicaoMontagem pos = Maquina(25);
                 pos.SerpentinaProGrid.DuploTrocador = OpcaoSimNao.Sim;
-                Campo<Control>(pos, "txtResfVazao").Text = "0,002";
+                Campo<Control>(pos, "txtResfVazao").Text = "7,2";
                 List<DuploTrocador> duplos = null;
                 Selecao(pos, f => duplos = Campo<List<DuploTrocador>>(f, "duplosTrocadores"));
 

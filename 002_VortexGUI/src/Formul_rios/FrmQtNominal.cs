@@ -7,7 +7,7 @@ namespace Vortex.GUI.Formulários
 {
     /// <summary>
     /// Janela de capacidade nominal: a partir da carga térmica e do ΔT da água calcula a vazão de
-    /// água (m³/s). VazaoAgua fica 0 quando o usuário cancela.
+    /// água (m³/h). VazaoAgua fica 0 quando o usuário cancela.
     /// </summary>
     public partial class FrmQtNominal : Form
     {
@@ -25,7 +25,7 @@ namespace Vortex.GUI.Formulários
         }
 
         /// <summary>
-        /// Vazão de água calculada, em m³/s.
+        /// Vazão de água calculada, em m³/h (a primeira unidade de vazão de Medidas.xml).
         /// </summary>
         public double VazaoAgua
         {

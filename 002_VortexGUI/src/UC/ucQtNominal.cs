@@ -51,7 +51,7 @@ namespace Vortex.GUI.UC
             }
 
             double vazao = CalculoQtNominal.VazaoAgua(carga, cmbMedidaCarga.Text, dt);
-            lblVazao.Text = string.Format("Vazão: {0:N2} m³/h", vazao * 3600);
+            lblVazao.Text = string.Format("Vazão: {0:N2} m³/h", vazao);
 
             if (Aplicou != null)
             {
@@ -61,7 +61,7 @@ namespace Vortex.GUI.UC
     }
 
     /// <summary>
-    /// Dados que o painel de capacidade nominal entrega ao aplicar: a vazão de água (m³/s), o ΔT
+    /// Dados que o painel de capacidade nominal entrega ao aplicar: a vazão de água (m³/h), o ΔT
     /// nominal digitado e a carga térmica com sua unidade.
     /// </summary>
     public class AplicouEventArgs : EventArgs
@@ -77,7 +77,7 @@ namespace Vortex.GUI.UC
             this.cargaTermica = cargaTermica;
         }
 
-        /// <summary>Vazão de água em m³/s (a primeira unidade de vazão de Medidas.xml).</summary>
+        /// <summary>Vazão de água em m³/h (a primeira unidade de vazão de Medidas.xml).</summary>
         public double VazaoAgua
         {
             get { return vazaoAgua; }
@@ -95,7 +95,7 @@ namespace Vortex.GUI.UC
     }
 
     /// <summary>
-    /// Conta da vazão de água a partir da carga térmica: Q[m³/s] = carga[kcal/h] / (1000 · ΔT[°C] · 3600),
+    /// Conta da vazão de água a partir da carga térmica: Q[m³/h] = carga[kcal/h] / (1000 · ΔT[°C]),
     /// água com massa específica de 1000 kg/m³ e calor específico de 1 kcal/kg°C.
     /// </summary>
     public static class CalculoQtNominal
@@ -118,7 +118,7 @@ namespace Vortex.GUI.UC
 
         public static double VazaoAgua(double carga, string unidade, double dtCelsius)
         {
-            return carga * FatorKcalH(unidade) / (1000.0 * dtCelsius * 3600.0);
+            return carga * FatorKcalH(unidade) / (1000.0 * dtCelsius);
         }
 
         public static bool LeNumero(string texto, out double valor)
