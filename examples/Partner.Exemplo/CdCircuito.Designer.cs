@@ -128,6 +128,7 @@ namespace Partner.Exemplo
             this.cboMaterial.Name = "cboMaterial";
             this.cboMaterial.Size = new System.Drawing.Size(150, 21);
             this.cboMaterial.TabIndex = 6;
+            this.cboMaterial.SelectedIndexChanged += new System.EventHandler(this.cboMaterial_SelectedIndexChanged);
             // 
             // grpTipo
             // 

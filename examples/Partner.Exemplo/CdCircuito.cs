@@ -41,6 +41,14 @@ namespace Partner.Exemplo
             }
         }
 
+        /// <summary>
+        /// O pCombo não chama Edita ao mudar a seleção: a tela chama, como para qualquer campo.
+        /// </summary>
+        private void cboMaterial_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Edita();
+        }
+
         protected override bool LimpaTela()
         {
             txtNome.Vlr = null;

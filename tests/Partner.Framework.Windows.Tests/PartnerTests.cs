@@ -296,5 +296,25 @@ namespace Partner.Framework.Windows.Tests
             Assert.Equal("Etilenoglicol", localizar.Retorno.Descricao);
             Assert.Equal(1.11, Convert.ToDouble(localizar.Retorno.CampoAdicional["Densidade"]));
         }
+
+        [Fact]
+        public void Exemplo_CircuitoComSoOMaterialMudadoEhSalvo()
+        {
+            // The example's own start: its tables, then its screen on a stored circuit.
+            Type programa = typeof(Partner.Exemplo.CdCircuito).Assembly.GetType("Partner.Exemplo.Program");
+            programa.GetMethod("CriaBanco", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            long codigo = (long)programa.GetMethod("Executa").Invoke(null, new object[] { "INSERT INTO Circuito (Nome, Material) VALUES (?, ?)", new object[] { "Circuito", "CU" } });
+            var tela = new Partner.Exemplo.CdCircuito();
+            tela.Show();
+            tela.Carrega(codigo);
+            Func<string, object> campo = nome => typeof(Partner.Exemplo.CdCircuito).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela);
+            ToolStripItem salvar = ((ToolStrip)typeof(CdBase).GetField("tbrToolbar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela)).Items["tbrBtnSalvar"];
+
+            ((pCombo)campo("cboMaterial")).SelectedIndex = 1;
+            Assert.True(salvar.Enabled);
+            Assert.Empty(ComDialogos(salvar.PerformClick));
+            Assert.Equal("AL", DB.OpenSQL("SELECT Material FROM Circuito WHERE Codigo = ?", codigo).Tables[0].Rows[0][0]);
+            Fecha(tela);
+        }
     }
 }
