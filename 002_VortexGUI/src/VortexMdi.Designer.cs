@@ -308,6 +308,7 @@ namespace Vortex.GUI
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.VortexMdi_Load);
             this.Shown += new System.EventHandler(this.VortexMdi_Shown);
+            this.Disposed += new System.EventHandler(this.VortexMdi_Disposed);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.toolStrip.ResumeLayout(false);

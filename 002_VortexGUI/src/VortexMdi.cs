@@ -181,6 +181,16 @@ namespace Vortex.GUI
             frm.Show(this);
         }
 
+        /// <summary>
+        /// O ícone de notificação sai junto com a janela principal (que é descartada ao fechar, também pelo
+        /// Application.Exit do "Sair"), antes que a conexão com a tela se feche; o Mono não o põe em components.
+        /// </summary>
+        private void VortexMdi_Disposed(object sender, EventArgs e)
+        {
+            notifyIcon.Visible = false;
+            notifyIcon.Dispose();
+        }
+
         private void NewFile_Click(object sender, EventArgs e)
         {
             ShowNewForm();

@@ -27,7 +27,8 @@ namespace Vortex.GUI.Tests
 
         /// <summary>
         /// New project from the start choice: CdProjeto saved with an empty name, then an empty company, then
-        /// filled; then the series chosen. Returns the messages shown.
+        /// filled; then the series chosen; the new machine's name, left in edit, is kept as it is (Enter).
+        /// Returns the messages shown.
         /// </summary>
         private static List<string> NovoProjeto(string nome)
         {
@@ -46,9 +47,11 @@ namespace Vortex.GUI.Tests
                     Clica(f, "tbrBtnSalvar");
                 })
                 .Quando<frmEscolhaSerie>(f => { f.rbVortexPro.Checked = true; Campo<Button>(f, "btnOk").PerformClick(); })
-                .Executa(() => Chama(Campo<PictureBox>(opc, "picNovo"), "OnClick", EventArgs.Empty));
-            // The new machine's name is left in edit: Esc.
-            Mdi.DpProjeto.tvProjeto.SelectedNode.EndEdit(true);
+                .Executa(() =>
+                {
+                    Chama(Campo<PictureBox>(opc, "picNovo"), "OnClick", EventArgs.Empty);
+                    Mdi.DpProjeto.tvProjeto.SelectedNode.EndEdit(false);
+                });
             return mensagens;
         }
 
@@ -97,10 +100,20 @@ namespace Vortex.GUI.Tests
                     Projeto projeto = Le(Arquivo(nome));
                     Assert.Equal(nome, projeto.NomeProjeto);
                     Assert.Equal(Serie.VortexPro, projeto.Maquinas.Maquina[0].SerieMaquina);
-                    // The new machine's node is left in rename (its name without the series).
-                    Assert.Equal(new[] { "*" + nome, "  Maquina 01" }, Nos());
+                    Assert.Equal(new[] { "*" + nome, "  Maquina 01(VortexPro)" }, Nos());
                     Assert.Equal("Maquina 01", Mdi.FrmPosicaoMontagem.Maquina.DscNomeMaquina);
                     Assert.NotNull(Mdi.FrmPosicaoMontagem.Pane);
+
+                    // Its defaults untouched (25/18 °C air at 760 mmHg), "Processo de Seleção" opens the selection screen.
+                    FrmPosicaoMontagem pos = Mdi.FrmPosicaoMontagem;
+                    new Roteiro(DialogResult.Yes).Quando<FrmProcessoSelecao>(f =>
+                    {
+                        Campo<ToolStrip>(f, "tbrToolbar").Items[3].Enabled = false;
+                        f.Close();
+                    }).Executa(() => Chama(pos, "btnProcessoSelecao_Click", null, EventArgs.Empty));
+                    Ambiente ambiente = Campo<Ambiente>(pos, "ambiente");
+                    Assert.Equal(50.7, ambiente.ResfUr.VlrTemperatura, 1);
+                    Assert.Equal(1.2, ambiente.ResfRho, 1);
                 }
                 finally { File.Delete(Arquivo(nome)); }
             });
@@ -112,6 +125,7 @@ namespace Vortex.GUI.Tests
             NaUI(() =>
             {
                 string titulo = null, balao = null;
+                NotifyIcon icone = null;
                 MethodInfo main = typeof(VortexMdi).Assembly.EntryPoint;
                 try
                 {
@@ -120,9 +134,9 @@ namespace Vortex.GUI.Tests
                     {
                         VortexMdi mdi = Application.OpenForms.OfType<VortexMdi>().Single();
                         titulo = mdi.Text;
-                        NotifyIcon icone = Campo<NotifyIcon>(mdi, "notifyIcon");
+                        icone = Campo<NotifyIcon>(mdi, "notifyIcon");
                         balao = icone.Visible ? icone.BalloonTipTitle : null;
-                        mdi.Close();
+                        Chama(Campo<PictureBox>(f, "picSair"), "OnClick", EventArgs.Empty);
                     }).Executa(() => main.Invoke(null, null));
                 }
                 finally
@@ -133,6 +147,8 @@ namespace Vortex.GUI.Tests
                 }
                 Assert.Equal("Vortex Selection - V. 4.15", titulo);
                 Assert.Equal("Não foi possível verificar por novas atualizações", balao);
+                // "Sair" takes the icon down with the window: none is left for the finalizer once the display is gone.
+                Assert.False(icone.Visible);
             });
         }
 
@@ -187,15 +203,14 @@ namespace Vortex.GUI.Tests
                         tv.SelectedNode.EndEdit(false);
                     });
 
-                    // New machine (series asked; cancelling adds none), then duplicate.
+                    // New machine (series asked; cancelling adds none), then duplicate; each new name is kept as it is.
                     tv.SelectedNode = projeto;
                     new Roteiro().Quando<frmEscolhaSerie>(f => Campo<Button>(f, "btnCancelar").PerformClick()).Executa(() => Clica(dp, "tsmNovaMaquina"));
                     tv.SelectedNode = projeto;
-                    new Roteiro().Quando<frmEscolhaSerie>(f => Campo<Button>(f, "btnOk").PerformClick()).Executa(() => Clica(dp, "tsmNovaMaquina"));
-                    tv.SelectedNode.EndEdit(true);
+                    Assert.Empty(new Roteiro().Quando<frmEscolhaSerie>(f => Campo<Button>(f, "btnOk").PerformClick())
+                        .Executa(() => { Clica(dp, "tsmNovaMaquina"); tv.SelectedNode.EndEdit(false); }));
                     tv.SelectedNode = projeto.Nodes[1];
-                    Clica(dp, "tmsDuplicar");
-                    tv.SelectedNode.EndEdit(true);
+                    Assert.Empty(new Roteiro().Executa(() => { Clica(dp, "tmsDuplicar"); tv.SelectedNode.EndEdit(false); }));
                     Assert.Equal(new[] { "Maquina 01", "Maquina 02", "Maquina 03" }, Le(arquivo).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
 
                     // Rename: empty, "*" and a duplicate are refused and leave the node as it was.

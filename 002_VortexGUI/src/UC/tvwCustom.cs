@@ -24,6 +24,11 @@ namespace Vortex.GUI.UC
         /// </summary>
         private string textoAntesEdicao;
 
+        /// <summary>
+        /// Texto que a edição mostra, depois que os tratadores de BeforeLabelEdit o ajustaram.
+        /// </summary>
+        private string textoEditado;
+
         public tvwCustom()
         {
         }
@@ -55,6 +60,7 @@ namespace Vortex.GUI.UC
         {
             textoAntesEdicao = e.Node != null ? e.Node.Text : null;
             base.OnBeforeLabelEdit(e);
+            textoEditado = e.Node != null ? e.Node.Text : null;
             // Um tratador que muda o texto do node antes da edição (ex.: tira a série do nome) muda
             // também o texto que está sendo editado.
             if (!e.CancelEdit && e.Node != null && e.Node.Text != textoAntesEdicao)
@@ -71,6 +77,13 @@ namespace Vortex.GUI.UC
 
         protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
         {
+            // Uma edição que termina com o texto com que começou não muda nada: é tratada como cancelada.
+            if (e.Label != null && e.Label == textoEditado)
+            {
+                e.CancelEdit = true;
+                RestauraTexto(e.Node);
+                return;
+            }
             if (e.Label != null)
             {
                 ValidateLabelEditEventArgs ea = new ValidateLabelEditEventArgs(e.Label);
