@@ -194,8 +194,7 @@ namespace Vortex.GUI
 
             maquina.DscNomeMaquina = nomeNovo;
             this.Text = nomeNovo + serie;
-            isChanged = true;
-            Editando();
+            SetEditando();
         }
 
         /// <summary>
@@ -219,7 +218,7 @@ namespace Vortex.GUI
         /// <summary>
         /// Image.FromFile recebe o caminho com o separador do sistema (os caminhos do código usam '\\').
         /// </summary>
-        private static string CaminhoImagem(string caminho)
+        internal static string CaminhoImagem(string caminho)
         {
             return caminho.Replace('\\', System.IO.Path.DirectorySeparatorChar);
         }
@@ -418,15 +417,7 @@ namespace Vortex.GUI
                     // A saved selection is reloaded into the docked selection panel. Without one,
                     // panel1 is given a fixed height of 510.
                     if (maquina.Selecao != null)
-                    {
-                        dpSelecao.Selecao = maquina.Selecao;
-                        dpSelecao.LoadSelecao();
-                        dockPanel1.Visible = true;
-                        vortex.HabilitaDesabilitaPreviewERelatorio(true);
-                        dpSelecao.Show(dockPanel1, DockState.DockBottom);
-
-                        ToolTip ToolTip1 = new ToolTip();
-                    }
+                        ExibeSelecao();
                     else
                         panel1.Height = 510;
                 }

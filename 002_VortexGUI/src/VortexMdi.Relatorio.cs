@@ -116,7 +116,6 @@ namespace Vortex.GUI
             frmCriaJpg.somaPesoVent = Math.Round(somaPesoVent, 2);
             frmCriaJpg.somaPesoTrocador = Math.Round(somaPesoTrocador, 2);
             frmCriaJpg.DuploTrocador = maquina.Serpentina != null && maquina.Serpentina.DuploTrocador == OpcaoSimNao.Sim;
-            frmCriaJpg.transformaMontagem = transforma;
             frmCriaJpg.indiceOndeSobeMontagem = transforma ? indiceSobe : 0;
 
             return new frmCriaJpg(Math.Round(alturaBaixo + alturaCima, 3), Math.Max(larguraBaixo, larguraCima), Math.Round(comprimento, 3),
@@ -258,7 +257,7 @@ namespace Vortex.GUI
 
         private static string CaminhoAbsoluto(string caminho)
         {
-            return Path.GetFullPath(caminho.Replace('\\', Path.DirectorySeparatorChar));
+            return Path.GetFullPath(FrmPosicaoMontagem.CaminhoImagem(caminho));
         }
 
         private static string Valor(double valor, Medida medida)

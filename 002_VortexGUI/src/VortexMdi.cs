@@ -65,12 +65,11 @@ namespace Vortex.GUI
             InitializeComponent();
 
             this.Text = Facade.tituloSoftware;
-            config = Facade.GetXml<Configuracoes>(Facade.pathDiretorioAplicacao + "\\Config.xml");
+            config = Facade.GetXml<Configuracoes>();
             frmPosicaoMontagem = new FrmPosicaoMontagem();
             dpProjeto = new DP.dpProjeto(this);
 
             HabilitaDesabilitaBotoes(false);
-            HabilitaDesabilitaPreviewERelatorio(false);
         }
 
         #endregion
