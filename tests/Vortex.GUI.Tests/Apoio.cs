@@ -280,6 +280,32 @@ namespace Vortex.GUI.Tests
         }
 
         /// <summary>
+        /// Right button up on a module picture (which module the context menu acts on), then Excluir.
+        /// </summary>
+        public static List<string> Exclui(FrmPosicaoMontagem frm, string picture)
+        {
+            Chama(Campo<PictureBox>(frm, picture), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            return new Roteiro().Executa(() => Clica(frm, "tsmExcluir"));
+        }
+
+        /// <summary>
+        /// Clicks "Processo de Seleção"; naTela runs on the selection screen once it shows, then the screen is
+        /// closed without the save prompt (abre false: if it shows). Message boxes are answered by roteiro (Yes by
+        /// default); their texts are returned.
+        /// </summary>
+        public static List<string> Selecao(FrmPosicaoMontagem pos, Action<Form> naTela, Roteiro roteiro = null, bool abre = true)
+        {
+            return (roteiro ?? new Roteiro(DialogResult.Yes))
+                .Quando(f => f is FrmProcessoSelecao || f is FrmProcessoSelecaoUmModulo, f =>
+                {
+                    naTela(f);
+                    Campo<ToolStrip>(f, "tbrToolbar").Items[3].Enabled = false;
+                    f.Close();
+                }, abre)
+                .Executa(() => Chama(pos, "btnProcessoSelecao_Click", null, EventArgs.Empty));
+        }
+
+        /// <summary>
         /// Closes the machine window without the save prompt.
         /// </summary>
         public static void Fecha(FrmPosicaoMontagem frm)

@@ -28,15 +28,6 @@ namespace Vortex.GUI.Tests
             return nomes;
         }
 
-        /// <summary>
-        /// Right button up on a module picture (which module the context menu acts on), then Excluir.
-        /// </summary>
-        private static List<string> Exclui(FrmPosicaoMontagem frm, string picture)
-        {
-            Chama(Campo<PictureBox>(frm, picture), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-            return new Roteiro().Executa(() => Clica(frm, "tsmExcluir"));
-        }
-
         #endregion
 
         [Fact]

@@ -106,11 +106,9 @@ namespace Vortex.GUI.Tests
 
                     // Its defaults untouched (25/18 °C air at 760 mmHg), "Processo de Seleção" opens the selection screen.
                     FrmPosicaoMontagem pos = Mdi.FrmPosicaoMontagem;
-                    new Roteiro(DialogResult.Yes).Quando<FrmProcessoSelecao>(f =>
-                    {
-                        Campo<ToolStrip>(f, "tbrToolbar").Items[3].Enabled = false;
-                        f.Close();
-                    }).Executa(() => Chama(pos, "btnProcessoSelecao_Click", null, EventArgs.Empty));
+                    Type tela = null;
+                    Selecao(pos, f => tela = f.GetType());
+                    Assert.Equal(typeof(FrmProcessoSelecao), tela);
                     Ambiente ambiente = Campo<Ambiente>(pos, "ambiente");
                     Assert.Equal(50.7, ambiente.ResfUr.VlrTemperatura, 1);
                     Assert.Equal(1.2, ambiente.ResfRho, 1);
@@ -163,8 +161,9 @@ namespace Vortex.GUI.Tests
                 {
                     foreach (string nome in new[] { a, b })
                     {
-                        arquivos.Add(Path.Combine(Mdi.Config.DiretorioProjetos, nome + ".xml"));
-                        Facade.SetXml(Apoio.NovoProjeto(Serie.Vortex, p => p.NomeProjeto = nome), arquivos[arquivos.Count - 1]);
+                        string arquivo = Path.Combine(Mdi.Config.DiretorioProjetos, nome + ".xml");
+                        arquivos.Add(arquivo);
+                        Apoio.NovoProjeto(Serie.Vortex, p => { p.NomeProjeto = nome; p.FileName = arquivo; });
                     }
                     // The open dialog: both names typed in its file name box, then Open (its accept button).
                     new Roteiro().Quando(f => f.AcceptButton != null && f.Text == "Abrir Projeto", f =>

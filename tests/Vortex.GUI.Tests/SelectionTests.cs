@@ -33,23 +33,6 @@ namespace Vortex.GUI.Tests
             return pos;
         }
 
-        /// <summary>
-        /// Clicks "Processo de Seleção"; naTela runs on the selection screen once it shows, then the screen is
-        /// closed without the save prompt (abre false: if it shows). Message boxes are answered by roteiro (Yes by
-        /// default); their texts are returned.
-        /// </summary>
-        private static List<string> Selecao(FrmPosicaoMontagem pos, Action<Form> naTela, Roteiro roteiro = null, bool abre = true)
-        {
-            return (roteiro ?? new Roteiro(DialogResult.Yes))
-                .Quando(f => f is FrmProcessoSelecao || f is FrmProcessoSelecaoUmModulo, f =>
-                {
-                    naTela(f);
-                    Campo<ToolStrip>(f, "tbrToolbar").Items[3].Enabled = false;
-                    f.Close();
-                }, abre)
-                .Executa(() => Chama(pos, "btnProcessoSelecao_Click", null, EventArgs.Empty));
-        }
-
         private static DataGridView Grade(Form f)
         {
             return Campo<DataGridView>(f, "gridSerpentinaResfriamento");
@@ -220,8 +203,7 @@ namespace Vortex.GUI.Tests
             NaUI(() =>
             {
                 FrmPosicaoMontagem pos = Maquina(25);
-                Chama(Campo<PictureBox>(pos, "picConjuntoMotorVentilador"), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-                Clica(pos, "tsmExcluir");
+                Exclui(pos, "picConjuntoMotorVentilador");
 
                 Type tela = null;
                 List<Trocador> trocadores = null;
