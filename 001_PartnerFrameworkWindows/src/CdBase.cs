@@ -347,6 +347,8 @@ namespace Partner.Framework.Windows
 			tbrBtnDesfazer.Enabled = editando;
 			tbrBtnExcluir.Enabled = (!editando && estado != eEstado.Neutro);
 			tbrBtnImprimir.Enabled = (!editando && estado != eEstado.Neutro);
+			tbrBtnAnterior.Enabled = !editando;
+			tbrBtnProximo.Enabled = !editando;
 		}
 
         /// <summary>
@@ -686,8 +688,8 @@ namespace Partner.Framework.Windows
 					case DialogResult.Yes:
 						if (ValidaRequeridos() && Valida())
 						{
-							// A zero from Salva keeps the form open.
-							if (Salva() == 0)
+							// A result of zero or less from Salva keeps the form open.
+							if (Salva() <= 0)
 							{
 								e.Cancel = true;
 							}
