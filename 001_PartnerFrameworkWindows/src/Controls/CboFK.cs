@@ -695,7 +695,7 @@ namespace Partner.Framework.Windows.Controls
                 {
                     for (int loopItem = 0; loopItem < cmbFK.Items.Count; ++loopItem)
                     {
-                        if (((CboItem)cmbFK.Items[loopItem]).Codigo.Equals(vlrCodigo))
+                        if (((CboItem)cmbFK.Items[loopItem]).Codigo.ToString().Equals(vlrCodigo.ToString()))
                         {
                             cmbFK.SelectedIndex = loopItem;
                             return;
