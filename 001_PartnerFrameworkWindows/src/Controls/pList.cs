@@ -117,12 +117,13 @@ namespace Partner.Framework.Windows.Controls
                             }
                         }
                     }
+                    this.SelectedIndex = -1;
                 }
                 catch
                 {
                     // Any failure while scanning, such as an item that is not a KeyValue, clears
-                    // the selection instead of throwing. If no key matches, the current selection
-                    // is left as it was.
+                    // the selection instead of throwing. If no key matches, the selection is
+                    // cleared as well.
                     this.SelectedIndex = -1;
                 }
             }
