@@ -495,10 +495,18 @@ namespace Partner.Framework.Windows.Controls
         /// <summary>
         /// After validation, Mudou is raised for edits and vlr is refreshed from the text on every
         /// change. Text that is not numeric is replaced by "0", except for an empty string, a lone
-        /// separator or a lone minus sign, which are valid partial input.
+        /// separator or a lone minus sign, which are valid partial input. A lone separator becomes
+        /// "0" and the separator before any handler sees it, with the caret after it.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
+            if (this.tipo == eTipo.Decimal && Text == this.decimalDelimiter)
+            {
+                base.Text = "0" + this.decimalDelimiter;
+                this.SelectionStart = Text.Length;
+                return;
+            }
+
             base.OnTextChanged(e);
 
             if ((this.tipo == eTipo.Inteiro) || (this.tipo == eTipo.Decimal))
@@ -921,6 +929,7 @@ namespace Partner.Framework.Windows.Controls
                     {
                         txt = "-0";
                         base.Text = txt;
+                        this.SelectionStart = txt.Length;
                     }
 
                 }
@@ -1077,30 +1086,31 @@ namespace Partner.Framework.Windows.Controls
                         if (retorno.Length == 0) retorno = "0";
                         // A bare separator or a lone minus sign is mapped to zero so partial input
                         // typed so far does not throw.
-                        if (retorno == this.decimalDelimiter) retorno = "0" + this.decimalDelimiter;
-                        if (retorno == "-") retorno = "0";
+                        string conv = retorno;
+                        if (conv == this.decimalDelimiter) conv = "0" + this.decimalDelimiter;
+                        if (conv == "-") conv = "0";
 
                         if (this.numDecimais > 0)
                         {
                             // The value is rounded through a fixed-decimals string, so vlr always
                             // carries exactly numDecimais places. Example: numDecimais 2, text
                             // 3.456 gives vlr 3.46.
-                            this.vlr = Convert.ToDecimal(Convert.ToDecimal(retorno).ToString("0." + sPad));
+                            this.vlr = Convert.ToDecimal(Convert.ToDecimal(conv).ToString("0." + sPad));
                         }
                         else
                         {
-                            // With zero decimals the value comes from valDigitado, not from the
-                            // text passed in, so the two must agree before this call.
-                            this.vlr = Convert.ToDecimal(this.valDigitado);
+                            // With zero decimals the value comes from the text passed in,
+                            // without rounding.
+                            this.vlr = Convert.ToDecimal(conv);
                         }
 
                     }
                     else
                     {
-                        if (retorno == "-") retorno = "0";
+                        string conv = retorno == "-" ? "0" : retorno;
                         // Group and decimal marks are stripped before converting, so a formatted
                         // integer such as 1.234 converts back to 1234.
-                        this.vlr = retorno.Length > 0 ? Convert.ToInt64(retorno.Replace(",", "").Replace(".", "")) : (System.Object)null;
+                        this.vlr = conv.Length > 0 ? Convert.ToInt64(conv.Replace(",", "").Replace(".", "")) : (System.Object)null;
                     }
                 }
                 else
@@ -1201,9 +1211,9 @@ namespace Partner.Framework.Windows.Controls
 
             txt = this.Text;
 
-            // A lone decimal separator cannot be converted, so it is treated as zero before
-            // formatting.
-            if (txt.Length > 0 && txt == this.decimalDelimiter)
+            // A lone decimal separator or minus sign cannot be converted, so it is treated as zero
+            // before formatting.
+            if (txt.Length > 0 && (txt == this.decimalDelimiter || txt == "-"))
                 txt = "0";
 
             if (txt.Trim().Length > 0 && (this.tipo == eTipo.Inteiro || this.tipo == eTipo.Decimal))
@@ -1227,9 +1237,9 @@ namespace Partner.Framework.Windows.Controls
                     if (this.milhar)
                     {
                         long valor = Convert.ToInt64(txt);
-                        // Integer grouping builds its pattern from decimalDelimiter, not a group
-                        // separator, so the pattern depends on the culture's decimal separator.
-                        txt = valor.ToString("#" + this.decimalDelimiter + "##0");
+                        // Integer grouping uses the invariant group pattern character ',', which
+                        // .NET maps to the current culture's group separator.
+                        txt = valor.ToString("#,##0");
                     }
                     else
                     {
