@@ -484,7 +484,7 @@ namespace Vortex.GUI
             // set.
             if (picEqualizador.Visible && transformaMontagem)
             {
-                if (posicaoMontagem[0].ToString().Equals("V"))
+                if (posicaoMontagem.Length > 0 && posicaoMontagem[0].ToString().Equals("V"))
                 {
                     if (conjMotorVentilador != null)
                     {
@@ -510,14 +510,15 @@ namespace Vortex.GUI
             {
                 editandoAquec = true;
                 Medida md = (Medida)comAquecMedidaEntrada.SelectedItem;
+                double entrada;
                 // The limit is 90 °C, or 194 °F, which is the same temperature. A higher value is
                 // replaced by the limit.
-                if (md.DscMedida.Equals("C") && double.Parse(txtAquecEntrada.Text) > 90)
+                if (md.DscMedida.Equals("C") && double.TryParse(txtAquecEntrada.Text, out entrada) && entrada > 90)
                 {
                     MessageDialogs.ShowInformation("Limite máxima para Temperatura de Entrada da Água: 90 ºC");
                     txtAquecEntrada.Text = "90";
                 }
-                if (md.DscMedida.Equals("F") && double.Parse(txtAquecEntrada.Text) > 194)
+                if (md.DscMedida.Equals("F") && double.TryParse(txtAquecEntrada.Text, out entrada) && entrada > 194)
                 {
                     MessageDialogs.ShowInformation("Limite máxima para Temperatura de Entrada da Água: 194 0F");
                     txtAquecEntrada.Text = "194";
