@@ -79,9 +79,11 @@ namespace Vortex.GUI
 
         private void btnQtNomResf_Click(object sender, EventArgs e)
         {
-            // The ΔT box must hold a number, because Double.Parse throws on empty or non-numeric
-            // text.
-            FrmQtNominal vtmForm = new FrmQtNominal(Double.Parse(txtResfDeltaT.Text),(Medida)comResfMedidaDeltaT.SelectedItem);
+            // Empty or non-numeric ΔT text opens the dialog with 0, and the dialog itself asks for
+            // the ΔT.
+            Double vtmDeltaT;
+            Double.TryParse(txtResfDeltaT.Text, out vtmDeltaT);
+            FrmQtNominal vtmForm = new FrmQtNominal(vtmDeltaT,(Medida)comResfMedidaDeltaT.SelectedItem);
             vtmForm.ShowDialog();
 
             // A water flow of zero means the dialog applied nothing, so all the fields are left
@@ -108,7 +110,9 @@ namespace Vortex.GUI
 
         private void btnQtNomAquec_Click(object sender, EventArgs e)
         {
-            FrmQtNominal vtmForm = new FrmQtNominal(Double.Parse(txtAquecDeltaT.Text), (Medida)comAquecMedidaDeltaT.SelectedItem);
+            Double vtmDeltaT;
+            Double.TryParse(txtAquecDeltaT.Text, out vtmDeltaT);
+            FrmQtNominal vtmForm = new FrmQtNominal(vtmDeltaT, (Medida)comAquecMedidaDeltaT.SelectedItem);
             vtmForm.ShowDialog();
 
             if (vtmForm.VazaoAgua != 0) {
