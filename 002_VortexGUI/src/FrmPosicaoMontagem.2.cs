@@ -495,8 +495,8 @@ namespace Vortex.GUI
                 // The first character of the selected value decides the orientation: "V" rotates
                 // the fan picture 270 degrees and "H" rotates it back to 0. conjSugandoPraCima
                 // records the current state so the image is rotated only once per change.
-                // posMontagem[0] throws on an empty string.
-                if ( posMontagem[0].ToString() == "V" && !conjSugandoPraCima )
+                // An empty value matches neither.
+                if ( posMontagem.Length > 0 && posMontagem[0].ToString() == "V" && !conjSugandoPraCima )
                 {
                     if ( !picEqualizador.Visible && transformaMontagem )
                     {
@@ -508,7 +508,7 @@ namespace Vortex.GUI
                             conjMotorVentilador.PosicaoMontagem = (PosicaoMontagemVentilador) e.OldValue;
                 }
                 else
-                    if ( posMontagem[0].ToString() == "H" && conjSugandoPraCima )
+                    if ( posMontagem.Length > 0 && posMontagem[0].ToString() == "H" && conjSugandoPraCima )
                     {
                         picConjuntoMotorVentilador.Image = rotateImage( bitMap, 0 );
                         conjSugandoPraCima = false;
@@ -858,8 +858,8 @@ namespace Vortex.GUI
         /// <summary>
         /// Unit change: the text is parsed in the old unit, converted to the chosen unit, and only
         /// then is the new unit stored. Swapping the last two steps would make the conversion run
-        /// from the new unit. Double.Parse throws on text it cannot read and uses the current
-        /// culture. When the text is empty, the previous Vlr is converted.
+        /// from the new unit. The text is read in the current culture. When the text is empty or
+        /// cannot be read, the previous Vlr is converted.
         /// </summary>
         private void comAmbienteVelFace_SelectionChangeCommitted( object sender, EventArgs e )
         {
@@ -868,7 +868,11 @@ namespace Vortex.GUI
 
             if ( !string.IsNullOrEmpty( txtAmbienteVelFace.Text ) )
             {
-                conversaoAmbVelocidadeFace.Vlr = Double.Parse( txtAmbienteVelFace.Text );
+                double valor;
+                if ( Double.TryParse( txtAmbienteVelFace.Text, out valor ) )
+                {
+                    conversaoAmbVelocidadeFace.Vlr = valor;
+                }
             }
 
             txtAmbienteVelFace.Text = conversaoAmbVelocidadeFace.Converter( ( (Medida) comAmbienteVelFace.SelectedItem ).VlrMedida ).ToString();
@@ -882,7 +886,11 @@ namespace Vortex.GUI
 
             if ( !string.IsNullOrEmpty( txtAmbientePressaoExt.Text ) )
             {
-                conversaoAmbPressaoExterna.Vlr = Double.Parse( txtAmbientePressaoExt.Text );
+                double valor;
+                if ( Double.TryParse( txtAmbientePressaoExt.Text, out valor ) )
+                {
+                    conversaoAmbPressaoExterna.Vlr = valor;
+                }
             }
 
             txtAmbientePressaoExt.Text = conversaoAmbPressaoExterna.Converter( ( (Medida) comAmbientePressaoExt.SelectedItem ).VlrMedida ).ToString();
@@ -896,7 +904,11 @@ namespace Vortex.GUI
 
             if ( !string.IsNullOrEmpty( txtAmbienteVelDescarga.Text ) )
             {
-                conversaoAmbVelocidadeDescarga.Vlr = Double.Parse( txtAmbienteVelDescarga.Text );
+                double valor;
+                if ( Double.TryParse( txtAmbienteVelDescarga.Text, out valor ) )
+                {
+                    conversaoAmbVelocidadeDescarga.Vlr = valor;
+                }
             }
 
             txtAmbienteVelDescarga.Text = conversaoAmbVelocidadeDescarga.Converter( ( (Medida) comAmbienteVelDescarga.SelectedItem ).VlrMedida ).ToString();
@@ -910,7 +922,11 @@ namespace Vortex.GUI
 
             if ( !string.IsNullOrEmpty( txtAmbientePressao.Text ) )
             {
-                conversaoAmbPressao.Vlr = Double.Parse( txtAmbientePressao.Text );
+                double valor;
+                if ( Double.TryParse( txtAmbientePressao.Text, out valor ) )
+                {
+                    conversaoAmbPressao.Vlr = valor;
+                }
             }
 
             txtAmbientePressao.Text = conversaoAmbPressao.Converter( ( (Medida) comAmbientePressao.SelectedItem ).VlrMedida ).ToString();
