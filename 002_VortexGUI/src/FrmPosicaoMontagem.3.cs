@@ -556,11 +556,16 @@ namespace Vortex.GUI
             }
             else
             {
-                altitude = double.Parse(this.txtAmbienteAltitudeLocal.Text);
+                Entidade.Conversao a = new Vortex.Entidade.Conversao();
+
+                a.Medida = (Entidade.Medida)this.comAmbienteAltitudeLocal.SelectedItem;
+                a.Vlr = double.Parse(this.txtAmbienteAltitudeLocal.Text);
+
+                altitude = a.Converter(FrmProcessoSelecao.RetornaMedida("m").VlrMedida);
             }
 
             // Linear fit of pressure against altitude, starting from 101325 Pa at zero. The box
-            // text is used as-is, whatever unit the altitude combo shows. Example: 1000 gives
+            // text is first converted from the altitude combo's unit into metres. Example: 1000 gives
             // 101325 - 11.81124 * 1000 = 89513.76 Pa.
             double pressao = 101325 - 11.81124 * altitude;
 
