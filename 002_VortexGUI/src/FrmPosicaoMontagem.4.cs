@@ -24,9 +24,10 @@ namespace Vortex.GUI
             // only on user typing.
             _UrMudou = true;
 
-            if (!String.IsNullOrEmpty(txtResfUr.Text) && !txtResfUr.Text.Equals("-"))
+            double ur;
+            if (!String.IsNullOrEmpty(txtResfUr.Text) && !txtResfUr.Text.Equals("-") && Double.TryParse(txtResfUr.Text, out ur))
             {
-                if (Double.Parse(txtResfUr.Text) < 0 || Double.Parse(txtResfUr.Text) > 100)
+                if (ur < 0 || ur > 100)
                 {
                     txtResfUr.BackColor = Color.Red;
                 }
@@ -140,13 +141,13 @@ namespace Vortex.GUI
                 double tbs = 0;
                 if (!String.IsNullOrEmpty(txtAquecTbs01.Text) && !txtAquecTbs01.Text.Equals("-"))
                 {
-                    tbs = Double.Parse(this.txtAquecTbs01.Text);
+                    Double.TryParse(this.txtAquecTbs01.Text, out tbs);
                 }
 
                 double tbu = 0;
                 if (!String.IsNullOrEmpty(txtAquecTbu01.Text) && !txtAquecTbu01.Text.Equals("-"))
                 {
-                    tbu = Double.Parse(this.txtAquecTbu01.Text);
+                    Double.TryParse(this.txtAquecTbu01.Text, out tbu);
                 }
 
                 double PressaoEmBar = conversaoAmbientePressao.Converter(1);
