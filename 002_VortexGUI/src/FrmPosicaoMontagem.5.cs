@@ -548,20 +548,20 @@ namespace Vortex.GUI
               double tbs;
               if (((ComboBox)comResfTbs).SelectedItem.Equals(FrmProcessoSelecao.RetornaMedida("C")))
               {
-                  tbs = double.Parse(txtResfTbs.Text);
+                  tbs = ambiente.ResfTbs.VlrTemperatura;
               }
               else
               {
-                  tbs = (double.Parse(txtResfTbs.Text) - 32) / 1.8;
+                  tbs = (ambiente.ResfTbs.VlrTemperatura - 32) / 1.8;
               }
               double tbu;
               if (((ComboBox)comResfTbu).SelectedItem.Equals(FrmProcessoSelecao.RetornaMedida("C")))
               {
-                  tbu = double.Parse(txtResfTbu.Text);
+                  tbu = ambiente.ResfTbu.VlrTemperatura;
               }
               else
               {
-                  tbu = (double.Parse(txtResfTbu.Text) - 32) / 1.8;
+                  tbu = (ambiente.ResfTbu.VlrTemperatura - 32) / 1.8;
               }
               // The pressure in kPa, taken from the air pressure field and its unit, enters the
               // humidity calculation together with both bulb temperatures in Celsius.
@@ -718,20 +718,20 @@ namespace Vortex.GUI
               double AquecTbs;
               if (((ComboBox)comAquecTbs).SelectedItem.Equals(FrmProcessoSelecao.RetornaMedida("C")))
               {
-                  AquecTbs = double.Parse(txtAquecTbs.Text);
+                  AquecTbs = ambiente.AquecTbs.VlrTemperatura;
               }
               else
               {
-                  AquecTbs = (double.Parse(txtAquecTbs.Text) - 32) / 1.8;
+                  AquecTbs = (ambiente.AquecTbs.VlrTemperatura - 32) / 1.8;
               }
               double Aquectbu;
               if (((ComboBox)comAquecTbu).SelectedItem.Equals(FrmProcessoSelecao.RetornaMedida("C")))
               {
-                  Aquectbu = double.Parse(txtAquecTbu.Text);
+                  Aquectbu = ambiente.AquecTbu.VlrTemperatura;
               }
               else
               {
-                  Aquectbu = (double.Parse(txtAquecTbu.Text) - 32) / 1.8;
+                  Aquectbu = (ambiente.AquecTbu.VlrTemperatura - 32) / 1.8;
               }
               // This is the same flow as for cooling: both bulbs in Celsius plus the pressure in
               // kPa give the relative humidity. It replaces the value parsed from txtAquecUr.
