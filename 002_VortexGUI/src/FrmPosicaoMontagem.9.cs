@@ -667,9 +667,8 @@ namespace Vortex.GUI
                     FrmProcessoSelecaoUmModulo frm = null;
 
                     // These two coil layouts have no heating coil, so only the cooling coil is
-                    // passed and the heating slot is null. If Serpentina is null here, Equals
-                    // throws and the error goes to the catch.
-                    if (montagemModulos.Serpentina.Equals("picSerpentina") || montagemModulos.Serpentina.Equals("picSerpentinaSemFiltro"))
+                    // passed and the heating slot is null. A null Serpentina uses the other branch.
+                    if ("picSerpentina".Equals(montagemModulos.Serpentina) || "picSerpentinaSemFiltro".Equals(montagemModulos.Serpentina))
                     {
                         frm = new FrmProcessoSelecaoUmModulo(this.ambiente, serpResf, null, this.vortex, this.conjMotorVentilador, k, this.rbVazaoResf, this.rbVazaoAquec, this.checkVelFace, this.checkVelDescarga, this.Maquina.SerieMaquina, this.maquina, indexCapSelecionada);
                     }
@@ -790,6 +789,7 @@ namespace Vortex.GUI
                 if (dr == DialogResult.Cancel)
                 {
                     e.Cancel = true;
+                    return;
                 }
                 else
                 {
@@ -815,7 +815,7 @@ namespace Vortex.GUI
                 }
             }
 
-            // Every open form whose title matches is removed, even when the close was cancelled.
+            // Every open form whose title matches is removed once the close goes ahead.
             // Removing an item in the loop moves the next one into index i, so it is not checked
             // again.
             for (int i = 0; i < vortex.AllFrmPosicaoMontagem.Count; i++)
