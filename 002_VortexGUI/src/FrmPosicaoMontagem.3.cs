@@ -234,7 +234,8 @@ namespace Vortex.GUI
                 this.conversaoResfDeltaT.Vlr = double.Parse(this.txtResfDeltaT.Text);
             }
 
-            this.txtResfDeltaT.Text = this.conversaoResfDeltaT.Converter(((Entidade.Medida)this.comResfMedidaDeltaT.SelectedItem).VlrMedida).ToString();
+            // A ΔT is a difference: C to F only scales by 1.8, with no 32 offset.
+            this.txtResfDeltaT.Text = (this.conversaoResfDeltaT.Medida.DscMedida.ToUpper().Equals("C") ? this.conversaoResfDeltaT.Vlr * 1.8 : this.conversaoResfDeltaT.Vlr / 1.8).ToString();
 
             this.conversaoResfDeltaT.Medida = (Entidade.Medida)this.comResfMedidaDeltaT.SelectedItem;
         }
@@ -380,7 +381,7 @@ namespace Vortex.GUI
                 this.conversaoAquecDeltaT.Vlr = double.Parse(this.txtAquecDeltaT.Text);
             }
 
-            this.txtAquecDeltaT.Text = this.conversaoAquecDeltaT.Converter(((Entidade.Medida)this.comAquecMedidaDeltaT.SelectedItem).VlrMedida).ToString();
+            this.txtAquecDeltaT.Text = (this.conversaoAquecDeltaT.Medida.DscMedida.ToUpper().Equals("C") ? this.conversaoAquecDeltaT.Vlr * 1.8 : this.conversaoAquecDeltaT.Vlr / 1.8).ToString();
 
             this.conversaoAquecDeltaT.Medida = (Entidade.Medida)this.comAquecMedidaDeltaT.SelectedItem;
         }

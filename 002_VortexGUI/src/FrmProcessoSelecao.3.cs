@@ -151,7 +151,7 @@ namespace Vortex.GUI
                     }
                 }
                 lstCapacidade.Clear();
-                lstCapacidade.Add(capacidadeMaquina);
+                if (diferenca != null) lstCapacidade.Add(capacidadeMaquina);
             }
             // Filtro de capacidades para velocidade de descarga
             if (velocidadeDescargaLimitada.Checked == true)
@@ -179,10 +179,10 @@ namespace Vortex.GUI
                     }
                 }
                 lstCapacidade.Clear();
-                lstCapacidade.Add(capacidadeMaquina);
+                if (diferenca != null) lstCapacidade.Add(capacidadeMaquina);
             }
 
-            // Both velocity filters leave exactly one item, so these messages can only appear when
+            // Both velocity filters leave at most one item, so these messages can only appear when
             // the list was already empty on entry.
             if (lstCapacidade.Count <= 0)
             {
@@ -466,10 +466,10 @@ namespace Vortex.GUI
                 Vazao envVazao = AtualizaConversaoVazao(metroCubicoSegundo, true, false);
                 vazao = envVazao.VlrVazao / (capacidadeMaquina.AFace / 100d);
             }
-            // This is a dynamic pressure term, ½·ρ·v²·K, using air density 1.204 kg/m³, added to
-            // the external static pressure in mmH2O. For example, K = 1 and 2.5 m/s give about
-            // 3.76.
-            perdaCargaParcial = (1.204 * fatorK * (vazao * vazao) / 2);
+            // This is a dynamic pressure term, ½·ρ·v²·K in Pa, using air density 1.204 kg/m³,
+            // converted to mmH2O and added to the external static pressure. For example, K = 1
+            // and 2.5 m/s give about 3.76 Pa.
+            perdaCargaParcial = ConverteUnidade(RetornaMedida("Pa"), RetornaMedida("mmH2O"), 1.204 * fatorK * (vazao * vazao) / 2);
 
             if (ambiente.PressaoExterna.Medida.DscMedida.Equals("mmH2O"))
             {
@@ -744,16 +744,15 @@ namespace Vortex.GUI
                 {
                     if (ambiente.ResfDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
-                        // This converts the ΔT as if it were an absolute temperature, subtracting
-                        // 32 before dividing by 1.8.
-                        dtWater = ((double)ambiente.ResfDeltaT.VlrTemperatura - 32) / 1.8;
+                        // A temperature difference only needs dividing by 1.8.
+                        dtWater = (double)ambiente.ResfDeltaT.VlrTemperatura / 1.8;
                     }
                 }
                 else
                 {
                     if (ambiente.AquecDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
-                        dtWater = ((double)ambiente.AquecDeltaT.VlrTemperatura - 32) / 1.8;
+                        dtWater = (double)ambiente.AquecDeltaT.VlrTemperatura / 1.8;
                     }
                 }
             }
@@ -808,10 +807,15 @@ namespace Vortex.GUI
             }
 
             // All arguments are passed by ref. dtWater, massAir and the output fields are read
-            // back after the call, and the error value is not checked.
+            // back after the call, once the error value shows success; a coil the calculation
+            // refuses is left out (null).
             WaterCoilInterface.RunWaterCoil(ref vfaceSeccao, ref tbsAmbienteSeccao, ref tbuAmbienteSeccao, ref pressaoSeccao, ref fatorIncrustacao,
                 ref surfEff, ref fvma, ref tempEntrada, ref dtWater, ref massAir, ref tipoFluido, ref percentMasterKool,
                 ref capTotal, ref capSensible, ref dpAir, ref dpWater, ref tdbAirOut, ref twbAirOut, ref twaterOut, ref error);
+            if (error != 0)
+            {
+                return null;
+            }
 
 
             //------------ atualizando dados dos geradores-------------

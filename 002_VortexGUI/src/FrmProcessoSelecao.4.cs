@@ -508,7 +508,7 @@ namespace Vortex.GUI
                             {
                                 GetArquivoTrocador(trocador.Modelo);
                                 Trocador trocadorDDD = this.WaterCoil(trocador);
-                                trocadoresResfriamento.ListTrocador.Add(trocadorDDD);
+                                if (trocadorDDD != null) trocadoresResfriamento.ListTrocador.Add(trocadorDDD);
                             }
                             else//Duplo Trocador
                             {
@@ -655,7 +655,7 @@ namespace Vortex.GUI
                         {
                             GetArquivoTrocador(trocador.Modelo);
                             Trocador trocadorDDD = this.WaterCoil(trocador);
-                            trocadoresAquecimento.ListTrocador.Add(trocadorDDD);
+                            if (trocadorDDD != null) trocadoresAquecimento.ListTrocador.Add(trocadorDDD);
                         }
                     }
                 }

@@ -820,6 +820,10 @@ namespace Vortex.GUI
             WaterCoilInterface.RunWaterCoil(ref ibtav, ref iTdbAir, ref iTwbAir, ref iMP, ref icfact, ref iAref, ref iFPI,
             ref iWaterInTemp, ref iRow, ref iQAirIn, ref waterIdFluido, ref waterConcentration, ref wtrans, ref wsens, ref wDPAirWC,
             ref wDPWaterWC, ref wtdbAirOutWC, ref wtwbAirOutWC, ref wtWaterOutWC, ref iFlag);
+            if (iFlag != 0)
+            {
+                return null;
+            }
 
             // Results are rounded to 2 decimals by formatting and then parsing with OCulture.
             coil.DtWater = double.Parse(string.Format("{0:N2}", iRow), OCulture);

@@ -425,7 +425,7 @@ namespace Vortex.GUI
                             {
                                 GetArquivoTrocador(trocador.Modelo);
                                 Trocador trocadorDDD = this.WaterCoil(trocador);
-                                trocadoresResfriamento.ListTrocador.Add(trocadorDDD);
+                                if (trocadorDDD != null) trocadoresResfriamento.ListTrocador.Add(trocadorDDD);
                             }
                             else//Duplo Trocador
                             {
@@ -572,7 +572,7 @@ namespace Vortex.GUI
                         {
                             GetArquivoTrocador(trocador.Modelo);
                             Trocador trocadorDDD = this.WaterCoil(trocador);
-                            trocadoresAquecimento.ListTrocador.Add(trocadorDDD);
+                            if (trocadorDDD != null) trocadoresAquecimento.ListTrocador.Add(trocadorDDD);
                         }
                     }
                 }
