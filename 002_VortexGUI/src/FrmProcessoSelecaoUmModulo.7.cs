@@ -272,6 +272,7 @@ namespace Vortex.GUI
             double dblPressao = AtualizaConversaoPressao(RetornaMedida("kPa")).VlrPressao;
             double fatorIncrustacao = ambiente.FatorIncrustacao / 1000;
             double dblSurfEff = trocadorSelecionado.Surf_eff;
+            double dblSurfEff2 = trocadorSelecionado2.Surf_eff;
             int numTypeWater = serpentinaResfriamento.Fluido.CodFluido;
             double fluidConcentration = ambiente.Fluido != null && ambiente.Fluido.FluidConcentration > 0 ? ambiente.Fluido.FluidConcentration / 100 : 0;
             double diferenca = 100;
@@ -315,7 +316,7 @@ namespace Vortex.GUI
 
                 GetArquivoTrocador(trocadorSelecionado2.Modelo);
                 dblDTWaterCoil2 = 0;
-                WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil2, ref dblTdbInCoil2, ref dblTwbInCoil2, ref dblPressaoCoil2, ref fatorIncrustacao, ref dblSurfEff, ref dblFpi2,
+                WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil2, ref dblTdbInCoil2, ref dblTwbInCoil2, ref dblPressaoCoil2, ref fatorIncrustacao, ref dblSurfEff2, ref dblFpi2,
                                                 ref dblTWaterIn, ref dblDTWaterCoil2, ref dblVazaoCoil2, ref numTypeWater, ref fluidConcentration,
                                                 ref dblCapTotalCoil2, ref dblCapSensibleCoil2, ref dblDPAirCoil2, ref dblDPWaterCoil2, ref dblTdbCoil2, ref dblTwbCoil2, ref dblTWaterCoil2, ref dblWPDCoil2);
 
