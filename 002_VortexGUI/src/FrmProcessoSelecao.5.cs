@@ -251,14 +251,14 @@ namespace Vortex.GUI
                 }
 
                 // Save is blocked when either coil's water drop exceeds 15 mH2O after conversion
-                // from its grid unit. Unlike the cooling handler, save is otherwise always
-                // re-enabled.
+                // from its grid unit. As in the cooling handler, save is otherwise re-enabled
+                // only when the motor is within its application range.
                 if (ConverteUnidade(medidaEmUsoDpWaterAquec, medidaMH2O, dpAguaResf) > 15 ||
                         ConverteUnidade(medidaEmUsoDpWaterResf, medidaMH2O, dpAguaAquec) > 15)
                 {
                     DesabilitaSalvar(true);
                 }
-                else
+                else if (comMotor.SelectedItem.Equals("Fora da Faixa de Aplicação") == false)
                 {
                     DesabilitaSalvar(false);
                 }
@@ -344,9 +344,9 @@ namespace Vortex.GUI
             }
 
             // This uses the cooling grid's stored index and cooling grid rows. Re-selection is
-            // stopped here by the heating flag.
+            // stopped here by either the cooling or the heating flag.
             if (indexGridResfriamento < gridSerpentinaResfriamento.Rows.Count &&
-                alteracaoTrocadorAquec == false)
+                alteracaoTrocadorResf == false && alteracaoTrocadorAquec == false)
             {
                 gridSerpentinaResfriamento.Rows[indexGridResfriamento].Selected = true;
             }

@@ -99,7 +99,7 @@ namespace Vortex.GUI
                 {
                     this.DesabilitaSalvar(true);
                 }
-                else
+                else if (!displayVentilador || !comMotor.SelectedItem.Equals("Fora da Faixa de Aplicação"))
                 {
                     this.DesabilitaSalvar(false);
                 }
@@ -165,8 +165,8 @@ namespace Vortex.GUI
                 }
             }
             // The heating grid's formatting also restores the stored selection in the cooling
-            // grid. It does this until a heating coil is chosen.
-            if ((this.indexGridResfriamento < this.gridSerpentinaResfriamento.Rows.Count) && !this.alteracaoTrocadorAquec)
+            // grid. It does this until a cooling or heating coil is chosen.
+            if ((this.indexGridResfriamento < this.gridSerpentinaResfriamento.Rows.Count) && !this.alteracaoTrocadorResf && !this.alteracaoTrocadorAquec)
             {
                 this.gridSerpentinaResfriamento.Rows[this.indexGridResfriamento].Selected = true;
             }
