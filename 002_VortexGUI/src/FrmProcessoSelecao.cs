@@ -340,11 +340,11 @@ namespace Vortex.GUI
 
                 foreach (Maquina m in Facade.GetXml<Projeto>(vortex.FrmPosicaoMontagem.Projeto.FileName).Maquinas.Maquina)
                 {
-                    // The maquinaEmUso.Selecao check is always true here because of the outer if;
+                    // Only the Ambiente stored in the project file's copy of the machine is used;
                     // the loop stops at the first machine whose Id matches.
-                    if (m.Id == maquinaEmUso.Id && maquinaEmUso.Selecao != null)
+                    if (m.Id == maquinaEmUso.Id && m.Selecao != null)
                     {
-                        ambienteDoXml = maquinaEmUso.Selecao.Ambiente;
+                        ambienteDoXml = m.Selecao.Ambiente;
                         break;
                     }
                 }

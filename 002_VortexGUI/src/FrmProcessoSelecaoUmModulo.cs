@@ -339,13 +339,13 @@ namespace Vortex.GUI
             {
                 e = new Ambiente();
                 // The project file is read again from disk on every open. The loop only stops at
-                // the matching Id, and the value it then takes comes from the machine passed in,
-                // not from the file's copy. If no Id matches, e stays a blank Ambiente.
+                // the matching Id with a stored selection, and takes the file's copy of its
+                // Ambiente. If no Id matches, e stays a blank Ambiente.
                 foreach(Maquina m in Facade.GetXml<Projeto>(this.vortex.FrmPosicaoMontagem.Projeto.FileName).Maquinas.Maquina)
                 {
-                    if (m.Id == this.maquinaEmUso.Id && maquinaEmUso.Selecao != null)
+                    if (m.Id == this.maquinaEmUso.Id && m.Selecao != null)
                     {
-                        e = this.maquinaEmUso.Selecao.Ambiente;
+                        e = m.Selecao.Ambiente;
                         break;
                     }
                 }
