@@ -186,11 +186,11 @@ namespace Vortex.GUI
                         diferenca = Math.Abs(velocidadeAuxiliar - ambiente.VelFace.VlrVelocidade);
                     }
                 }
-                // Replaces the list with the single best match. When the list was empty, the
-                // placeholder Capacidade created above is added, so the count check further down
-                // does not fire after this filter.
+                // Replaces the list with the single best match. When the list was empty, it stays
+                // empty, so the count check further down fires after this filter.
                 this.lstCapacidade.Clear();
-                this.lstCapacidade.Add(lstAFace);
+                if (diferenca.HasValue)
+                    this.lstCapacidade.Add(lstAFace);
             }
             // When this filter is checked, it runs after the face-velocity filter and works on
             // that filter's one-item result.
@@ -223,7 +223,8 @@ namespace Vortex.GUI
                     }
                 }
                 this.lstCapacidade.Clear();
-                this.lstCapacidade.Add(lstAFace);
+                if (diferenca.HasValue)
+                    this.lstCapacidade.Add(lstAFace);
             }
 
             // Only an empty list raises an error. The checks run in the same order as the filters
@@ -498,9 +499,9 @@ namespace Vortex.GUI
                 areaFace = vazao.VlrVazao / (capacidade.AFace / 100);
             }
             // Dynamic pressure ρv²/2 with ρ = 1.204 kg/m³, scaled by fatorK. Example: fatorK 1 at
-            // 2.5 m/s gives 1.204 × 3.125 ≈ 3.76. That value is then added directly to the
-            // external pressure in mmH2O.
-            perdaCargaParcial = 1.204 * fatorK * ((areaFace * areaFace) / 2.0);
+            // 2.5 m/s gives 1.204 × 3.125 ≈ 3.76. That value is converted from Pa to mmH2O and
+            // then added to the external pressure in mmH2O.
+            perdaCargaParcial = ConverteUnidade(RetornaMedida("Pa"), RetornaMedida("mmH2O"), 1.204 * fatorK * ((areaFace * areaFace) / 2.0));
             if (ambiente.PressaoExterna.Medida.DscMedida.Equals("mmH2O"))
             {
                 perdaCargaParcial += double.Parse(ambiente.PressaoExterna.VlrPressao.ToString());
@@ -758,14 +759,14 @@ namespace Vortex.GUI
                 {
                     if (ambiente.ResfDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
-                        iRow = (ambiente.ResfDeltaT.VlrTemperatura - 32) / 1.8;
+                        iRow = ambiente.ResfDeltaT.VlrTemperatura / 1.8;
                     }
                 }
                 else
                 {
                     if (ambiente.AquecDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
-                        iRow = (ambiente.AquecDeltaT.VlrTemperatura - 32) / 1.8;
+                        iRow = ambiente.AquecDeltaT.VlrTemperatura / 1.8;
                     }
                 }
             }
