@@ -15,7 +15,7 @@ namespace Vortex.GUI
         {
             // The cooling grid's selection colours are set here so its chosen row stays visible
             // while the heating grid is being used.
-            if (this.gridSerpentinaResfriamento.CurrentRow.Selected)
+            if ((this.gridSerpentinaResfriamento.CurrentRow != null) && this.gridSerpentinaResfriamento.CurrentRow.Selected)
             {
                 this.gridSerpentinaResfriamento.DefaultCellStyle.SelectionForeColor = Color.FromArgb(0xff, 0xff, 0xff, 0xff);
                 this.gridSerpentinaResfriamento.DefaultCellStyle.SelectionBackColor = Color.FromArgb(0xff, 0, 0, 0x80);
@@ -64,7 +64,7 @@ namespace Vortex.GUI
                 {
                     // With no cooling row selected, the first cooling row stands in for the
                     // cooling coil.
-                    string[] strArray3 = this.gridSerpentinaAquecimento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
+                    string[] strArray3 = this.gridSerpentinaResfriamento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
                     Medida medida5 = RetornaMedida(strArray3.GetValue(strArray3.Length - 2).ToString());
                     Medida medida6 = RetornaMedida("mmH2O");
                     double num5 = Convert.ToDouble(this.gridSerpentinaResfriamento["DpAir", 0].Value);
