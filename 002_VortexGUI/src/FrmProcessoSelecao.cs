@@ -327,7 +327,7 @@ namespace Vortex.GUI
             // These first show the airflow and water flow as entered, with their units; once a
             // coil is chosen, AtualizaVazaoDagua replaces the water flow with the coil's value.
             txtVazaoAr.Text = ambiente.Vazao.VlrVazao.ToString() + " " + ambiente.Vazao.Medida.DscMedida;
-            txtVazaoAgua.Text = ambiente.ResfVazao.VlrVazao.ToString() + " " + ambiente.ResfVazao.Medida.DscMedida;
+            txtVazaoAgua.Text = ambiente.ResfVazao.VlrVazao.ToString() + " " + (ambiente.ResfVazao.Medida != null ? ambiente.ResfVazao.Medida.DscMedida : String.Empty);
 
             bool loadFromXml = false;
 

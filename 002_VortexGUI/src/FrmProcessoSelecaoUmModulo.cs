@@ -328,7 +328,7 @@ namespace Vortex.GUI
             // These show the raw stored value and its unit, unformatted. AtualizaVazaoDagua later
             // replaces the water text with the selected coil's value formatted as N.
             this.txtVazaoAr.Text = this.ambiente.Vazao.VlrVazao.ToString() + " " + this.ambiente.Vazao.Medida.DscMedida;
-            this.txtVazaoAgua.Text = this.ambiente.ResfVazao.VlrVazao.ToString() + " " + this.ambiente.ResfVazao.Medida.DscMedida;
+            this.txtVazaoAgua.Text = this.ambiente.ResfVazao.VlrVazao.ToString() + " " + (this.ambiente.ResfVazao.Medida != null ? this.ambiente.ResfVazao.Medida.DscMedida : String.Empty);
 
             bool pontoDeMontagemAtual = false;
             Ambiente e;
