@@ -127,7 +127,9 @@ namespace Vortex.Entidade
         public override bool Equals(object obj)
         {
 
-            Medida medida = (Medida)obj;
+            Medida medida = obj as Medida;
+            if (medida == null)
+                return false;
 
             if (this.DscMedida != null && medida.DscMedida != null)
                 if (!this.DscMedida.Equals(medida.DscMedida))
