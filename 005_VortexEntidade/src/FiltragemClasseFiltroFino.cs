@@ -22,15 +22,16 @@ namespace Vortex.Entidade
         public List<string> GetList()
         {
             // The catalogue is reloaded every time the list is requested.
+            string meioFiltranteEscolhido = FiltroFino.meioFiltranteProGrid;
             FiltroFinos listFiltroFino = FacadeConverter.GetXml<FiltroFinos>();
+            FiltroFino.meioFiltranteProGrid = meioFiltranteEscolhido;
             List<string> listaClassesFiltroFino = new List<string>();
 
             foreach (FiltroFino fino in listFiltroFino.FiltroFino)
             {
-                // Reads the static value last set by any FiltroFino.DscMeioFiltrante setter, so it
-                // must be assigned before the dropdown opens, or this throws. When it is empty, no
+                // Uses the medium chosen before the catalogue was read. When none is set yet, no
                 // classes are offered.
-                if (!FiltroFino.meioFiltranteProGrid.Equals(string.Empty) && fino.DscMeioFiltrante != null && fino.DscMeioFiltrante.Equals(FiltroFino.meioFiltranteProGrid))
+                if (!string.IsNullOrEmpty(meioFiltranteEscolhido) && fino.DscMeioFiltrante != null && fino.DscMeioFiltrante.Equals(meioFiltranteEscolhido))
                 {
                     listaClassesFiltroFino.Add(fino.DscClasse);
                 }
