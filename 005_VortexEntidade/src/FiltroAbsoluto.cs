@@ -101,11 +101,11 @@ namespace Vortex.Entidade
         {
             get
             {
-                return this.filtroAbsolutoProGrid;
+                return this.dscClasse;
             }
             set
             {
-                this.filtroAbsolutoProGrid = value;
+                this.dscClasse = value;
             }
         }
 
@@ -146,7 +146,8 @@ namespace Vortex.Entidade
         {
             get
             {
-                return this.filtroAbsolutoProGrid;
+                // A machine read back from a project has no grid choice; its stored filter is shown.
+                return this.filtroAbsolutoProGrid ?? this.dscFiltroAbsoluto;
             }
             set
             {
