@@ -665,7 +665,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty - 1, this.equalizador4);
+                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador4);
                         }
                         else
                         {
@@ -675,7 +675,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty - 1, this.equalizador4);
+                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador4);
                     }
                 }
 
@@ -688,7 +688,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty - 1, this.equalizador5);
+                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador5);
                         }
                         else
                         {
@@ -698,7 +698,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty - 1, this.equalizador5);
+                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador5);
                     }
                 }
 
@@ -711,7 +711,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty - 1, this.equalizador6);
+                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador6);
                         }
                         else
                         {
@@ -721,7 +721,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty - 1, this.equalizador6);
+                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador6);
                     }
                 }
 
@@ -734,7 +734,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty - 1, this.equalizador7);
+                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador7);
                         }
                         else
                         {
@@ -744,7 +744,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty - 1, this.equalizador7);
+                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador7);
                     }
                 }
 
@@ -757,7 +757,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty - 1, this.equalizador8);
+                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador8);
                         }
                         else
                         {
@@ -767,7 +767,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty - 1, this.equalizador8);
+                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador8);
                     }
                 }
             }
@@ -1110,6 +1110,11 @@ namespace Vortex.Entidade
             }
             else
             {
+                if (this.modulosPosicao == null)
+                {
+                    this.modulosPosicao = new List<string>();
+                }
+
                 this.modulosPosicao.AddRange(this.modulos);
             }
         }
