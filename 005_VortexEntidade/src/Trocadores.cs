@@ -520,6 +520,7 @@ namespace Vortex.Entidade
         public void setCapTotal(double value)
         {
             double total = this.CapTotal;
+            if (total == 0) { this.Coil1.CapTotal = value / 2; this.Coil2.CapTotal = value / 2; return; }
             this.Coil1.CapTotal = (this.Coil1.CapTotal / total) * value;
             this.Coil2.CapTotal = (this.Coil2.CapTotal / total) * value;
         }
@@ -527,6 +528,7 @@ namespace Vortex.Entidade
         public void setCapSensible(double value)
         {
             double total = this.CapSensible;
+            if (total == 0) { this.Coil1.CapSensible = value / 2; this.Coil2.CapSensible = value / 2; return; }
             this.Coil1.CapSensible = (this.Coil1.CapSensible / total) * value;
             this.Coil2.CapSensible = (this.Coil2.CapSensible / total) * value;
         }
@@ -544,6 +546,7 @@ namespace Vortex.Entidade
         public void setDpAir(double value)
         {
             double total = this.DpAir;
+            if (total == 0) { this.Coil1.DpAir = value / 2; this.Coil2.DpAir = value / 2; return; }
             this.Coil1.DpAir = (this.Coil1.DpAir / total) * value;
             this.Coil2.DpAir = (this.Coil2.DpAir / total) * value;
         }
@@ -551,6 +554,7 @@ namespace Vortex.Entidade
         public void setDpWater(double value)
         {
             double total = this.DpWater;
+            if (total == 0) { this.Coil1.DpWater = value / 2; this.Coil2.DpWater = value / 2; return; }
             this.Coil1.DpWater = (this.Coil1.DpWater / total) * value;
             this.Coil2.DpWater = (this.Coil2.DpWater / total) * value;
         }
