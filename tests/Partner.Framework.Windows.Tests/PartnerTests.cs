@@ -171,6 +171,11 @@ namespace Partner.Framework.Windows.Tests
             tela.Clica("tbrBtnAnterior");
             Assert.Equal(new long[] { 30, 10, 30 }, tela.navegados);
             Assert.Equal("Registro 30", tela.txtNome.Vlr);
+
+            // While the record is edited, moving to another one would drop the edits.
+            tela.Edita();
+            Assert.False(tela.Botao("tbrBtnAnterior").Enabled);
+            Assert.False(tela.Botao("tbrBtnProximo").Enabled);
             Fecha(tela);
         }
 
@@ -188,6 +193,23 @@ namespace Partner.Framework.Windows.Tests
             Assert.Equal(-15, inteiro.ToInt32());
             inteiro.Text = "abc";
             Assert.Null(inteiro.ToInt32());
+
+            // Typed first into an empty decimal field: the separator becomes "0," with the caret
+            // after it, a minus sign stays, and leaving on a lone minus gives zero.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            var form = new Form();
+            var dec = new pText { Tipo = pText.eTipo.Decimal, NumDecimais = 2, Negativo = true };
+            form.Controls.Add(dec);
+            form.Show();
+            dec.Paste(",");
+            Assert.Equal("0,", dec.Text);
+            Assert.Equal(2, dec.SelectionStart);
+            dec.SelectAll();
+            dec.Paste("-");
+            Assert.Equal("-", dec.Text);
+            typeof(pText).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dec, new object[] { EventArgs.Empty });
+            Assert.Equal("0,00", dec.Text);
+            form.Close();
 
             var texto = new pText();
             texto.Text = "Ana";
@@ -219,6 +241,9 @@ namespace Partner.Framework.Windows.Tests
             lista.AddItem(2, "Dois");
             lista.Vlr = "2";
             Assert.Equal(2, lista.ToInt32());
+            // A value that matches no item clears the choice instead of keeping the last one.
+            lista.Vlr = "9";
+            Assert.False(lista.ValorInformado);
             lista.Vlr = null;
             Assert.False(lista.ValorInformado);
         }

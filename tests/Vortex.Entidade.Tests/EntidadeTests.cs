@@ -77,6 +77,11 @@ namespace Vortex.Entidade.Tests
             maquina.Selecao = new Selecao();
             maquina.Selecao.Ventilador = new Ventilador { CodFan = 3, FanModel = "LL280" };
             maquina.Selecao.TensaoMotor = new Tensao { VlrTensao = 380 };
+            // O filtro absoluto escolhido na grade guarda a classe do catálogo sem perder a escolha.
+            maquina.FiltroAbsoluto = new FiltroAbsoluto { FiltroAbsolutoProGrid = "H13 Minipleat 292 mm" };
+            maquina.FiltroAbsoluto.ListFiltros = FacadeConverter.GetXml<FiltroAbsolutos>();
+            Assert.Equal("H13 Minipleat 292 mm", maquina.FiltroAbsoluto.FiltroAbsolutoProGrid);
+            Assert.Equal("H13", maquina.FiltroAbsoluto.DscClasse);
             projeto.Maquinas.Maquina.Add(maquina);
 
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
@@ -97,6 +102,7 @@ namespace Vortex.Entidade.Tests
                     Assert.Equal("Mola", m.ConjuntoMotorVentilador.TipoAmortecedor);
                     Assert.Equal("LL280", m.Selecao.Ventilador.FanModel);
                     Assert.Equal(380, m.Selecao.TensaoMotor.VlrTensao);
+                    Assert.Equal("H13 Minipleat 292 mm", m.FiltroAbsoluto.FiltroAbsolutoProGrid);
                     Assert.Equal(new[] { "picCaixaMistura", "picSerpentina", "picConjuntoMotorVentilador" }, m.ModulosDaMontagem.Modulos.Take(3));
                 }
             }

@@ -227,6 +227,11 @@ namespace Vortex.GUI.Tests
                 Chama(txt("txtResfUr"), "OnLeave", EventArgs.Empty);
                 Assert.InRange(double.Parse(txt("txtResfTbu").Text), 17.5, 17.9);
 
+                // A humidity started with the decimal separator is read as "0,".
+                txt("txtResfUr").SelectAll();
+                txt("txtResfUr").Paste(",");
+                Assert.Equal("0,", txt("txtResfUr").Text);
+
                 // Units convert when the unit is changed.
                 Func<string, string, Medida> unid = (combo, dsc) =>
                 {
@@ -239,6 +244,16 @@ namespace Vortex.GUI.Tests
                 Assert.Equal(77, double.Parse(txt("txtResfTbs").Text), 6);
                 unid("comAmbientePressao", "Pa");
                 Assert.Equal(92600, double.Parse(txt("txtAmbientePressao").Text), 0);
+
+                // An altitude in feet gives the pressure of the same height in metres, and a water
+                // ΔT changes unit as a difference (5 °C is 9 °F).
+                txt("txtAmbienteAltitudeLocal").Text = "760";
+                double pressao = double.Parse(txt("txtAmbientePressao").Text);
+                unid("comAmbienteAltitudeLocal", "ft");
+                Assert.Equal(2493.44, double.Parse(txt("txtAmbienteAltitudeLocal").Text), 2);
+                Assert.Equal(pressao, double.Parse(txt("txtAmbientePressao").Text), 0);
+                unid("comResfMedidaDeltaT", "F");
+                Assert.Equal(9, double.Parse(txt("txtResfDeltaT").Text), 6);
 
                 // Face velocity over 3 m/s (700 ft/min) comes back as 3 m/s in ft/min.
                 unid("comAmbienteVelFace", "ft/min");
@@ -275,6 +290,7 @@ namespace Vortex.GUI.Tests
                 List<string> msgs = new Roteiro(DialogResult.Cancel).Executa(frm.Close);
                 Assert.Contains("Deseja salvar as alterações de Maquina 01?", msgs);
                 Assert.False(frm.IsDisposed);
+                Assert.Contains(frm, Mdi.AllFrmPosicaoMontagem);
                 Fecha(frm);
 
                 // A machine with a selection shows it below the layout.

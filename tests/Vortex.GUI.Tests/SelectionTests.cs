@@ -72,6 +72,15 @@ namespace Vortex.GUI.Tests
                 Assert.All(de20, c => Assert.StartsWith("R20-", c.Modelo));
                 Assert.True(double.Parse(rotacao) > 0);
                 Assert.IsType<Motor>(motor);
+
+                // A water ΔT typed in °F is a difference: 9 °F is 5 K for every coil.
+                ComboBox dt = Campo<ComboBox>(pos, "comResfMedidaDeltaT");
+                dt.SelectedItem = dt.Items.Cast<Medida>().First(m => m.DscMedida == "F");
+                Campo<Control>(pos, "txtResfDeltaT").Text = "9";
+                List<Trocador> emF = null;
+                Selecao(pos, f => emF = Trocadores(f));
+                Assert.NotEmpty(emF);
+                Assert.All(emF, c => Assert.Equal(5, c.DtWater, 2));
             });
         }
 
