@@ -526,7 +526,7 @@ namespace Vortex.GUI
             // and the field colour keep their previous values.
             if (gridSerpentinaResfriamento.SelectedRows.Count > 0)
             {
-                Medida medidaBtuh = RetornaMedida("TR");
+                Medida medidaTR = RetornaMedida("TR");
                 if (serpentinaResfriamento.DuploTrocador == Vortex.Entidade.OpcaoSimNao.Não)
                 {
                     foreach (Trocador t in trocadoresResfriamento.ListTrocador)
@@ -536,17 +536,17 @@ namespace Vortex.GUI
                         if (gridSerpentinaResfriamento.CurrentRow.Cells[0].Value.ToString().Equals(t.Modelo))
                         {
                             //Busca o Valor em TR
-                            if (t.MedidaCapTotal != null && t.MedidaCapTotal != medidaBtuh)
+                            if (t.MedidaCapTotal != null && t.MedidaCapTotal != medidaTR)
                             {
-                                TR = ConverteUnidade(t.MedidaCapTotal, medidaBtuh, t.CapTotal);
+                                TR = ConverteUnidade(t.MedidaCapTotal, medidaTR, t.CapTotal);
                             }
                             else
                             {
                                 TR = t.CapTotal;
                             }
-                            if (t.MedidaCapSensible != null && t.MedidaCapSensible != medidaBtuh)
+                            if (t.MedidaCapSensible != null && t.MedidaCapSensible != medidaTR)
                             {
-                                TS = ConverteUnidade(t.MedidaCapSensible, medidaBtuh, t.CapSensible);
+                                TS = ConverteUnidade(t.MedidaCapSensible, medidaTR, t.CapSensible);
                                 break;
                             }
                             else
@@ -564,9 +564,9 @@ namespace Vortex.GUI
                         if (gridSerpentinaResfriamento.CurrentRow.Cells[0].Value.ToString().Equals(t.Modelo))
                         {
                             //Busca o Valor em TR
-                            if (t.Coil2 != null && t.Coil2.MedidaCapTotal != null && t.Coil2.MedidaCapTotal != medidaBtuh)
+                            if (t.Coil2 != null && t.Coil2.MedidaCapTotal != null && t.Coil2.MedidaCapTotal != medidaTR)
                             {
-                                TR = ConverteUnidade(t.Coil2.MedidaCapTotal, medidaBtuh, t.CapTotal);
+                                TR = ConverteUnidade(t.Coil2.MedidaCapTotal, medidaTR, t.CapTotal);
                             }
                             else
                             {
@@ -574,9 +574,9 @@ namespace Vortex.GUI
                             }
 
                             //Busca o Valor em TS
-                            if (t.Coil2 != null && t.Coil2.MedidaCapSensible != null && t.Coil2.MedidaCapSensible != medidaBtuh)
+                            if (t.Coil2 != null && t.Coil2.MedidaCapSensible != null && t.Coil2.MedidaCapSensible != medidaTR)
                             {
-                                TS = ConverteUnidade(t.Coil2.MedidaCapSensible, medidaBtuh, t.CapSensible);
+                                TS = ConverteUnidade(t.Coil2.MedidaCapSensible, medidaTR, t.CapSensible);
                                 break;
                             }
                             else
@@ -663,35 +663,35 @@ namespace Vortex.GUI
             vazaoTrocador2.VlrVazao = vazaoTrocador2.VlrVazao / coil.FatorMultiplicacao;
 
             double tbsAmbiente, tbuAmbiente;
-            if (coil.Indheat == 0)
+            if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
             {
                 // Busca a Tbs do Ambiente e converte para Celsius
-                tbsAmbiente = (double)ambiente.ResfTbs.VlrTemperatura;
+                tbsAmbiente = ambiente.ResfTbs.VlrTemperatura;
                 // Any unit other than "F" is taken to be Celsius already.
                 if (ambiente.ResfTbs.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tbsAmbiente = ((double)ambiente.ResfTbs.VlrTemperatura - 32) / 1.8;
+                    tbsAmbiente = (ambiente.ResfTbs.VlrTemperatura - 32) / 1.8;
                 }
                 // Busca a Tbu do Ambiente e converte para Celsius
-                tbuAmbiente = (double)ambiente.ResfTbu.VlrTemperatura;
+                tbuAmbiente = ambiente.ResfTbu.VlrTemperatura;
                 if (ambiente.ResfTbu.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tbuAmbiente = ((double)ambiente.ResfTbu.VlrTemperatura - 32) / 1.8;
+                    tbuAmbiente = (ambiente.ResfTbu.VlrTemperatura - 32) / 1.8;
                 }
             }
             else
             {
                 // Busca a Tbs do Ambiente e converte para Celsius
-                tbsAmbiente = (double)ambiente.AquecTbs.VlrTemperatura;
+                tbsAmbiente = ambiente.AquecTbs.VlrTemperatura;
                 if (ambiente.AquecTbs.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tbsAmbiente = ((double)ambiente.AquecTbs.VlrTemperatura - 32) / 1.8;
+                    tbsAmbiente = (ambiente.AquecTbs.VlrTemperatura - 32) / 1.8;
                 }
                 // Busca a Tbu do Ambiente e converte para Celsius
-                tbuAmbiente = (double)ambiente.AquecTbu.VlrTemperatura;
+                tbuAmbiente = ambiente.AquecTbu.VlrTemperatura;
                 if (ambiente.AquecTbu.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tbuAmbiente = ((double)ambiente.AquecTbu.VlrTemperatura - 32) / 1.8;
+                    tbuAmbiente = (ambiente.AquecTbu.VlrTemperatura - 32) / 1.8;
                 }
             }
 
@@ -707,7 +707,7 @@ namespace Vortex.GUI
                       twaterOut = double.Parse("0", oCulture);//Temperatura de Bulbo Saida de Água
             int error = 0;
             //------------------------------------------------- Quando o Flow(vazão é fixo)--------------------------------------------
-            if (coil.Indheat == 0)
+            if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
             {
                 // Quando Flow Fixo
                 if (ResfvazaoFixa.Checked)
@@ -740,19 +740,19 @@ namespace Vortex.GUI
             if (dtWater != 0)
             {
                 // Converte para celsius 
-                if (coil.Indheat == 0)
+                if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
                 {
                     if (ambiente.ResfDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
                         // A temperature difference only needs dividing by 1.8.
-                        dtWater = (double)ambiente.ResfDeltaT.VlrTemperatura / 1.8;
+                        dtWater = ambiente.ResfDeltaT.VlrTemperatura / 1.8;
                     }
                 }
                 else
                 {
                     if (ambiente.AquecDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
-                        dtWater = (double)ambiente.AquecDeltaT.VlrTemperatura / 1.8;
+                        dtWater = ambiente.AquecDeltaT.VlrTemperatura / 1.8;
                     }
                 }
             }
@@ -764,11 +764,11 @@ namespace Vortex.GUI
             double tbuAmbienteSeccao = double.Parse(tbuAmbiente.ToString(), oCulture);
             double pressaoSeccao = pressaoAmbiente.VlrPressao;
             // The fouling factor is divided by 1000 before it is passed to the coil calculation.
-            double fatorIncrustacao = (double)ambiente.FatorIncrustacao / 1000;
+            double fatorIncrustacao = ambiente.FatorIncrustacao / 1000;
             double surfEff = coil.Surf_eff;
-            double fvma = double.Parse(coil.VlrFpi.ToString(), oCulture);
+            double fpi = double.Parse(coil.VlrFpi.ToString(), oCulture);
             double tempEntrada;
-            if (coil.Indheat == 0)
+            if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
             {
                 tempEntrada = double.Parse(ambiente.ResfTEntrada.VlrTemperatura.ToString(), oCulture);
             }
@@ -776,18 +776,18 @@ namespace Vortex.GUI
             {
                 tempEntrada = double.Parse(ambiente.AquecTEntrada.VlrTemperatura.ToString(), oCulture);
             }
-            if (coil.Indheat == 0)
+            if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
             {
                 if (ambiente.ResfTEntrada.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tempEntrada = ((double)ambiente.ResfTEntrada.VlrTemperatura - 32) / 1.8;
+                    tempEntrada = (ambiente.ResfTEntrada.VlrTemperatura - 32) / 1.8;
                 }
             }
             else
             {
                 if (ambiente.AquecTEntrada.Medida.DscMedida.ToUpper().Equals("F"))
                 {
-                    tempEntrada = ((double)ambiente.AquecTEntrada.VlrTemperatura - 32) / 1.8;
+                    tempEntrada = (ambiente.AquecTEntrada.VlrTemperatura - 32) / 1.8;
                 }
             }
 
@@ -799,7 +799,7 @@ namespace Vortex.GUI
             // the code is 0 and the concentration is 0.
             if (ambiente.Fluido != null && ambiente.Fluido.FluidConcentration > 0)
             {
-                percentMasterKool = (double)ambiente.Fluido.FluidConcentration / 100;
+                percentMasterKool = ambiente.Fluido.FluidConcentration / 100;
             }
             else
             {
@@ -810,7 +810,7 @@ namespace Vortex.GUI
             // back after the call, once the error value shows success; a coil the calculation
             // refuses is left out (null).
             WaterCoilInterface.RunWaterCoil(ref vfaceSeccao, ref tbsAmbienteSeccao, ref tbuAmbienteSeccao, ref pressaoSeccao, ref fatorIncrustacao,
-                ref surfEff, ref fvma, ref tempEntrada, ref dtWater, ref massAir, ref tipoFluido, ref percentMasterKool,
+                ref surfEff, ref fpi, ref tempEntrada, ref dtWater, ref massAir, ref tipoFluido, ref percentMasterKool,
                 ref capTotal, ref capSensible, ref dpAir, ref dpWater, ref tdbAirOut, ref twbAirOut, ref twaterOut, ref error);
             if (error != 0)
             {

@@ -494,11 +494,11 @@ namespace Vortex.GUI
                 // The sort source here is chosen by the coil's DuploTrocador option. Unit
                 // conversion chooses instead by whether duplosTrocadores has items.
                 if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
-                    OrdenaGrid((object)this.trocadoresResfriamento.ListTrocador, dscMedida, TipoGrid.Resfriamento);
+                    OrdenaGrid(this.trocadoresResfriamento.ListTrocador, dscMedida, TipoGrid.Resfriamento);
                 #endregion
                 #region Os trocadores na lista estão em duplos
                 else
-                    OrdenaGrid((object)this.duplosTrocadores, dscMedida, TipoGrid.DuploTrocador);
+                    OrdenaGrid(this.duplosTrocadores, dscMedida, TipoGrid.DuploTrocador);
                 #endregion
             }
             // Under Mono a right click on a header raises only this event, not CellMouseUp.
@@ -522,7 +522,7 @@ namespace Vortex.GUI
             {
                 string dscMedida = gridSerpentinaAquecimento.Columns[e.ColumnIndex].Name.ToString();
                 // The heating grid has no paired mode, so it always sorts the single coil list.
-                OrdenaGrid((object)this.trocadoresAquecimento.ListTrocador, dscMedida, TipoGrid.Aquecimento);
+                OrdenaGrid(this.trocadoresAquecimento.ListTrocador, dscMedida, TipoGrid.Aquecimento);
             }
             // Under Mono a right click on a header raises only this event, not CellMouseUp.
             else if (e.Button == MouseButtons.Right)

@@ -45,7 +45,7 @@ namespace Vortex.GUI
                     // Marks the cooling choice as made by the user, so the CellFormatting handlers
                     // stop re-selecting the stored row.
                     alteracaoTrocadorResf = true;
-                    double velFaceAAjaxar = 0;
+                    double dpArSerpentinas = 0;
                     Medida medidaEmUso = new Medida();
 
                     // The heating coil's air pressure drop is added only when the heating tab
@@ -75,7 +75,7 @@ namespace Vortex.GUI
                                         // for example 12 mmH2O heating plus 18 mmH2O cooling gives
                                         // 30.
                                         double vlrADescontar = Convert.ToDouble(gridSerpentinaAquecimento["DpAir", i].Value);
-                                        velFaceAAjaxar = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
+                                        dpArSerpentinas = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                                     }
                                 }
                             }
@@ -85,7 +85,7 @@ namespace Vortex.GUI
                                 medidaEmUso = RetornaMedida(strMedidaDpAir.GetValue(strMedidaDpAir.Length - 2).ToString());
                                 Medida medidaInput = RetornaMedida("mmH2O");
                                 double vlrADescontar = Convert.ToDouble(gridSerpentinaAquecimento["DpAir", 0].Value);
-                                velFaceAAjaxar = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
+                                dpArSerpentinas = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                             }
                         }
                     }
@@ -95,23 +95,23 @@ namespace Vortex.GUI
                     medidaEmUso = RetornaMedida(strMedida.GetValue(strMedida.Length - 2).ToString());
                     Medida medidaInput1 = RetornaMedida("mmH2O");
                     double vlrADescontar1 = Convert.ToDouble(gridSerpentinaResfriamento["DpAir", e.RowIndex].Value);
-                    velFaceAAjaxar += ConverteUnidade(medidaEmUso, medidaInput1, vlrADescontar1);
+                    dpArSerpentinas += ConverteUnidade(medidaEmUso, medidaInput1, vlrADescontar1);
 
                     // These zeroes are overwritten by FanSimulation through ref. They only give
                     // the out values a starting state.
                     double pot = Double.Parse("0", oCulture);
-                    double vazao = Double.Parse("0", oCulture);
-                    double diametro = Double.Parse("0", oCulture);
-                    int mPolos = 0;
+                    double fanSound = Double.Parse("0", oCulture);
+                    double fanRpm = Double.Parse("0", oCulture);
+                    int fanError = 0;
 
                     // The fan is re-simulated against the total coil air pressure drop in mmH2O.
-                    // Power, airflow, diameter and poles come back for the motor and pulley
+                    // Power, sound, rpm and an error code come back for the motor and pulley
                     // choice.
-                    FanSimulation(ref pot, ref vazao, ref diametro, ref mPolos, velFaceAAjaxar);
+                    FanSimulation(ref pot, ref fanSound, ref fanRpm, ref fanError, dpArSerpentinas);
 
                     // The motor and pulleys must be reloaded after every coil change, because the
                     // fan operating point has moved.
-                    LoadMotoresPolias(pot, mPolos, diametro, vazao, null, null);
+                    LoadMotoresPolias(pot, fanError, fanRpm, fanSound, null, null);
 
                     // Cooling water drop comes from the clicked row. Heating water drop stays 0
                     // when there is no heating grid, so only cooling can trip the limit.
@@ -201,7 +201,7 @@ namespace Vortex.GUI
                 Medida medidaEmUso = RetornaMedida(strMedida.GetValue(strMedida.Length - 2).ToString());
                 Medida medidaInput = RetornaMedida("mmH2O");
                 double vlrADescontar = Convert.ToDouble(gridSerpentinaAquecimento["DpAir", e.RowIndex].Value);
-                double velFaceAAjaxar = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
+                double dpArSerpentinas = ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                 // The selected cooling row's drop is added. With no selected row, the first
                 // cooling row is used.
                 if (gridSerpentinaResfriamento.SelectedRows.Count > 0)
@@ -214,7 +214,7 @@ namespace Vortex.GUI
                             medidaEmUso = RetornaMedida(strMedidaDpAir.GetValue(strMedidaDpAir.Length - 2).ToString());
                             medidaInput = RetornaMedida("mmH2O");
                             vlrADescontar = Convert.ToDouble(gridSerpentinaResfriamento["DpAir", i].Value);
-                            velFaceAAjaxar += ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
+                            dpArSerpentinas += ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                         }
                     }
                 }
@@ -224,19 +224,19 @@ namespace Vortex.GUI
                     medidaEmUso = RetornaMedida(strMedidaDpAir.GetValue(strMedidaDpAir.Length - 2).ToString());
                     medidaInput = RetornaMedida("mmH2O");
                     vlrADescontar = Convert.ToDouble(gridSerpentinaResfriamento["DpAir", 0].Value);
-                    velFaceAAjaxar += ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
+                    dpArSerpentinas += ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                 }
 
                 double pot = Double.Parse("0", oCulture);
-                double vazao = Double.Parse("0", oCulture);
-                double diametro = Double.Parse("0", oCulture);
-                int mPolos = 0;
+                double fanSound = Double.Parse("0", oCulture);
+                double fanRpm = Double.Parse("0", oCulture);
+                int fanError = 0;
 
                 // Fan, then motor and pulleys, are recomputed from the combined drop, as in the
                 // cooling handler.
-                FanSimulation(ref pot, ref vazao, ref diametro, ref mPolos, velFaceAAjaxar);
+                FanSimulation(ref pot, ref fanSound, ref fanRpm, ref fanError, dpArSerpentinas);
 
-                LoadMotoresPolias(pot, mPolos, diametro, vazao, null, null);
+                LoadMotoresPolias(pot, fanError, fanRpm, fanSound, null, null);
 
                 double dpAguaResf = Convert.ToDouble(gridSerpentinaAquecimento["DpWater", e.RowIndex].Value);
                 double dpAguaAquec = 0;

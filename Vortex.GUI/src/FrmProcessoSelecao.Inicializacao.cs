@@ -129,13 +129,13 @@ namespace Vortex.GUI
                             {
                                 gridSerpentinaResfriamento[0, i].Selected = true;
                                 indexGridResfriamento = i;
-                                var medidaDestinoMateriaPrimaFilme = RetornaMedida("mmH2O");
-                                var converterMmPaApresentacaoFilme =
+                                var medidaMmH2O = RetornaMedida("mmH2O");
+                                var medidaDpAirOrigem =
                                     selecao.TrocadorResfriamento.MedidaDpAir;
                                 // The grid value is already in the saved air pressure drop unit,
                                 // so it is converted from that unit to mmH2O for the simulation.
                                 // For example, 98.0665 Pa becomes 10 mmH2O.
-                                dblLinhaDif = ConverteUnidade(converterMmPaApresentacaoFilme, medidaDestinoMateriaPrimaFilme,
+                                dblLinhaDif = ConverteUnidade(medidaDpAirOrigem, medidaMmH2O,
                                                               Convert.ToDouble(
                                                                   gridSerpentinaResfriamento["DpAir", i].Value));
                             }
@@ -167,9 +167,9 @@ namespace Vortex.GUI
                             {
                                 gridSerpentinaResfriamento[0, i].Selected = true;
                                 indexGridAquecimento = i;
-                                var medidaDestinoMateriaPrimaFilme = RetornaMedida("mmH2O");
-                                var converterMmPaApresentacaoFilme = selecao.DuploTrocador.Coil1.MedidaDpAir;
-                                dblLinhaDif = ConverteUnidade(converterMmPaApresentacaoFilme, medidaDestinoMateriaPrimaFilme,
+                                var medidaMmH2O = RetornaMedida("mmH2O");
+                                var medidaDpAirOrigem = selecao.DuploTrocador.Coil1.MedidaDpAir;
+                                dblLinhaDif = ConverteUnidade(medidaDpAirOrigem, medidaMmH2O,
                                                               Convert.ToDouble(
                                                                   gridSerpentinaResfriamento["DpAir", i].Value));
                             }
@@ -203,12 +203,12 @@ namespace Vortex.GUI
                             if (gridSerpentinaAquecimento[0, i].Value.Equals(selecao.TrocadorAquecimento.Modelo))
                             {
                                 gridSerpentinaAquecimento[0, i].Selected = true;
-                                var medidaDestinoMateriaPrimaFilme = RetornaMedida("mmH2O");
-                                var converterMmPaApresentacaoFilme = RetornaMedida("Pa");
+                                var medidaMmH2O = RetornaMedida("mmH2O");
+                                var medidaDpAirOrigem = RetornaMedida("Pa");
                                 // For heating, the conversion always starts from Pa, unlike the
                                 // cooling branch, which starts from the saved unit.
-                                dblLinhaDif = ConverteUnidade(converterMmPaApresentacaoFilme,
-                                                              medidaDestinoMateriaPrimaFilme,
+                                dblLinhaDif = ConverteUnidade(medidaDpAirOrigem,
+                                                              medidaMmH2O,
                                                               Convert.ToDouble(
                                                                   gridSerpentinaAquecimento["DpAir", i].Value));
                             }

@@ -77,14 +77,14 @@ namespace Vortex.GUI
             Medida m2 = RetornaMedida("inH2O");
 
             double value = ConverteUnidade(m1, m2, perdaCargaTotal);
-            string str3 = Application.StartupPath + @"\DadosProjetos\FanData\" + ventilador.ArquivoDat;
+            string arquivoCurva = Application.StartupPath + @"\DadosProjetos\FanData\" + ventilador.ArquivoDat;
             double cfm = double.Parse(dblVazao.ToString(), oCulture);
             // Only the first 5 characters of the pressure text are used. For example, 1.23456
             // inH2O becomes 1.234.
-            double num2 = double.Parse(value.ToString().Substring(0, Math.Min(5, value.ToString().Length)));
+            double pressaoInH2O = double.Parse(value.ToString().Substring(0, Math.Min(5, value.ToString().Length)));
             cfm = ((cfm * 1000) / 1000);
-            num2 = (num2 * 1000) / 1000;
-            double dbTempHumidoDefinidoUsuario = 0;
+            pressaoInH2O = (pressaoInH2O * 1000) / 1000;
+            double tdbSaidaResfriamento = 0;
 
             //Serpentina de Resfriamento Selecionada pelo usuário
             Trocador trocadorResfriamento = null;
@@ -126,27 +126,27 @@ namespace Vortex.GUI
             {
                 if (trocadorResfriamento.MedidaTdbAirOut.DscMedida.Equals("C"))
                 {
-                    dbTempHumidoDefinidoUsuario = trocadorResfriamento.TdbAirOut;
+                    tdbSaidaResfriamento = trocadorResfriamento.TdbAirOut;
                 }
                 else
                 {
                     // The leaving dry-bulb is converted to °C when it is stored in °F, because the
                     // psychrometric call expects SI.
-                    dbTempHumidoDefinidoUsuario = (trocadorResfriamento.TdbAirOut - 32) / 1.8;
+                    tdbSaidaResfriamento = (trocadorResfriamento.TdbAirOut - 32) / 1.8;
                 }
 
              
                 Medida medPressao = RetornaMedida("kPa");
                 Pressao pressao = AtualizaConversaoPressao(medPressao);              
-                CalculoAirProperties(dbTempHumidoDefinidoUsuario, trocadorResfriamento.TwbAirOut, pressao.VlrPressao, TipoCalculoAirProperties.W);
-                double density = CalculoAirProperties(dbTempHumidoDefinidoUsuario, trocadorResfriamento.TwbAirOut, pressao.VlrPressao, TipoCalculoAirProperties.Rho);
+                CalculoAirProperties(tdbSaidaResfriamento, trocadorResfriamento.TwbAirOut, pressao.VlrPressao, TipoCalculoAirProperties.W);
+                double density = CalculoAirProperties(tdbSaidaResfriamento, trocadorResfriamento.TwbAirOut, pressao.VlrPressao, TipoCalculoAirProperties.Rho);
                 // The airflow is corrected by the ratio of density leaving the cooling coil to
                 // 1.204 kg/m³, the standard air density. For example, 1.18 with 10000 cfm gives
                 // about 9801 cfm.
                 vazaoSecagem = (density / 1.204) * cfm;           
             }
 
-            FanSim.Fan(str3, vazaoSecagem, num2, ref pPower, ref pSound, ref pRpm, ref pErr);
+            FanSim.Fan(arquivoCurva, vazaoSecagem, pressaoInH2O, ref pPower, ref pSound, ref pRpm, ref pErr);
             // The unmargined power is kept before the margins are applied.
             potenciaOutputDll = pPower;
             //25% de sobra
@@ -483,7 +483,7 @@ namespace Vortex.GUI
 
                     foreach (Trocador trocador in trocadores.ListTrocador)
                     {
-                        if (trocador.Indheat == Convert.ToInt16(0))
+                        if (trocador.Indheat == Convert.ToInt16(Indheat.Resfriamento))
                         {
                             listTrocadorAux.Add(trocador);
                         }
@@ -508,8 +508,8 @@ namespace Vortex.GUI
                             if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                             {
                                 GetArquivoTrocador(trocador.Modelo);
-                                Trocador trocadorDDD = this.WaterCoil(trocador);
-                                if (trocadorDDD != null) trocadoresResfriamento.ListTrocador.Add(trocadorDDD);
+                                Trocador trocadorCalculado = this.WaterCoil(trocador);
+                                if (trocadorCalculado != null) trocadoresResfriamento.ListTrocador.Add(trocadorCalculado);
                             }
                             else//Duplo Trocador
                             {
@@ -636,7 +636,7 @@ namespace Vortex.GUI
 
                         foreach (Trocador trocador in trocadores.ListTrocador)
                     {
-                            if (trocador.Indheat == Convert.ToInt16(1))
+                            if (trocador.Indheat == Convert.ToInt16(Indheat.Aquecimento))
                         {
                             listTrocadorAux.Add(trocador);
                         }
@@ -655,8 +655,8 @@ namespace Vortex.GUI
                         if (trocador.VlrFpi.Equals(serpentinaAquecimento.Fpi.VlrFpi))
                         {
                             GetArquivoTrocador(trocador.Modelo);
-                            Trocador trocadorDDD = this.WaterCoil(trocador);
-                            if (trocadorDDD != null) trocadoresAquecimento.ListTrocador.Add(trocadorDDD);
+                            Trocador trocadorCalculado = this.WaterCoil(trocador);
+                            if (trocadorCalculado != null) trocadoresAquecimento.ListTrocador.Add(trocadorCalculado);
                         }
                     }
                 }

@@ -251,7 +251,6 @@ namespace Vortex.GUI
             comCapacidade.Refresh();
 
             double vlrCapacidadeAuxiliar = 0;
-            double AFaceAuxiliar = 0;
             bool inseriuPrimeiraCombo = false;
 
             // Selects the smallest capacity in the list; the first item seeds the minimum.
@@ -260,14 +259,12 @@ namespace Vortex.GUI
                 if (!inseriuPrimeiraCombo)
                 {
                     vlrCapacidadeAuxiliar = objCapacidade.VlrCapacidade;
-                    AFaceAuxiliar = objCapacidade.AFace;
                     inseriuPrimeiraCombo = true;
                 }
 
                 if (objCapacidade.VlrCapacidade < vlrCapacidadeAuxiliar)
                 {
                     vlrCapacidadeAuxiliar = objCapacidade.VlrCapacidade;
-                    AFaceAuxiliar = objCapacidade.AFace;
                 }
             }
 
@@ -337,17 +334,17 @@ namespace Vortex.GUI
             // Both powers are scaled by the same factor, so the load percentage does not depend on
             // the unit. Example: 7.5 hp nominal with 6 hp required gives 80 %, which selects
             // eff75.
-            double potenciaWatts = hpMotor * 0.7457;
+            double potenciaMotorKW = hpMotor * 0.7457;
             potenciaCalculada *= 0.7457;
-            double potenciaConsumida = (potenciaCalculada / potenciaWatts) * 100;
+            double percentagemCarga = (potenciaCalculada / potenciaMotorKW) * 100;
             // Rounding comes before the range checks, so 74.6 % counts as 75 % and uses eff75.
-            potenciaConsumida = Math.Round(potenciaConsumida);
+            percentagemCarga = Math.Round(percentagemCarga);
             double efficiencyNoMotor;
-            if (potenciaConsumida < 75)
+            if (percentagemCarga < 75)
             {
                 efficiencyNoMotor = motor.Vlreff50 / 100;
             }
-            else if (potenciaConsumida >= 75 && potenciaConsumida < 100)
+            else if (percentagemCarga >= 75 && percentagemCarga < 100)
             {
                 efficiencyNoMotor = motor.Vlreff75 / 100;
             }
@@ -362,7 +359,7 @@ namespace Vortex.GUI
 
         private double CalculoCalorMotorVentiladorNew(double hpMotor, double potenciaCalculada)
         {
-            double potenciaConsumida = 100 * (potenciaCalculada / hpMotor);
+            double percentagemCarga = 100 * (potenciaCalculada / hpMotor);
             
             double intercepto= 0;
             double inclinacao = 0;
@@ -376,7 +373,7 @@ namespace Vortex.GUI
             // infinite.
             inclinacao = -25 / (motor.Vlreff50 - motor.Vlreff75);
             intercepto = 50 - (inclinacao * motor.Vlreff50);
-            efficiencyEstimated = (potenciaConsumida - intercepto) / inclinacao;
+            efficiencyEstimated = (percentagemCarga - intercepto) / inclinacao;
             ePotenciaEmHP = potenciaCalculada / (efficiencyEstimated / 100);
             // Converts the electrical power to watts with 0.7355 (metric horsepower), while
             // CalculoCalorMotorVentilador uses 0.7457.
@@ -553,17 +550,17 @@ namespace Vortex.GUI
 
         private void ValidaVelFace()
         {
-            double areaKw = 0;
-            double xValor = 0;
-            double yValor = 0;
-            double subtracaoResp = 0;
+            double AFaceUso = 0;
+            double TR = 0;
+            double TS = 0;
+            double TL = 0;
             if (gridSerpentinaResfriamento.SelectedRows.Count > 0)
             {
                 Medida medidaTrTotal = RetornaMedida("TR");
                 // The selected grid row is matched by model name. The sensible capacity is read
                 // after the total capacity, and the loop stops at the first match. When nothing
                 // matches, both values stay 0.
-                if ((int)serpentinaResfriamento.DuploTrocador == (int)OpcaoSimNao.Não)
+                if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                 {
                     foreach (Trocador trocador in trocadoresResfriamento.ListTrocador)
                     {
@@ -571,20 +568,20 @@ namespace Vortex.GUI
                         {
                             if (trocador.MedidaCapTotal != null && trocador.MedidaCapTotal != medidaTrTotal)
                             {
-                                xValor = ConverteUnidade(trocador.MedidaCapTotal, medidaTrTotal, trocador.CapTotal);
+                                TR = ConverteUnidade(trocador.MedidaCapTotal, medidaTrTotal, trocador.CapTotal);
                             }
                             else
                             {
-                                xValor = trocador.CapTotal;
+                                TR = trocador.CapTotal;
                             }
                             if (trocador.MedidaCapSensible != null && trocador.MedidaCapSensible != medidaTrTotal)
                             {
-                                yValor = ConverteUnidade(trocador.MedidaCapSensible, medidaTrTotal, trocador.CapSensible);
+                                TS = ConverteUnidade(trocador.MedidaCapSensible, medidaTrTotal, trocador.CapSensible);
                                 break;
                             }
                             else
                             {
-                                yValor = trocador.CapSensible;
+                                TS = trocador.CapSensible;
                                 break;
                             }
                         }
@@ -599,20 +596,20 @@ namespace Vortex.GUI
                         {
                             if (duploTrocador.Coil2 != null && duploTrocador.Coil2.MedidaCapTotal != null && duploTrocador.Coil2.MedidaCapTotal != medidaTrTotal)
                             {
-                                xValor = ConverteUnidade(duploTrocador.Coil2.MedidaCapTotal, medidaTrTotal, duploTrocador.CapTotal);
+                                TR = ConverteUnidade(duploTrocador.Coil2.MedidaCapTotal, medidaTrTotal, duploTrocador.CapTotal);
                             }
                             else
                             {
-                                xValor = duploTrocador.CapTotal;
+                                TR = duploTrocador.CapTotal;
                             }
                             if (duploTrocador.Coil2 != null && duploTrocador.Coil2.MedidaCapSensible != null && duploTrocador.Coil2.MedidaCapSensible != medidaTrTotal)
                             {
-                                yValor = ConverteUnidade(duploTrocador.Coil2.MedidaCapSensible, medidaTrTotal, duploTrocador.CapSensible);
+                                TS = ConverteUnidade(duploTrocador.Coil2.MedidaCapSensible, medidaTrTotal, duploTrocador.CapSensible);
                                 break;
                             }
                             else
                             {
-                                yValor = duploTrocador.CapSensible;
+                                TS = duploTrocador.CapSensible;
                                 break;
                             }
                         }
@@ -621,20 +618,20 @@ namespace Vortex.GUI
                 // Latent load per unit of face area (total minus sensible, in TR, over AFace/100).
                 // It sets the maximum face velocity, so that higher latent loads allow lower
                 // velocities.
-                subtracaoResp = xValor - yValor;
-                areaKw = ((Capacidade)comCapacidade.SelectedItem).AFace / 100;
+                TL = TR - TS;
+                AFaceUso = ((Capacidade)comCapacidade.SelectedItem).AFace / 100;
 
-                double valorCompares = subtracaoResp / areaKw;
+                double TLvsAFace = TL / AFaceUso;
 
                 double velFaceMaxima = 2.0;
 
                 // At or above 15.9233, the limit is 2.0 m/s; at or below 11.3738, it is 2.8 m/s.
                 // Between those, the limit falls linearly. Example: 13 gives 4.8 − 0.17584 × 13 ≈
                 // 2.51 m/s.
-                if (valorCompares >= 15.9233)
+                if (TLvsAFace >= 15.9233)
                     velFaceMaxima = 2.0;
-                else if (valorCompares > 11.3738 && valorCompares < 15.9233)
-                    velFaceMaxima = (valorCompares * -0.17584) + 4.8;
+                else if (TLvsAFace > 11.3738 && TLvsAFace < 15.9233)
+                    velFaceMaxima = (TLvsAFace * -0.17584) + 4.8;
                 else
                     velFaceMaxima = 2.8;
 
@@ -721,7 +718,7 @@ namespace Vortex.GUI
             int iFlag = 0;
             // With a fixed air flow, the flow is passed in and iRow is 0. Otherwise the flow is 0
             // and the delta T is passed in through iRow. Only one of the two inputs is non-zero.
-            if (coil.Indheat==Convert.ToInt16(0))
+            if (coil.Indheat==Convert.ToInt16(Indheat.Resfriamento))
             {
                 if (ResfvazaoFixa.Checked)
                 {
@@ -755,7 +752,7 @@ namespace Vortex.GUI
             // is non-zero.
             if (iRow != double.Parse("0", oCulture))
             {
-                if (coil.Indheat == Convert.ToInt16(0))
+                if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
                 {
                     if (ambiente.ResfDeltaT.Medida.DscMedida.ToUpper().Equals("F"))
                     {
@@ -771,14 +768,14 @@ namespace Vortex.GUI
                 }
             }
 
-            double ietav = vazao.VlrVazao;
+            double iVazaoAr = vazao.VlrVazao;
             // Face velocity is the ambient flow in m³/s divided by coil.Aface, which is used here
             // without the /100 applied to Capacidade.AFace.
-            double ibtav = double.Parse(ietav.ToString(), oCulture) / double.Parse(coil.Aface.ToString(), oCulture);
+            double iVelFace = double.Parse(iVazaoAr.ToString(), oCulture) / double.Parse(coil.Aface.ToString(), oCulture);
             double iTdbAir = double.Parse(TdbAirIn.ToString(), oCulture);
             double iTwbAir = double.Parse(TwbAirIn.ToString(), oCulture);
             double iMP = pressao.VlrPressao;
-            double icfact = ambiente.FatorIncrustacao / 1000;
+            double iFatorIncrustacao = ambiente.FatorIncrustacao / 1000;
             double iAref = coil.Surf_eff; //Superficie efetiva de troca termica.
             double iFPI = double.Parse(coil.VlrFpi.ToString(), oCulture);
             double iWaterInTemp;
@@ -818,7 +815,7 @@ namespace Vortex.GUI
 
             // Every argument is passed by ref, so iRow, iQAirIn and the w* values carry the
             // results back.
-            WaterCoilInterface.RunWaterCoil(ref ibtav, ref iTdbAir, ref iTwbAir, ref iMP, ref icfact, ref iAref, ref iFPI,
+            WaterCoilInterface.RunWaterCoil(ref iVelFace, ref iTdbAir, ref iTwbAir, ref iMP, ref iFatorIncrustacao, ref iAref, ref iFPI,
             ref iWaterInTemp, ref iRow, ref iQAirIn, ref waterIdFluido, ref waterConcentration, ref wtrans, ref wsens, ref wDPAirWC,
             ref wDPWaterWC, ref wtdbAirOutWC, ref wtwbAirOutWC, ref wtWaterOutWC, ref iFlag);
             if (iFlag != 0)
@@ -828,7 +825,7 @@ namespace Vortex.GUI
 
             // Results are rounded to 2 decimals by formatting and then parsing with OCulture.
             coil.DtWater = double.Parse(string.Format("{0:N2}", iRow), OCulture);
-            coil.Vface = ibtav;
+            coil.Vface = iVelFace;
             coil.DpAir = double.Parse(string.Format("{0:N2}", wDPAirWC), OCulture);
             coil.MedidaDpAir = RetornaMedida("Pa");
             coil.DpWater = double.Parse(string.Format("{0:N2}", wDPWaterWC), OCulture);

@@ -35,12 +35,12 @@ namespace Vortex.GUI
                 // the header ends with the closing parenthesis.
                 string[] source = this.gridSerpentinaAquecimento.Columns["DpAir"].HeaderText.Split(new char[] { '(', ')' });
                 Medida medida = RetornaMedida(source.GetValue(source.Length - 2).ToString());
-                Medida pMunidadeExibicao = RetornaMedida("mmH2O");
+                Medida medidaMmH2O = RetornaMedida("mmH2O");
                 double num = Convert.ToDouble(this.gridSerpentinaAquecimento["DpAir", e.RowIndex].Value);
                 // The heating coil's air pressure drop is put in mmH2O before anything is added to
                 // it. This way values shown in different units on the two grids add up in one
                 // unit.
-                double pMvlr = this.ConverteUnidade(medida, pMunidadeExibicao, num);
+                double dpArSerpentinas = this.ConverteUnidade(medida, medidaMmH2O, num);
                 // The fan sees the sum of both coils' air pressure drops. Here every selected
                 // cooling row is added to the heating value, for example 12 mmH2O + 8 mmH2O = 20
                 // mmH2O.
@@ -56,7 +56,7 @@ namespace Vortex.GUI
                             Medida medida3 = RetornaMedida(strArray2.GetValue(strArray2.Length - 2).ToString());
                             Medida medida4 = RetornaMedida("mmH2O");
                             double num3 = Convert.ToDouble(this.gridSerpentinaResfriamento["DpAir", i].Value);
-                            pMvlr += this.ConverteUnidade(medida3, medida4, num3);
+                            dpArSerpentinas += this.ConverteUnidade(medida3, medida4, num3);
                         }
                     }
                 }
@@ -68,17 +68,17 @@ namespace Vortex.GUI
                     Medida medida5 = RetornaMedida(strArray3.GetValue(strArray3.Length - 2).ToString());
                     Medida medida6 = RetornaMedida("mmH2O");
                     double num5 = Convert.ToDouble(this.gridSerpentinaResfriamento["DpAir", 0].Value);
-                    pMvlr += this.ConverteUnidade(medida5, medida6, num5);
+                    dpArSerpentinas += this.ConverteUnidade(medida5, medida6, num5);
                 }
                 // FanSimulation fills these values through ref, so they start at zero.
-                double num7 = double.Parse("0", this.oCulture);
-                double num8 = double.Parse("0", this.oCulture);
-                double num9 = double.Parse("0", this.oCulture);
-                int Periodo = 0;
+                double fanPower = double.Parse("0", this.oCulture);
+                double fanSound = double.Parse("0", this.oCulture);
+                double fanRpm = double.Parse("0", this.oCulture);
+                int fanError = 0;
                 // The simulation runs on the combined air pressure drop in mmH2O. It yields the
                 // values that pick the motors and pulleys loaded next.
-                this.FanSimulation(ref num7, ref num8, ref num9, ref Periodo, pMvlr);
-                this.LoadMotoresPolias(num7, Periodo, num9, num8, null, null);
+                this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, dpArSerpentinas);
+                this.LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, null, null);
                 // Water pressure drops come in each grid's current display unit. They are
                 // converted to mH2O before the 15 mH2O limit is applied.
                 double num10 = Convert.ToDouble(this.gridSerpentinaAquecimento["DpWater", e.RowIndex].Value);

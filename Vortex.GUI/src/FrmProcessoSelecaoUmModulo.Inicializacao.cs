@@ -261,13 +261,13 @@ namespace Vortex.GUI
                     // The fan outputs start at zero and are filled through ref parameters.
                     // fanError carries the out-of-range code that LoadMotoresPolias checks.
                     double fanPower = double.Parse("0", oCulture),
-                          fanRpm = double.Parse("0", oCulture),
-                          fanSound = double.Parse("0", oCulture);
+                          fanSound = double.Parse("0", oCulture),
+                          fanRpm = double.Parse("0", oCulture);
                     int fanError = 0;
-                    FanSimulation(ref fanPower, ref fanRpm, ref fanSound, ref fanError, dpAir);
+                    FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, dpAir);
                     // LoadMotoresPolias may call Init(false) again when the simulation reports
                     // fanError 2, so this call can rebuild the whole form before it returns.
-                    LoadMotoresPolias(fanPower, fanError, fanSound, fanRpm, selecao.Motor, selecao.TensaoMotor);
+                    LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, selecao.Motor, selecao.TensaoMotor);
                     LoadUmidificadoresResistencias(selecao.TanqueUmidificacao, selecao.Resistencia, selecao.TensaoTanqueUmidificacao, selecao.TensaoResistencia);
                     CalcularVelocidadeDeFace();
                 }
@@ -280,11 +280,11 @@ namespace Vortex.GUI
                     {
                         comTipoVentilador.SelectedIndex = -1;
                         double fanPower = double.Parse("0", oCulture),
-                          fanRpm = double.Parse("0", oCulture),
-                          fanSound = double.Parse("0", oCulture);
+                          fanSound = double.Parse("0", oCulture),
+                          fanRpm = double.Parse("0", oCulture);
                         int fanError = 0;
-                        FanSimulation(ref fanPower, ref fanRpm, ref fanSound, ref fanError, 0);
-                        LoadMotoresPolias(fanPower, fanError, fanSound, fanRpm, selecao.Motor, selecao.TensaoMotor);
+                        FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, 0);
+                        LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, selecao.Motor, selecao.TensaoMotor);
                         LoadUmidificadoresResistencias(selecao.TanqueUmidificacao, selecao.Resistencia, selecao.TensaoTanqueUmidificacao, selecao.TensaoResistencia);
                         return;
                     }

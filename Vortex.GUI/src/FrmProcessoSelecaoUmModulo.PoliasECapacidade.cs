@@ -20,7 +20,7 @@ namespace Vortex.GUI
 				{
 					if(ventiladorMotor != null && conjMotorVentilador != null)
 					{
-						bool tipoCados = true;
+						bool usaDiametroUnico = true;
 						poliaVentilador = null;
 						poliaMotor = null;
 						// Ratio the pulleys must reach: motor speed divided by the required fan
@@ -67,15 +67,15 @@ namespace Vortex.GUI
 						{
 							if(motor.VlrHp > 10)
 							{
-								tipoCados = true;
+								usaDiametroUnico = true;
 							}
 							else
 							{
-								tipoCados = false;
+								usaDiametroUnico = false;
 							}
 						}
 						
-						if(tipoCados)
+						if(usaDiametroUnico)
 						{
 							// Table layout: row 0 holds motor pulley diameters, column 0 holds fan
 							// pulley diameters, and cell [i,j] holds fan diameter / motor
@@ -413,14 +413,14 @@ namespace Vortex.GUI
 					Double valorDpAir2 = System.Convert.ToDouble(gridSerpentinaResfriamento["DpAir", e.RowIndex].Value);
 					vlrAirResistance += ConverteUnidade(medidaDpAirConvert, medida, valorDpAir2);
 					
-					double fanCapacity = double.Parse("0", oCulture);
-					double fanPressure = double.Parse("0", oCulture);
+					double fanPower = double.Parse("0", oCulture);
+					double fanSound = double.Parse("0", oCulture);
 					double fanRpm = double.Parse("0", oCulture);
-					int fanId = 0;
-					this.FanSimulation(ref fanCapacity, ref fanPressure, ref fanRpm, ref fanId, vlrAirResistance);					
+					int fanError = 0;
+					this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, vlrAirResistance);					
 					// Motors and pulleys are reloaded from the new simulated duty, so a coil
 					// change can change the motor list.
-					LoadMotoresPolias(fanCapacity, fanId, fanRpm, fanPressure, null, null);
+					LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, null, null);
 					
 					Double valorDpWater = System.Convert.ToDouble(gridSerpentinaResfriamento["DpWater", e.RowIndex].Value);
 					Double valorDpWaterAquecimento = 0;
@@ -702,12 +702,12 @@ namespace Vortex.GUI
 						Double valorDpAir2 = System.Convert.ToDouble(gridSerpentinaResfriamento["DpAir", selectedRow].Value);
 						vlrAirResistance += ConverteUnidade(medidaDpAirConvert, medida, valorDpAir2);
 										
-						double fanCapacity = double.Parse("0", oCulture);
-						double fanPressure = double.Parse("0", oCulture);					
+						double fanPower = double.Parse("0", oCulture);
+						double fanSound = double.Parse("0", oCulture);					
 						double fanRpm = double.Parse("0", oCulture); 
-						int fanId = 0;
-						this.FanSimulation(ref fanCapacity, ref fanPressure, ref fanRpm, ref fanId, vlrAirResistance);					
-						LoadMotoresPolias(fanCapacity, fanId, fanRpm, fanPressure, null, null);
+						int fanError = 0;
+						this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, vlrAirResistance);					
+						LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, null, null);
 						
 						//Checa a perda de carga mh2o
 						Double valorDpWater = System.Convert.ToDouble(gridSerpentinaResfriamento["DpWater", selectedRow].Value);
