@@ -15,8 +15,8 @@ namespace Vortex.Biz
         /// </summary>
         /// <param name="progrid">Serpentina com os itens que serão atualizados.</param>
         /// <param name="isReadonlyFiltro">True para atualizar o filtro como somente leitura.</param>
-        /// <param name="isReadonyAquecimento">True para atualizar os campos de aquecimento como somente leitura.</param>
-        public static void SetReadOnlyItens(SerpentinaProGrid progrid, bool isReadonlyFiltro, bool isReadonyAquecimento)
+        /// <param name="isReadonlyAquecimento">True para atualizar os campos de aquecimento como somente leitura.</param>
+        public static void SetReadOnlyItens(SerpentinaProGrid progrid, bool isReadonlyFiltro, bool isReadonlyAquecimento)
         {
             PropertyInfo[] properties = typeof(SerpentinaProGrid).GetProperties();
 
@@ -34,7 +34,7 @@ namespace Vortex.Biz
                 FieldInfo fi = attr.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance)
                     ?? attr.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
 
-                if (isReadonyAquecimento == true)
+                if (isReadonlyAquecimento == true)
                 {
                     // Only these three heating properties are locked; every other property,
                     // including any filter field, is set editable regardless of isReadonlyFiltro.
@@ -49,7 +49,7 @@ namespace Vortex.Biz
                 }
 
                 // Any property reaching this line is made editable, so calling with
-                // isReadonyAquecimento false unlocks the heating fields as well.
+                // isReadonlyAquecimento false unlocks the heating fields as well.
                 fi.SetValue(attr, false, BindingFlags.NonPublic | BindingFlags.Instance, null, null);
 
             }

@@ -572,9 +572,9 @@ namespace Vortex.GUI
         /// Read-only flags are applied to the grid object before it is bound, so the grid shows
         /// them on first display.
         /// </summary>
-        public void SetSerpentianaProGrid(bool isReadonlyFiltro, bool isReadonyAquecimento)
+        public void SetSerpentinaProGrid(bool isReadonlyFiltro, bool isReadonlyAquecimento)
         {
-            Biz.Progrid.SetReadOnlyItens(serpentinaProGrid, isReadonlyFiltro, isReadonyAquecimento);
+            Biz.Progrid.SetReadOnlyItens(serpentinaProGrid, isReadonlyFiltro, isReadonlyAquecimento);
             proGrid.SelectedObject = serpentinaProGrid;
         }
 

@@ -614,21 +614,21 @@ namespace Vortex.GUI
                     resfTbs = 0;
                 }
 
-                double restTbu;
+                double resfTbu;
                 if (!string.IsNullOrEmpty(this.txtResfTbu.Text) && !this.txtResfTbu.Text.Equals("-"))
                 {
-                    restTbu = double.Parse(this.txtResfTbu.Text);
+                    resfTbu = double.Parse(this.txtResfTbu.Text);
                 }
                 else
                 {
-                    restTbu = 0;
+                    resfTbu = 0;
                 }
 
                 // The argument 1 goes into the slot where other calls pass a Medida's VlrMedida.
                 // The result is the pressure handed to the humidity calculation.
                 double resfPressaoBarometrica = conversaoAmbientePressao.Converter(1);
 
-                this.txtResfUr.Text = this.CalcularUmidadeRelativa(resfTbs, restTbu, resfPressaoBarometrica).ToString();
+                this.txtResfUr.Text = this.CalcularUmidadeRelativa(resfTbs, resfTbu, resfPressaoBarometrica).ToString();
 
             }
         }

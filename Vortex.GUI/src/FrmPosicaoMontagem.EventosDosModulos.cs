@@ -11,7 +11,6 @@ using Vortex.Biz;
 using Vortex.Common;
 using System.Linq;
 using Partner.Framework.Windows;
-using System.Web.UI;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 

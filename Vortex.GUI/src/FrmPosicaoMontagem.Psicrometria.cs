@@ -14,7 +14,6 @@ namespace Vortex.GUI {
         void PreencheUr(String tipoAmbiente) {
             double tbsResf = 0, tbsResf01 = 0, tbsResf02 = 0;
             double tbuResf = 0, tbuResf01 = 0, tbuResf02 = 0;
-            double dbtsResfKpa = 0;
 
             double tbsAquec = 0, tbsAquec01 = 0, tbsAquec02 = 0;
             double tbuAquec = 0, tbuAquec01 = 0;
@@ -47,8 +46,6 @@ namespace Vortex.GUI {
 
                         conversaoResfTBS.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
                         tbsResf02 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
-
-                        dbtsResfKpa = dbtsResfKpa * 1.8 + 32;
 
                         // Only the dry-bulb side was converted here, so the wet-bulb text is
                         // parsed as typed and throws if it is empty or "-".

@@ -31,7 +31,7 @@ namespace Vortex.GUI
 
                 if (K.HasValue)
                 {
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.CaixaMistura, "Caixa de Mistura", "M").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.CaixaMistura, "Caixa de Mistura", "M").Value;
                 }
                 else
                     ValorK += 0;
@@ -51,7 +51,7 @@ namespace Vortex.GUI
                 double? K = procuraPerdaCarga(ModuloMoldura.Serpentina, "Serpentina", "S");
                 if (K.HasValue)
                 {
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Serpentina, "Serpentina", "S").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Serpentina, "Serpentina", "S").Value;
                 }
                 else
                     ValorK += 0;
@@ -64,7 +64,7 @@ namespace Vortex.GUI
 
                 if (K.HasValue)
                 {
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Resistencia, "Resistência", "R").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Resistencia, "Resistência", "R").Value;
                 }
                 else
                     ValorK += 0;
@@ -85,7 +85,7 @@ namespace Vortex.GUI
             {
               
                 if(procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador", "A")!=null)
-                 ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador", "A").Value;
+                 ValorK += procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador", "A").Value;
 
             }
 
@@ -93,35 +93,35 @@ namespace Vortex.GUI
             {
 
                 if (procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador2", "A") != null)
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador2", "A").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador2", "A").Value;
 
             }
             if (montagemModulos.Atenuador3 != string.Empty)
             {
 
                 if (procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador3", "A") != null)
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador3", "A").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador3", "A").Value;
 
             }
             if (montagemModulos.Atenuador4 != string.Empty)
             {
 
                 if (procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador4", "A") != null)
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador4", "A").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador4", "A").Value;
 
             }
             if (montagemModulos.Atenuador5 != string.Empty)
             {
 
                 if (procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador5", "A") != null)
-                    ValorK += (double)procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador5", "A").Value;
+                    ValorK += procuraPerdaCarga(ModuloMoldura.Atenuador, "Atenuador5", "A").Value;
 
             }
 
             if (montagemModulos.Umidificador != string.Empty)
             {
                 if(procuraPerdaCarga(ModuloMoldura.Umidificador, "Umidificador", "U")!=null)
-                 ValorK += (double)procuraPerdaCarga(ModuloMoldura.Umidificador, "Umidificador", "U").Value;
+                 ValorK += procuraPerdaCarga(ModuloMoldura.Umidificador, "Umidificador", "U").Value;
             }
 
             // Fine and absolute filters add their K only when the module is mounted and a filter

@@ -925,27 +925,27 @@ namespace Vortex.GUI
         {
             ResetBorderAndGrid();
             picSerpentina.BorderStyle = BorderStyle.Fixed3D;
-            SetSerpentianaProGrid(false, true);
+            SetSerpentinaProGrid(false, true);
         }
         private void picSerpentinaSemFiltro_Click(object sender, EventArgs e)
         {
             ResetBorderAndGrid();
             picSerpentinaSemFiltro.BorderStyle = BorderStyle.Fixed3D;
-            SetSerpentianaProGrid(true, true);
+            SetSerpentinaProGrid(true, true);
         }
 
         private void picSerpentinaAgAq_Click(object sender, EventArgs e)
         {
             ResetBorderAndGrid();
             picSerpentinaAgAq.BorderStyle = BorderStyle.Fixed3D;
-            SetSerpentianaProGrid(false, true);
+            SetSerpentinaProGrid(false, true);
         }
 
         private void picSerpentinaAgAqFiltro_Click(object sender, EventArgs e)
         {
             ResetBorderAndGrid();
             picSerpentinaAgAqFiltro.BorderStyle = BorderStyle.Fixed3D;
-            SetSerpentianaProGrid(false, true);
+            SetSerpentinaProGrid(false, true);
         }
 
         private void picEqualizadorUmidificador_Click(object sender, EventArgs e)
