@@ -443,7 +443,7 @@ namespace Vortex.Entidade
             }
 
             if (altitudeLocalField.Medida != null) {
-                if (!altitudeLocalField.Medida.Equals((object)amb.altitudeLocalField.Medida)) {
+                if (!altitudeLocalField.Medida.Equals(amb.altitudeLocalField.Medida)) {
                     return false;
                 }
             }
@@ -455,7 +455,7 @@ namespace Vortex.Entidade
 
             if (vazaoField.Medida != null)
             {
-                if (!vazaoField.Medida.Equals((object)amb.vazaoField.Medida))
+                if (!vazaoField.Medida.Equals(amb.vazaoField.Medida))
                 {
                     return false;
                 }
@@ -478,7 +478,7 @@ namespace Vortex.Entidade
 
             if (cidadeField.Altitude.Medida != null)
             {
-                if (!cidadeField.Altitude.Medida.Equals((object)amb.cidadeField.Altitude.Medida))
+                if (!cidadeField.Altitude.Medida.Equals(amb.cidadeField.Altitude.Medida))
                 {
                     return false;
                 }
@@ -501,7 +501,7 @@ namespace Vortex.Entidade
 
             if (cidadeField.Pressao.Medida != null)
             {
-                if (!cidadeField.Pressao.Medida.Equals((object)amb.cidadeField.Pressao.Medida))
+                if (!cidadeField.Pressao.Medida.Equals(amb.cidadeField.Pressao.Medida))
                 {
                     return false;
                 }
@@ -514,7 +514,7 @@ namespace Vortex.Entidade
 
             if (this.pressaoField.Medida != null)
             {
-                if (!this.pressaoField.Medida.Equals((object)amb.Pressao.Medida))
+                if (!this.pressaoField.Medida.Equals(amb.Pressao.Medida))
                 {
                     return false;
                 }
@@ -527,7 +527,7 @@ namespace Vortex.Entidade
 
             if (this.pressaoExternaField.Medida != null)
             {
-                if (!this.pressaoExternaField.Medida.Equals((object)amb.PressaoExterna.Medida))
+                if (!this.pressaoExternaField.Medida.Equals(amb.PressaoExterna.Medida))
                 {
                     return false;
                 }
@@ -540,7 +540,7 @@ namespace Vortex.Entidade
 
             if (this.velFaceField.Medida != null)
             {
-                if (!this.velFaceField.Medida.Equals((object)amb.VelFace.Medida))
+                if (!this.velFaceField.Medida.Equals(amb.VelFace.Medida))
                 {
                     return false;
                 }
@@ -554,7 +554,7 @@ namespace Vortex.Entidade
 
             if (this.velDescargaField.Medida != null)
             {
-                if (!this.velDescargaField.Medida.Equals((object)amb.VelDescarga.Medida))
+                if (!this.velDescargaField.Medida.Equals(amb.VelDescarga.Medida))
                 {
                     return false;
                 }
@@ -572,7 +572,7 @@ namespace Vortex.Entidade
 
             if (this.medidaFatorIncrustacaoField != null)
             {
-                if (!this.medidaFatorIncrustacaoField.Equals((object)amb.medidaFatorIncrustacaoField))
+                if (!this.medidaFatorIncrustacaoField.Equals(amb.medidaFatorIncrustacaoField))
                 {
                     return false;
                 }
@@ -595,7 +595,7 @@ namespace Vortex.Entidade
 
             if (this.resfVazaoField.Medida != null)
             {
-                if (!this.resfVazaoField.Medida.Equals((object)amb.ResfVazao.Medida))
+                if (!this.resfVazaoField.Medida.Equals(amb.ResfVazao.Medida))
                 {
                     return false;
                 }
@@ -618,7 +618,7 @@ namespace Vortex.Entidade
 
             if (this.resfTEntradaField.Medida != null)
             {
-                if (!this.resfTEntradaField.Medida.Equals((object)amb.ResfTEntrada.Medida))
+                if (!this.resfTEntradaField.Medida.Equals(amb.ResfTEntrada.Medida))
                 {
                     return false;
                 }
@@ -641,7 +641,7 @@ namespace Vortex.Entidade
 
             if (this.resfDeltaTField.Medida != null)
             {
-                if (!this.resfDeltaTField.Medida.Equals((object)amb.ResfDeltaT.Medida))
+                if (!this.resfDeltaTField.Medida.Equals(amb.ResfDeltaT.Medida))
                 {
                     return false;
                 }
@@ -664,7 +664,7 @@ namespace Vortex.Entidade
 
             if (this.resfTbsField.Medida != null)
             {
-                if (!this.resfTbsField.Medida.Equals((object)amb.ResfTbs.Medida))
+                if (!this.resfTbsField.Medida.Equals(amb.ResfTbs.Medida))
                 {
                     return false;
                 }
@@ -687,7 +687,7 @@ namespace Vortex.Entidade
 
             if (this.resfTbuField.Medida != null)
             {
-                if (!this.resfTbuField.Medida.Equals((object)amb.ResfTbu.Medida))
+                if (!this.resfTbuField.Medida.Equals(amb.ResfTbu.Medida))
                 {
                     return false;
                 }
@@ -710,7 +710,7 @@ namespace Vortex.Entidade
 
             if (this.resfURField.Medida != null)
             {
-                if (!this.resfURField.Medida.Equals((object)amb.ResfUr.Medida))
+                if (!this.resfURField.Medida.Equals(amb.ResfUr.Medida))
                 {
                     return false;
                 }
@@ -743,7 +743,7 @@ namespace Vortex.Entidade
 
             if (this.aquecVazaoField.Medida != null)
             {
-                if (!this.aquecVazaoField.Medida.Equals((object)amb.AquecVazao.Medida))
+                if (!this.aquecVazaoField.Medida.Equals(amb.AquecVazao.Medida))
                 {
                     return false;
                 }
@@ -766,7 +766,7 @@ namespace Vortex.Entidade
 
             if (this.aquecTEntradaField.Medida != null)
             {
-                if (!this.aquecTEntradaField.Medida.Equals((object)amb.AquecTEntrada.Medida))
+                if (!this.aquecTEntradaField.Medida.Equals(amb.AquecTEntrada.Medida))
                 {
                     return false;
                 }
@@ -789,7 +789,7 @@ namespace Vortex.Entidade
 
             if (this.aquecDeltaTField.Medida != null)
             {
-                if (!this.aquecDeltaTField.Medida.Equals((object)amb.AquecDeltaT.Medida))
+                if (!this.aquecDeltaTField.Medida.Equals(amb.AquecDeltaT.Medida))
                 {
                     return false;
                 }
@@ -812,7 +812,7 @@ namespace Vortex.Entidade
 
             if (this.aquecTbsField.Medida != null)
             {
-                if (!this.aquecTbsField.Medida.Equals((object)amb.AquecTbs.Medida))
+                if (!this.aquecTbsField.Medida.Equals(amb.AquecTbs.Medida))
                 {
                     return false;
                 }
@@ -835,7 +835,7 @@ namespace Vortex.Entidade
 
             if (this.aquecTbuField.Medida != null)
             {
-                if (!this.aquecTbuField.Medida.Equals((object)amb.AquecTbu.Medida))
+                if (!this.aquecTbuField.Medida.Equals(amb.AquecTbu.Medida))
                 {
                     return false;
                 }
@@ -858,7 +858,7 @@ namespace Vortex.Entidade
 
             if (this.aquecURField.Medida != null)
             {
-                if (!this.aquecURField.Medida.Equals((object)amb.AquecUr.Medida))
+                if (!this.aquecURField.Medida.Equals(amb.AquecUr.Medida))
                 {
                     return false;
                 }

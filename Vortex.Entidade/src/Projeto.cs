@@ -285,7 +285,7 @@ namespace Vortex.Entidade
 
         private bool posicaoMontagem;
 
-        private bool tranformaMontagemU;
+        private bool transformaMontagem;
 
         private bool mudaPosAtenuador;
 
@@ -354,8 +354,8 @@ namespace Vortex.Entidade
         [Browsable(false)]
         public bool TranformaMontagem
         {
-            get { return tranformaMontagemU; }
-            set { tranformaMontagemU = value; }
+            get { return transformaMontagem; }
+            set { transformaMontagem = value; }
         }
 
         [Browsable(false)]
@@ -544,7 +544,7 @@ namespace Vortex.Entidade
         public Maquina()
         {
             posicaoMontagem = false;
-            tranformaMontagemU = true;
+            transformaMontagem = true;
             filtroFinoConeDir = true;
         }
     }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Partner.Framework.Windows;
 using Partner.Framework.Windows.Controls;
-using border = Vortex.Entidade;
 using Vortex.Entidade;
 using Vortex.Biz;
 
@@ -18,9 +17,9 @@ namespace Vortex.GUI
     /// </summary>
     public class CdProjeto : CdBase
     {
-        private border.Projeto projeto;
+        private Projeto projeto;
 
-        public border.Projeto Projeto
+        public Projeto Projeto
         {
             get
             {
@@ -59,7 +58,7 @@ namespace Vortex.GUI
         {
             try
             {
-                border.Projeto arquivo;
+                Projeto arquivo;
                 if (projeto != null)
                 {
                     arquivo = this.projeto;
@@ -68,13 +67,13 @@ namespace Vortex.GUI
                 {
                     // A new project starts with one machine, Id 1, with "N/A" filter texts and
                     // "SemCaixaMistura" as its mixing box.
-                    arquivo = new border.Projeto();
-                    border.Maquina m = new border.Maquina();
-                    border.CaixaMistura c = new border.CaixaMistura();
+                    arquivo = new Projeto();
+                    Maquina m = new Maquina();
+                    CaixaMistura c = new CaixaMistura();
                     m.Id = 1;
                     m.DscNomeMaquina = "Maquina 01";
-                    m.ConjuntoMotorVentilador = new border.ConjuntoMotorVentilador();
-                    m.Serpentina = new border.Serpentina();
+                    m.ConjuntoMotorVentilador = new ConjuntoMotorVentilador();
+                    m.Serpentina = new Serpentina();
 
                     // FiltroGrosso is not created here, so this depends on Serpentina and
                     // CaixaMistura supplying one. If either is missing, the exception goes to the
@@ -82,7 +81,7 @@ namespace Vortex.GUI
                     m.Serpentina.FiltroGrosso.DscFiltroGrosso = "N/A";
                     m.Serpentina.FiltroGrosso.DscClasse = "N/A";
 
-                    m.CaixaMistura = new border.CaixaMistura();
+                    m.CaixaMistura = new CaixaMistura();
                     m.CaixaMistura.FiltroGrossoProGrid = "N/A";
                     m.CaixaMistura.FiltroGrosso.DscClasse = "N/A";
                     m.CaixaMistura.FiltroGrosso.DscFiltroGrosso = "N/A";
@@ -108,7 +107,7 @@ namespace Vortex.GUI
                 if (projeto == null)
                 {
                     // Config.xml is read from the startup folder on every save of a new project.
-                    string caminho = Facade.GetXml<border.Configuracoes>(Application.StartupPath + "\\Config.xml").DiretorioProjetos;
+                    string caminho = Facade.GetXml<Configuracoes>(Application.StartupPath + "\\Config.xml").DiretorioProjetos;
 
                     // The project name becomes the file name, e.g. "Obra A" gives
                     // "<DiretorioProjetos>\Obra A.xml".
@@ -185,7 +184,7 @@ namespace Vortex.GUI
         /// </summary>
         private void CarregaTela(string path)
         {
-            projeto = Facade.GetXml<border.Projeto>(path);
+            projeto = Facade.GetXml<Projeto>(path);
             projeto.FileName = path;
             this.txtNomeprojeto.Vlr = projeto.NomeProjeto;
             this.txtNomeempresa.Vlr = projeto.NomeEmpresa;

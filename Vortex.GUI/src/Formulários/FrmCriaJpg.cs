@@ -136,7 +136,7 @@ namespace Vortex.GUI.Formulários
         /// the form and the Paint handler uses them. grPanel needs panelImagens, so it comes after
         /// InitializeComponent.
         /// </summary>
-        public frmCriaJpg(double alturaTotal, double larguraTotal, double comprimentoTotal, double pesoTotal, List<CapacidadeModuloVentilador> listModulos, string tipoSerie, bool transformaMontagemm, FrmPosicaoMontagem frmPosicaoMontagem, double larguraBaixo, double larguraCima, VortexMdi vortex)
+        public frmCriaJpg(double alturaTotal, double larguraTotal, double comprimentoTotal, double pesoTotal, List<CapacidadeModuloVentilador> listModulos, string tipoSerie, bool transformaMontagem, FrmPosicaoMontagem frmPosicaoMontagem, double larguraBaixo, double larguraCima, VortexMdi vortex)
         {
             InitializeComponent();
             bm = new Bitmap(Width, Height);
@@ -163,7 +163,7 @@ namespace Vortex.GUI.Formulários
             this.pesoTotal = pesoTotal;
             this.tipoSerie = tipoSerie;
             this.frmPosicaoMontagem = frmPosicaoMontagem;
-            transformaMontagem = transformaMontagemm;
+            frmCriaJpg.transformaMontagem = transformaMontagem;
 
             Init();
         }
