@@ -317,6 +317,11 @@ namespace Vortex.GUI
                 diferenca = dblTWaterCoil2 - dblTWaterEntreCoils;
                 dblTWaterEntreCoils = dblTWaterCoil2;
             } while (Math.Abs(diferenca) > 0.0001 && Math.Abs((Math.Abs(diferenca) - Math.Abs(diferencaAnterior))) > 0.0001);
+            // A pair the coil calculation refuses is left out (null).
+            if (dblWPDCoil1 != 0 || dblWPDCoil2 != 0)
+            {
+                return null;
+            }
 
             //1 - Valores da primeira serpentina
             trocadorSelecionado.DtWater = double.Parse(string.Format("{0:N2}", dblDTWater), OCulture);
@@ -526,7 +531,8 @@ namespace Vortex.GUI
                                             // already added in the reverse order.
                                             if (!duplosTrocadores.Exists(dt => dt.Coil1.Modelo.Equals(trocador2.Modelo) && dt.Coil2.Modelo.Equals(trocador.Modelo)))
                                             {
-                                                duplosTrocadores.Add(WaterCoilForTwoCoils(trocador.Modelo, trocador2.Modelo));
+                                                DuploTrocador duploCalculado = WaterCoilForTwoCoils(trocador.Modelo, trocador2.Modelo);
+                                                if (duploCalculado != null) duplosTrocadores.Add(duploCalculado);
                                             }
                                         }
                                     }
