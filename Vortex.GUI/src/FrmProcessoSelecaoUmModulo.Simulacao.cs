@@ -213,7 +213,7 @@ namespace Vortex.GUI
             double dblTdbCoil1 = double.Parse("0", oCulture);
             double dblTwbCoil1 = double.Parse("0", oCulture);
             double dblTWaterCoil1 = double.Parse("0", oCulture);
-            int dblWPDCoil1 = 0;
+            int erroCoil1 = 0;
             double dblCapTotalCoil2 = double.Parse("0", oCulture);
             double dblCapSensibleCoil2 = double.Parse("0", oCulture);
             double dblDPAirCoil2 = double.Parse("0", oCulture);
@@ -221,7 +221,7 @@ namespace Vortex.GUI
             double dblTdbCoil2 = double.Parse("0", oCulture);
             double dblTwbCoil2 = double.Parse("0", oCulture);
             double dblTWaterCoil2 = double.Parse("0", oCulture);
-            int dblWPDCoil2 = 0;
+            int erroCoil2 = 0;
 
             double dblTWaterIn;
             double dblTdbIn;
@@ -302,7 +302,7 @@ namespace Vortex.GUI
                 dblDTWater = 0;
                 WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil1, ref dblTdbIn, ref dblTwbIn, ref dblPressaoCoil1, ref fatorIncrustacao, ref dblSurfEff, ref dblFpi1,
                                                 ref dblTWaterInCoil1, ref dblDTWater, ref dblVazaoCoil1, ref numTypeWater, ref fluidConcentration,
-                                                ref dblCapTotalCoil1, ref dblCapSensibleCoil1, ref dblDPAirCoil1, ref dblDPWaterCoil1, ref dblTdbCoil1, ref dblTwbCoil1, ref dblTWaterCoil1, ref dblWPDCoil1);
+                                                ref dblCapTotalCoil1, ref dblCapSensibleCoil1, ref dblDPAirCoil1, ref dblDPWaterCoil1, ref dblTdbCoil1, ref dblTwbCoil1, ref dblTWaterCoil1, ref erroCoil1);
 
                 //Serpentina do DUPLO TROCADOR
                 double dblPressaoCoil2 = dblPressaoCoil1 - dblDPAirCoil1 / 1000;
@@ -318,13 +318,13 @@ namespace Vortex.GUI
                 dblDTWaterCoil2 = 0;
                 WaterCoilInterface.RunWaterCoil(ref dblVFaceCoil2, ref dblTdbInCoil2, ref dblTwbInCoil2, ref dblPressaoCoil2, ref fatorIncrustacao, ref dblSurfEff2, ref dblFpi2,
                                                 ref dblTWaterIn, ref dblDTWaterCoil2, ref dblVazaoCoil2, ref numTypeWater, ref fluidConcentration,
-                                                ref dblCapTotalCoil2, ref dblCapSensibleCoil2, ref dblDPAirCoil2, ref dblDPWaterCoil2, ref dblTdbCoil2, ref dblTwbCoil2, ref dblTWaterCoil2, ref dblWPDCoil2);
+                                                ref dblCapTotalCoil2, ref dblCapSensibleCoil2, ref dblDPAirCoil2, ref dblDPWaterCoil2, ref dblTdbCoil2, ref dblTwbCoil2, ref dblTWaterCoil2, ref erroCoil2);
 
                 diferenca = dblTWaterCoil2 - dblTWaterEntreCoils;
                 dblTWaterEntreCoils = dblTWaterCoil2;
             } while (Math.Abs(diferenca) > 0.0001 && Math.Abs((Math.Abs(diferenca) - Math.Abs(diferencaAnterior))) > 0.0001);
             // A pair the coil calculation refuses is left out (null).
-            if (dblWPDCoil1 != 0 || dblWPDCoil2 != 0)
+            if (erroCoil1 != 0 || erroCoil2 != 0)
             {
                 return null;
             }
