@@ -696,15 +696,15 @@ namespace Vortex.GUI
             }
 
             //--------------------------------------------------Passagem das variaveis por Referencia------------------------------------------
-            double massAir = double.Parse("0", oCulture),
-                      dtWater = double.Parse("0", oCulture),//Diferença de Temperatura
-                      capTotal = double.Parse("0", oCulture),//Capacidade Total
-                      capSensible = double.Parse("0", oCulture),//Capacidade Sensível
-                      dpAir = double.Parse("0", oCulture),//Perda de Carga Ar
-                      dpWater = double.Parse("0", oCulture),//Perda de Carga Agua
-                      tdbAirOut = double.Parse("0", oCulture),//Temperatura de Bulbo Seco
-                      twbAirOut = double.Parse("0", oCulture),//Temperatura de Bulbo Úmido
-                      twaterOut = double.Parse("0", oCulture);//Temperatura de Bulbo Saida de Água
+            double massAir = 0,
+                      dtWater = 0,//Diferença de Temperatura
+                      capTotal = 0,//Capacidade Total
+                      capSensible = 0,//Capacidade Sensível
+                      dpAir = 0,//Perda de Carga Ar
+                      dpWater = 0,//Perda de Carga Agua
+                      tdbAirOut = 0,//Temperatura de Bulbo Seco
+                      twbAirOut = 0,//Temperatura de Bulbo Úmido
+                      twaterOut = 0;//Temperatura de Bulbo Saida de Água
             int error = 0;
             //------------------------------------------------- Quando o Flow(vazão é fixo)--------------------------------------------
             if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))

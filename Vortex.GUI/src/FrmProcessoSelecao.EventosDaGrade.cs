@@ -99,9 +99,9 @@ namespace Vortex.GUI
 
                     // These zeroes are overwritten by FanSimulation through ref. They only give
                     // the out values a starting state.
-                    double pot = Double.Parse("0", oCulture);
-                    double fanSound = Double.Parse("0", oCulture);
-                    double fanRpm = Double.Parse("0", oCulture);
+                    double pot = 0;
+                    double fanSound = 0;
+                    double fanRpm = 0;
                     int fanError = 0;
 
                     // The fan is re-simulated against the total coil air pressure drop in mmH2O.
@@ -227,9 +227,9 @@ namespace Vortex.GUI
                     dpArSerpentinas += ConverteUnidade(medidaEmUso, medidaInput, vlrADescontar);
                 }
 
-                double pot = Double.Parse("0", oCulture);
-                double fanSound = Double.Parse("0", oCulture);
-                double fanRpm = Double.Parse("0", oCulture);
+                double pot = 0;
+                double fanSound = 0;
+                double fanRpm = 0;
                 int fanError = 0;
 
                 // Fan, then motor and pulleys, are recomputed from the combined drop, as in the

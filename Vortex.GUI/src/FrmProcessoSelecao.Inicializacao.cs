@@ -217,9 +217,9 @@ namespace Vortex.GUI
 
                     // These are output parameters for FanSimulation. They start at zero, so an
                     // early return from the simulation leaves zero power, sound and speed.
-                    double fanPower = double.Parse("0", oCulture);
-                    double fanSound = double.Parse("0", oCulture);
-                    double fanRpm = double.Parse("0", oCulture);
+                    double fanPower = 0;
+                    double fanSound = 0;
+                    double fanRpm = 0;
                     int fanError = 0;
                     FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, dblLinhaDif);
 

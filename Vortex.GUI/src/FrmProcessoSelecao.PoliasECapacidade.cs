@@ -580,9 +580,9 @@ namespace Vortex.GUI
 						Double valorDpAir2 = System.Convert.ToDouble(gridSerpentinaResfriamento["DpAir", selectedRow].Value);
 						vlrAirResistance += ConverteUnidade(medidaDpAirConvert, medida, valorDpAir2);
 										
-						double fanPower = double.Parse("0", oCulture);
-						double fanSound = double.Parse("0", oCulture);					
-						double fanRpm = double.Parse("0", oCulture); 
+						double fanPower = 0;
+						double fanSound = 0;					
+						double fanRpm = 0; 
 						int fanError = 0;
 						this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, vlrAirResistance);					
 						LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, null, null);

@@ -198,23 +198,23 @@ namespace Vortex.GUI
                 }
             }
 
-            double dblDTWater = double.Parse("0", oCulture);
-            double dblDTWaterCoil2 = double.Parse("0", oCulture);
-            double dblCapTotalCoil1 = double.Parse("0", oCulture);
-            double dblCapSensibleCoil1 = double.Parse("0", oCulture);
-            double dblDPAirCoil1 = double.Parse("0", oCulture);
-            double dblDPWaterCoil1 = double.Parse("0", oCulture);
-            double dblTdbCoil1 = double.Parse("0", oCulture);
-            double dblTwbCoil1 = double.Parse("0", oCulture);
-            double dblTWaterCoil1 = double.Parse("0", oCulture);
+            double dblDTWater = 0;
+            double dblDTWaterCoil2 = 0;
+            double dblCapTotalCoil1 = 0;
+            double dblCapSensibleCoil1 = 0;
+            double dblDPAirCoil1 = 0;
+            double dblDPWaterCoil1 = 0;
+            double dblTdbCoil1 = 0;
+            double dblTwbCoil1 = 0;
+            double dblTWaterCoil1 = 0;
             int erroCoil1 = 0;
-            double dblCapTotalCoil2 = double.Parse("0", oCulture);
-            double dblCapSensibleCoil2 = double.Parse("0", oCulture);
-            double dblDPAirCoil2 = double.Parse("0", oCulture);
-            double dblDPWaterCoil2 = double.Parse("0", oCulture);
-            double dblTdbCoil2 = double.Parse("0", oCulture);
-            double dblTwbCoil2 = double.Parse("0", oCulture);
-            double dblTWaterCoil2 = double.Parse("0", oCulture);
+            double dblCapTotalCoil2 = 0;
+            double dblCapSensibleCoil2 = 0;
+            double dblDPAirCoil2 = 0;
+            double dblDPWaterCoil2 = 0;
+            double dblTdbCoil2 = 0;
+            double dblTwbCoil2 = 0;
+            double dblTWaterCoil2 = 0;
             int erroCoil2 = 0;
 
             double dblTWaterIn;

@@ -704,17 +704,17 @@ namespace Vortex.GUI
                     TwbAirIn = (ambiente.AquecTbu.VlrTemperatura - 32) / 1.8;
             }
             /*Declaracao dos Parametros para Realizar o Calculo*/
-            double iRow = double.Parse("0", oCulture);
-            double iQWaterIn = double.Parse("0", oCulture);
-            double iQAirIn = double.Parse("0", oCulture);
-            double wairCapacity = double.Parse("0", oCulture);
-            double wtrans = double.Parse("0", oCulture);
-            double wsens = double.Parse("0", oCulture);
-            double wDPAirWC = double.Parse("0", oCulture);
-            double wDPWaterWC = double.Parse("0", oCulture);
-            double wtdbAirOutWC = double.Parse("0", oCulture);
-            double wtwbAirOutWC = double.Parse("0", oCulture);
-            double wtWaterOutWC = double.Parse("0", oCulture);
+            double iRow = 0;
+            double iQWaterIn = 0;
+            double iQAirIn = 0;
+            double wairCapacity = 0;
+            double wtrans = 0;
+            double wsens = 0;
+            double wDPAirWC = 0;
+            double wDPWaterWC = 0;
+            double wtdbAirOutWC = 0;
+            double wtwbAirOutWC = 0;
+            double wtWaterOutWC = 0;
             int iFlag = 0;
             // With a fixed air flow, the flow is passed in and iRow is 0. Otherwise the flow is 0
             // and the delta T is passed in through iRow. Only one of the two inputs is non-zero.
@@ -724,11 +724,11 @@ namespace Vortex.GUI
                 {
                     double ResfelemR_Air_flow_WC = vazaoResfWT.VlrVazao;
                     iQAirIn = double.Parse(ResfelemR_Air_flow_WC.ToString(), oCulture);
-                    iRow = double.Parse("0", oCulture);
+                    iRow = 0;
                 }
                 else
                 {
-                    iQAirIn = double.Parse("0", oCulture);
+                    iQAirIn = 0;
                     double ResfelemR_D_T_Air_WC = ambiente.ResfDeltaT.VlrTemperatura;
                     iRow = double.Parse(ResfelemR_D_T_Air_WC.ToString(), oCulture);
                 }
@@ -739,18 +739,18 @@ namespace Vortex.GUI
                 {
                     double AquecelemR_Air_flow_WC = vazaoAquecWT.VlrVazao;
                     iQAirIn = double.Parse(AquecelemR_Air_flow_WC.ToString(), oCulture);
-                    iRow = double.Parse("0", oCulture);
+                    iRow = 0;
                 }
                 else
                 {
-                    iQAirIn = double.Parse("0", oCulture);
+                    iQAirIn = 0;
                     double AquecelemR_D_T_Air_WC = ambiente.AquecDeltaT.VlrTemperatura;
                     iRow = double.Parse(AquecelemR_D_T_Air_WC.ToString(), oCulture);
                 }
             }
             // The °F conversion is applied only when a delta T was passed in, that is, when iRow
             // is non-zero.
-            if (iRow != double.Parse("0", oCulture))
+            if (iRow != 0)
             {
                 if (coil.Indheat == Convert.ToInt16(Indheat.Resfriamento))
                 {

@@ -260,9 +260,9 @@ namespace Vortex.GUI
 
                     // The fan outputs start at zero and are filled through ref parameters.
                     // fanError carries the out-of-range code that LoadMotoresPolias checks.
-                    double fanPower = double.Parse("0", oCulture),
-                          fanSound = double.Parse("0", oCulture),
-                          fanRpm = double.Parse("0", oCulture);
+                    double fanPower = 0,
+                          fanSound = 0,
+                          fanRpm = 0;
                     int fanError = 0;
                     FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, dpAir);
                     // LoadMotoresPolias may call Init(false) again when the simulation reports
@@ -279,9 +279,9 @@ namespace Vortex.GUI
                     if (!displaySerpentinas)
                     {
                         comTipoVentilador.SelectedIndex = -1;
-                        double fanPower = double.Parse("0", oCulture),
-                          fanSound = double.Parse("0", oCulture),
-                          fanRpm = double.Parse("0", oCulture);
+                        double fanPower = 0,
+                          fanSound = 0,
+                          fanRpm = 0;
                         int fanError = 0;
                         FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, 0);
                         LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, selecao.Motor, selecao.TensaoMotor);

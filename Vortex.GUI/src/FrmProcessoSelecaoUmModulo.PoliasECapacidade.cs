@@ -371,7 +371,7 @@ namespace Vortex.GUI
 					alteracaoTrocadorResf = true;
 					// Total air resistance in mmH2O: the heating coil DpAir (when that tab exists)
 					// plus the selected cooling coil DpAir. This total feeds FanSimulation.
-					double vlrAirResistance = double.Parse("0", oCulture);
+					double vlrAirResistance = 0;
 					Medida medidaDpAir = new Medida();
 					if(tabControl1.TabPages.ContainsKey("tabAquecimento"))
 					{
@@ -413,9 +413,9 @@ namespace Vortex.GUI
 					Double valorDpAir2 = System.Convert.ToDouble(gridSerpentinaResfriamento["DpAir", e.RowIndex].Value);
 					vlrAirResistance += ConverteUnidade(medidaDpAirConvert, medida, valorDpAir2);
 					
-					double fanPower = double.Parse("0", oCulture);
-					double fanSound = double.Parse("0", oCulture);
-					double fanRpm = double.Parse("0", oCulture);
+					double fanPower = 0;
+					double fanSound = 0;
+					double fanRpm = 0;
 					int fanError = 0;
 					this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, vlrAirResistance);					
 					// Motors and pulleys are reloaded from the new simulated duty, so a coil
@@ -702,9 +702,9 @@ namespace Vortex.GUI
 						Double valorDpAir2 = System.Convert.ToDouble(gridSerpentinaResfriamento["DpAir", selectedRow].Value);
 						vlrAirResistance += ConverteUnidade(medidaDpAirConvert, medida, valorDpAir2);
 										
-						double fanPower = double.Parse("0", oCulture);
-						double fanSound = double.Parse("0", oCulture);					
-						double fanRpm = double.Parse("0", oCulture); 
+						double fanPower = 0;
+						double fanSound = 0;					
+						double fanRpm = 0; 
 						int fanError = 0;
 						this.FanSimulation(ref fanPower, ref fanSound, ref fanRpm, ref fanError, vlrAirResistance);					
 						LoadMotoresPolias(fanPower, fanError, fanRpm, fanSound, null, null);
