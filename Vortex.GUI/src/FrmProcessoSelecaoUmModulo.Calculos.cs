@@ -364,7 +364,7 @@ namespace Vortex.GUI
             double intercepto= 0;
             double inclinacao = 0;
             double efficiencyEstimated = 0;
-            double ePotenciaEmWatts = 0;
+            double ePotenciaEmKW = 0;
             double ePotenciaEmHP = 0;
 
             // Straight line through the points (eff50, 50 % load) and (eff75, 75 % load): a slope
@@ -377,9 +377,9 @@ namespace Vortex.GUI
             ePotenciaEmHP = potenciaCalculada / (efficiencyEstimated / 100);
             // Converts the electrical power to watts with 0.7355 (metric horsepower), while
             // CalculoCalorMotorVentilador uses 0.7457.
-            ePotenciaEmWatts = ePotenciaEmHP * 0.7355;
+            ePotenciaEmKW = ePotenciaEmHP * 0.7355;
 
-            return ePotenciaEmWatts;
+            return ePotenciaEmKW;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Vortex.GUI
 						// pulley over a 150 motor pulley (300 / 150 = 2.0) just qualifies. The
 						// parse throws if the text is not a number, and a zero speed gives an
 						// infinite ratio that no pair reaches.
-						double vlrRPM = motor.VlrRpm / Double.Parse(txtRotacao.Text.ToString());
+						double razaoPolias = motor.VlrRpm / Double.Parse(txtRotacao.Text.ToString());
 						List<Vortex.Entidade.Polia> polMotorList = new List<Polia>();
 						List<Vortex.Entidade.Polia> polVentiladorList = new List<Polia>();
 						// Only pulleys linked to the current fan/motor pair enter the candidate
@@ -107,7 +107,7 @@ namespace Vortex.GUI
 									// Pairs whose ratio is below the required ratio are zeroed, so
 									// only pairs that reach the target speed ratio stay
 									// candidates.
-									if(data[i, j] < vlrRPM)
+									if(data[i, j] < razaoPolias)
 									{
 										data[i, j] = 0;
 									}
@@ -206,10 +206,10 @@ namespace Vortex.GUI
 								for(int j = 2; j < data.GetLength(1); j += 2)
 								{
 									// A pair is kept only when the required ratio lies strictly
-									// inside the range of the two ratios (VlrDiam01 ratio < vlrRPM
+									// inside the range of the two ratios (VlrDiam01 ratio < razaoPolias
 									// < VlrDiam02 ratio). With the 2.0 and 3.0 example, 2.5 keeps
 									// the pair, while 2.0 or 3.0 drop it.
-									if(vlrRPM <= data[i, j-1] || vlrRPM >= data[i, j])
+									if(razaoPolias <= data[i, j-1] || razaoPolias >= data[i, j])
 									{
 										data[i, j-1] = 0;
 										data[i, j] = 0;
