@@ -4,6 +4,7 @@ using System.Data.Odbc;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Partner.Framework.Database;
@@ -52,6 +53,25 @@ namespace Partner.Framework.Windows.Tests
 
     public class PartnerTests
     {
+        /// <summary>
+        /// Waits (up to 10 s) until the X display takes a connection before the first control is made:
+        /// in a few runs this test host found no display at its start, while the other hosts did.
+        /// </summary>
+        static PartnerTests()
+        {
+            IntPtr display = IntPtr.Zero;
+            for (int i = 0; i < 50 && (display = XOpenDisplay(IntPtr.Zero)) == IntPtr.Zero; i++)
+                Thread.Sleep(200);
+            if (display != IntPtr.Zero)
+                XCloseDisplay(display);
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr nome);
+
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
+
         /// <summary>
         /// Runs acao while answering the modal windows it opens: a MessageBox gets resposta (its
         /// text is returned), any other dialog goes to outro.
