@@ -652,6 +652,15 @@ namespace Vortex.Entidade
             }
         }
 
+        /// <summary>
+        /// Where an extra equalizer goes in a vertical layout: just before the module in front of the
+        /// empty marker, at the start when the marker is first, or at the end when there is none.
+        /// </summary>
+        private static int PosicaoAntesDoVazio(List<string> modulos, int indexModuloEmpty)
+        {
+            return indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0);
+        }
+
         private void ValidaEqualizadoresAdicionais(List<string> modulos)
         {
             if (this.posicaoMontagemVertical)
@@ -665,7 +674,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador4);
+                            modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador4);
                         }
                         else
                         {
@@ -675,7 +684,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador4);
+                        modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador4);
                     }
                 }
 
@@ -688,7 +697,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador5);
+                            modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador5);
                         }
                         else
                         {
@@ -698,7 +707,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador5);
+                        modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador5);
                     }
                 }
 
@@ -711,7 +720,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador6);
+                            modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador6);
                         }
                         else
                         {
@@ -721,7 +730,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador6);
+                        modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador6);
                     }
                 }
 
@@ -734,7 +743,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador7);
+                            modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador7);
                         }
                         else
                         {
@@ -744,7 +753,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador7);
+                        modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador7);
                     }
                 }
 
@@ -757,7 +766,7 @@ namespace Vortex.Entidade
 
                         if (indexOldModulo == -1 || indexOldModulo > indexModuloEmpty)
                         {
-                            modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador8);
+                            modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador8);
                         }
                         else
                         {
@@ -767,7 +776,7 @@ namespace Vortex.Entidade
                     else
                     {
                         int indexModuloEmpty = modulos.IndexOf(string.Empty);
-                        modulos.Insert(indexModuloEmpty == -1 ? modulos.Count : Math.Max(indexModuloEmpty - 1, 0), this.equalizador8);
+                        modulos.Insert(PosicaoAntesDoVazio(modulos, indexModuloEmpty), this.equalizador8);
                     }
                 }
             }
