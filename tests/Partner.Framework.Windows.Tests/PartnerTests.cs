@@ -316,6 +316,12 @@ namespace Partner.Framework.Windows.Tests
             onKeyPress.Invoke(cmb, new object[] { new KeyPressEventArgs('P') });
             onKeyPress.Invoke(cmb, new object[] { new KeyPressEventArgs('\r') });
             Assert.Equal(3, fk.ToInt32());
+
+            // A combo whose key is text finds its record by that key.
+            var fkTexto = new CboFK { Tabela = "Fluido", Descricao = "Densidade", Chaves = new[] { "Descricao" }, ChaveTexto = true, AutoTab = false, Top = 280 };
+            tela.Controls.Add(fkTexto);
+            Assert.Empty(ComDialogos(() => fkTexto.Vlr = "Agua"));
+            Assert.Equal("Agua", fkTexto.Vlr);
             Fecha(tela);
         }
 

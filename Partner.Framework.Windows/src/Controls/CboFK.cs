@@ -304,11 +304,11 @@ namespace Partner.Framework.Windows.Controls
                         long lVlrCodigo;
                         if (Int64.TryParse(filtro.ToString(), out lVlrCodigo))
                         {
-                            stringBuilder.Append(chaves[0]);
-                            stringBuilder.Append(" = ");
+                            filtro = lVlrCodigo;
                         }
 
-                        stringBuilder.Append(filtro);
+                        stringBuilder.Append(chaves[0]);
+                        stringBuilder.Append(" = ?");
 
                         if ((this.filtro != null) && (this.filtro.Length > 0))
                         {
@@ -340,7 +340,7 @@ namespace Partner.Framework.Windows.Controls
                         RaiseEvent("AoLimpar");
                     }
                     txtFK.Clear();
-                    var dataSet = DB.OpenSQL(stringBuilder.ToString());
+                    var dataSet = DB.OpenSQL(stringBuilder.ToString(), filtro);
 	                var dataTable = dataSet.Tables[0];
 
 	                if (dataTable.Rows.Count > 0)
