@@ -77,6 +77,19 @@ namespace Vortex.GUI.Tests
                 for (int i = 0; i < 3; i++)
                     Assert.True(File.Exists(modulos + "/modulo" + i + ".jpg"));
                 Assert.True(File.Exists(Mdi.Config.DiretorioProjetos + "/img_rodape.jpg"));
+                preview.Close();
+
+                // A projects folder that can't be written: one error, and no preview painted with missing pictures.
+                string pasta = Mdi.Config.DiretorioProjetos;
+                Mdi.Config.DiretorioProjetos = Path.GetTempFileName();
+                try
+                {
+                    new Roteiro().Quando<frmErro>(f => f.Close()).Executa(Mdi.tsbPreview.PerformClick);
+                    Application.DoEvents();
+                    Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is VortexMdi);
+                    Assert.DoesNotContain(Application.OpenForms.OfType<frmCriaJpg>(), f => f.Visible);
+                }
+                finally { Mdi.Config.DiretorioProjetos = pasta; }
             });
         }
 

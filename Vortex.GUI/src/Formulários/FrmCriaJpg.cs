@@ -543,9 +543,10 @@ namespace Vortex.GUI.Formulários
                 }
                 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageDialogs.ShowError("Erro ao gerar imagem, verifique se a máquina está salva.", ex);
+                // Init mostra o erro e não mostra nem pinta o form com figuras faltando.
+                throw;
             }
         }
 
