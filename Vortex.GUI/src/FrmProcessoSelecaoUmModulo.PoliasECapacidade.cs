@@ -521,8 +521,8 @@ namespace Vortex.GUI
 					if(this.gridSerpentinaResfriamento.Columns.Count > 0)
 					{
 						// Column indexes 3 to 9 here must line up with the indexes passed to
-						// ConverteUnidade further down. The heating grid has a resistance column
-						// at 6, so its indexes do not match the cooling grid's.
+						// ConverteUnidade further down. The heating grid has the same columns;
+						// the unit of its column 6 (WB) is kept in medidaResistencia.
 						string[] medidaBaTempSecaOrvalhoArray = gridSerpentinaResfriamento.Columns[3].HeaderText.Split(new char[] { '(', ')' });
 						medidaBaTempSecaOrvalho = RetornaMedida(medidaBaTempSecaOrvalhoArray.GetValue(medidaBaTempSecaOrvalhoArray.Length - 2).ToString());
 						string[] medidaOaTempSecaOrvalhoArray = gridSerpentinaResfriamento.Columns[4].HeaderText.Split(new char[] { '(', ')' });
@@ -641,9 +641,10 @@ namespace Vortex.GUI
 							ConverteUnidade(3, RetornaMedida("kW"), medidaBaTempSecaOrvalhoAquec, TipoGrid.Aquecimento);
 							ConverteUnidade(4, RetornaMedida("kW"), medidaOaTempSecaOrvalhoAquec, TipoGrid.Aquecimento);
 							ConverteUnidade(5, RetornaMedida("C"), medidaWaPerdaCargaAquec, TipoGrid.Aquecimento);
-							ConverteUnidade(6, RetornaMedida("Pa"), medidaAgaPerdaCargaAquec, TipoGrid.Aquecimento);
-							ConverteUnidade(7, RetornaMedida("kPa"), medidaPSIAquec, TipoGrid.Aquecimento);
-							ConverteUnidade(8, RetornaMedida("C"), medidaMMH2OAquec, TipoGrid.Aquecimento);
+							ConverteUnidade(6, RetornaMedida("C"), medidaResistencia, TipoGrid.Aquecimento);
+							ConverteUnidade(7, RetornaMedida("Pa"), medidaAgaPerdaCargaAquec, TipoGrid.Aquecimento);
+							ConverteUnidade(8, RetornaMedida("kPa"), medidaPSIAquec, TipoGrid.Aquecimento);
+							ConverteUnidade(9, RetornaMedida("C"), medidaMMH2OAquec, TipoGrid.Aquecimento);
 						}
 					}
 				}

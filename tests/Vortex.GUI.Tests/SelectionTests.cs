@@ -207,6 +207,43 @@ namespace Vortex.GUI.Tests
         }
 
         [Fact]
+        public void Aquecimento_TrocaDeCapacidadeMantemAsUnidadesDaGrade()
+        {
+            NaUI(() =>
+            {
+                // Both screens: heating and cooling coil with the fan, then without it.
+                foreach (bool comVentilador in new[] { true, false })
+                {
+                    FrmPosicaoMontagem pos = Maquina(25, "tspSerpentinaAgAq");
+                    if (!comVentilador)
+                        Exclui(pos, "picConjuntoMotorVentilador");
+                    string wb = null, dpAir = null;
+                    double antes = 0, depois = 0;
+                    Selecao(pos, f =>
+                    {
+                        DataGridView grade = Campo<DataGridView>(f, "gridSerpentinaAquecimento");
+                        // Right button on the "dp Air (PA)" header, then "em mmH2O"; then 20 TR and back to 10 TR.
+                        Chama(f, "gridSerpentinaAquecimento_ColumnHeaderMouseClick", grade,
+                              new DataGridViewCellMouseEventArgs(7, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                        Campo<ToolStripMenuItem>(f, "emMmH2OToolStripMenuItem").PerformClick();
+                        antes = Convert.ToDouble(grade["DpAir", 0].Value);
+                        ComboBox capacidade = Campo<ComboBox>(f, "comCapacidade");
+                        int de10 = capacidade.SelectedIndex;
+                        capacidade.SelectedIndex = capacidade.Items.Cast<Capacidade>().ToList().FindIndex(c => c.VlrCapacidade == 20);
+                        wb = grade.Columns[6].HeaderText;
+                        dpAir = grade.Columns[7].HeaderText;
+                        capacidade.SelectedIndex = de10;
+                        depois = Convert.ToDouble(grade["DpAir", 0].Value);
+                    });
+
+                    Assert.Equal("WB (C)", wb);
+                    Assert.Equal("dp Air (mmH2O)", dpAir);
+                    Assert.Equal(antes, depois, 6);
+                }
+            });
+        }
+
+        [Fact]
         public void UmModulo_MaquinaSemVentiladorSelecionaESalvaASerpentina()
         {
             NaUI(() =>
