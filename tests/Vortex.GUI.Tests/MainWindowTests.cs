@@ -225,6 +225,22 @@ namespace Vortex.GUI.Tests
                     Clica(dp, "tsmExcluir");
                     Assert.Equal(new[] { "Sala A", "Maquina 03" }, Le(arquivo).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
 
+                    // In the main project, whose machine is open: renaming the open machine and another still holds
+                    // when the open machine is saved.
+                    TreeNode principal = tv.Nodes[1];
+                    tv.SelectedNode = principal;
+                    new Roteiro().Quando<frmEscolhaSerie>(f => Campo<Button>(f, "btnOk").PerformClick())
+                        .Executa(() => { Clica(dp, "tsmNovaMaquina"); tv.SelectedNode.EndEdit(false); });
+                    foreach (int i in new[] { 1, 0 })
+                    {
+                        tv.SelectedNode = principal.Nodes[i];
+                        Clica(dp, "tmsRenomear");
+                        tv.Controls.OfType<TextBox>().First().Text = "Sala " + i;
+                        tv.SelectedNode.EndEdit(false);
+                    }
+                    Mdi.FrmPosicaoMontagem.Save(false);
+                    Assert.Equal(new[] { "Sala 0", "Sala 1" }, Le(arquivoOutro).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
+
                     // Properties: the project's name changed in CdProjeto is saved and shown.
                     tv.SelectedNode = projeto;
                     // Saving over its own file asks first: Yes.

@@ -1048,7 +1048,7 @@ namespace Vortex.GUI.DP {
                         // matches.
                         if (vortexMdi.FrmPosicaoMontagem.Pane != null) {
                             foreach (DockContent content in vortexMdi.FrmPosicaoMontagem.Pane.Contents) {
-                                if (content.Text.Replace("*", "").Equals(selectedNode.Text)) {
+                                if (content.Text.Replace("*", "").Equals(selectedNode.Text + selectedNode.Tag)) {
                                     achou = true;
                                     vortexMdi.FrmPosicaoMontagem.MudaNome(selectedNode.Text.Replace(selectedNode.Tag.ToString(), string.Empty), e.Label, selectedNode.Tag.ToString());
                                     break;
@@ -1065,6 +1065,13 @@ namespace Vortex.GUI.DP {
                                     maquina.DscNomeMaquina = e.Label;
 
                                     Facade.SetXml(lProjeto, lProjeto.FileName);
+                                }
+                            }
+                            // The open machines of the main project save their own copy of it, so
+                            // they are given the renamed one.
+                            if (lProjeto.FileName.Equals(projetoPrincipal.FileName)) {
+                                foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
+                                    frmPosicaoMontagem.Projeto = lProjeto;
                                 }
                             }
                         }
