@@ -225,8 +225,8 @@ namespace Vortex.GUI.Tests
                     Clica(dp, "tsmExcluir");
                     Assert.Equal(new[] { "Sala A", "Maquina 03" }, Le(arquivo).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
 
-                    // In the main project, whose machine is open: renaming the open machine and another still holds
-                    // when the open machine is saved.
+                    // In the main project, whose machine is open: renaming the open machine and another, then deleting
+                    // one, still hold when the open machine is saved.
                     TreeNode principal = tv.Nodes[1];
                     tv.SelectedNode = principal;
                     new Roteiro().Quando<frmEscolhaSerie>(f => Campo<Button>(f, "btnOk").PerformClick())
@@ -240,6 +240,11 @@ namespace Vortex.GUI.Tests
                     }
                     Mdi.FrmPosicaoMontagem.Save(false);
                     Assert.Equal(new[] { "Sala 0", "Sala 1" }, Le(arquivoOutro).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
+                    tv.SelectedNode = principal.Nodes[0];
+                    dp.nodeSelecionado = principal.Nodes[0];
+                    Clica(dp, "tsmExcluir");
+                    Mdi.FrmPosicaoMontagem.Save(false);
+                    Assert.Equal(new[] { "Sala 1" }, Le(arquivoOutro).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
 
                     // Properties: the project's name changed in CdProjeto is saved and shown.
                     tv.SelectedNode = projeto;

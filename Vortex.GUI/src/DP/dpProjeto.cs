@@ -762,6 +762,13 @@ namespace Vortex.GUI.DP {
                 frmMaqAtual.Close();
 
                 Facade.SetXml(projeto, fileName);
+                // The open machines of the main project save their own copy of it, so they are
+                // given the one without the deleted machine.
+                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
+                    foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
+                        frmPosicaoMontagem.Projeto = projeto;
+                    }
+                }
                 tvProjeto.SelectedNode.Remove();
 
             }
