@@ -211,6 +211,11 @@ namespace Vortex.GUI.Tests
                     tv.SelectedNode = projeto.Nodes[1];
                     Assert.Empty(new Roteiro().Executa(() => { Clica(dp, "tmsDuplicar"); tv.SelectedNode.EndEdit(false); }));
                     Assert.Equal(new[] { "Maquina 01", "Maquina 02", "Maquina 03" }, Le(arquivo).Maquinas.Maquina.Select(m => m.DscNomeMaquina));
+                    // The open machine is the main project's: it still saves there, not into the project given new machines.
+                    Clica(Mdi.FrmPosicaoMontagem, "tspAtenuador");
+                    Mdi.FrmPosicaoMontagem.Save(false);
+                    Assert.Equal("picAtenuador", Le(arquivoOutro).Maquinas.Maquina[0].ModulosDaMontagem?.Atenuador);
+                    Assert.Null(Le(arquivo).Maquinas.Maquina[0].ModulosDaMontagem?.Atenuador);
 
                     // Rename: empty, "*" and a duplicate are refused and leave the node as it was.
                     Assert.Equal(new[] { "Nome inválido", "Nome inválido", "Já existe outra máquina com esse nome!" },

@@ -690,9 +690,11 @@ namespace Vortex.GUI.DP {
                 }
                 //Salvo no document o projeto
                 Facade.SetXml(projeto, projeto.FileName);
-                //Defino o projeto como novo projeto
-                foreach (FrmPosicaoMontagem f in vortexMdi.AllFrmPosicaoMontagem) {
-                    f.Projeto = projeto;
+                //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
+                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
+                    foreach (FrmPosicaoMontagem f in vortexMdi.AllFrmPosicaoMontagem) {
+                        f.Projeto = projeto;
+                    }
                 }
 
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -914,9 +916,11 @@ namespace Vortex.GUI.DP {
                 }
                 //Salvo no document o projeto
                 Facade.SetXml(projeto, projeto.FileName);
-                //Defino o projeto como novo projeto
-                foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                    frmPosicaoMontagem.Projeto = projeto;
+                //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
+                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
+                    foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
+                        frmPosicaoMontagem.Projeto = projeto;
+                    }
                 }
             }
         }
@@ -1003,9 +1007,11 @@ namespace Vortex.GUI.DP {
                             }
                             vortexMdi.ShowDockContentPosicaoMontagem(false, maquina);
                         }
-                        //Defino o projeto como novo projeto
-                        foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                            frmPosicaoMontagem.Projeto = projeto;
+                        //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
+                        if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
+                            foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
+                                frmPosicaoMontagem.Projeto = projeto;
+                            }
                         }
 
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -1050,10 +1056,10 @@ namespace Vortex.GUI.DP {
                 else if (selectedNode.Level == 1) {
                     try {
                         bool achou = false;
-                        // When the machine is open in a tab, the rename goes through MudaNome on
-                        // the open form. The XML file is only written directly when no tab
-                        // matches.
-                        if (vortexMdi.FrmPosicaoMontagem.Pane != null) {
+                        // When the machine is open in a tab (only the main project's machines
+                        // open), the rename goes through MudaNome on the open form. The XML file
+                        // is only written directly when no tab matches.
+                        if (vortexMdi.FrmPosicaoMontagem.Pane != null && selectedNode.Parent.Tag.ToString().Equals(projetoPrincipal.FileName)) {
                             foreach (DockContent content in vortexMdi.FrmPosicaoMontagem.Pane.Contents) {
                                 if (content.Text.Replace("*", "").Equals(selectedNode.Text + selectedNode.Tag)) {
                                     achou = true;
