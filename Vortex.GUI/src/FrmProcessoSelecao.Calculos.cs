@@ -163,10 +163,9 @@ namespace Vortex.GUI
                 {
                     Medida medidaVazao = RetornaMedida("m3/s");
                     Vazao vazaoAmbiente = AtualizaConversaoVazao(medidaVazao, true, true);
-                    // Every candidate gives the same value here, because the nozzle area comes
-                    // from the fan and not from c. The loop therefore always keeps the first
-                    // capacity.
-                    double velFace = vazaoAmbiente.VlrVazao / ventilador.AreaBocal;
+                    // The nozzle area is that of the fan of the same type for capacity c, so each
+                    // candidate gets its own discharge velocity.
+                    double velFace = vazaoAmbiente.VlrVazao / listVentiladores.ListVentilador.Find(v => v.DscTipoVentilador == ventilador.DscTipoVentilador && v.VlrCapacidade == c.VlrCapacidade).AreaBocal;
                     if (diferenca == null)
                     {
                         capacidadeMaquina = c;
