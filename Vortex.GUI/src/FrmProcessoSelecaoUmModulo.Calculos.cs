@@ -204,10 +204,9 @@ namespace Vortex.GUI
                     Medida medidaVazao = RetornaMedida("m3/s");
                     Vazao vazao = AtualizaConversaoVazao(medidaVazao, true, true);
 
-                    // Discharge velocity depends only on the fan nozzle area and not on
-                    // objCapacidade, so every candidate gets the same difference and the first one
-                    // is kept.
-                    double velocidadeAuxiliar = (vazao.VlrVazao / ventilador.AreaBocal);
+                    // Discharge velocity uses the nozzle area of the fan of the same type for
+                    // objCapacidade, so each candidate gets its own difference.
+                    double velocidadeAuxiliar = (vazao.VlrVazao / listVentiladores.ListVentilador.Find(v => v.DscTipoVentilador == ventilador.DscTipoVentilador && v.VlrCapacidade == objCapacidade.VlrCapacidade).AreaBocal);
 
                     if (!diferenca.HasValue)
                     {

@@ -266,5 +266,25 @@ namespace Vortex.GUI.Tests
                 Assert.Null(pos.Maquina.Selecao.Motor);
             });
         }
+
+        [Fact]
+        public void Capacidade_FiltradaPelaVelocidadeDeDescarga()
+        {
+            NaUI(() =>
+            {
+                // 6000 m3/h through the nozzle of the 10 TR fan (0.09 m²) is 18.5 m/s, of the 20 TR fan (0.145 m²) 11.5 m/s.
+                foreach (bool semVentilador in new[] { false, true })
+                {
+                    FrmPosicaoMontagem pos = Maquina(25);
+                    if (semVentilador)
+                        Exclui(pos, "picConjuntoMotorVentilador");
+                    Campo<CheckBox>(pos, "checkVelDescarga").Checked = true;
+                    Campo<Control>(pos, "txtAmbienteVelDescarga").Text = "11";
+                    List<double> capacidades = null;
+                    Selecao(pos, f => capacidades = Campo<ComboBox>(f, "comCapacidade").Items.Cast<Capacidade>().Select(c => c.VlrCapacidade).ToList());
+                    Assert.Equal(new[] { 20d }, capacidades);
+                }
+            });
+        }
     }
 }
