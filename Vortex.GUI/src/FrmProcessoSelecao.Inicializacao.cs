@@ -204,9 +204,9 @@ namespace Vortex.GUI
                             {
                                 gridSerpentinaAquecimento[0, i].Selected = true;
                                 var medidaMmH2O = RetornaMedida("mmH2O");
-                                var medidaDpAirOrigem = RetornaMedida("Pa");
-                                // For heating, the conversion always starts from Pa, unlike the
-                                // cooling branch, which starts from the saved unit.
+                                var medidaDpAirOrigem = selecao.TrocadorAquecimento.MedidaDpAir;
+                                // As in the cooling branch, the grid value is already in the saved
+                                // unit, so the conversion starts from that unit.
                                 dblLinhaDif = ConverteUnidade(medidaDpAirOrigem,
                                                               medidaMmH2O,
                                                               Convert.ToDouble(
