@@ -247,10 +247,10 @@ namespace Vortex.GUI
                                 {
                                     gridSerpentinaAquecimento[0, i].Selected = true;
                                     Medida inMedidaDpAir = RetornaMedida("mmH2O");
-                                    // The heating grid is converted from Pa here, not from the
-                                    // saved unit. When the heating row matches, its dpAir replaces
-                                    // the cooling value.
-                                    Medida outMedidaDpAir = RetornaMedida("Pa");
+                                    // The grid now shows values in the saved unit, so the cell is
+                                    // converted from that unit. When the heating row matches, its
+                                    // dpAir replaces the cooling value.
+                                    Medida outMedidaDpAir = selecao.TrocadorAquecimento.MedidaDpAir;
                                     dpAir = ConverteUnidade(outMedidaDpAir, inMedidaDpAir, Convert.ToDouble(
                                         gridSerpentinaAquecimento["DpAir", i].Value));
                                 }
