@@ -82,8 +82,8 @@ namespace Vortex.GUI
                     selecao = maquinaEmUso.Selecao;
                     // dblLinhaDif holds the air pressure drop of the matched coil row, converted
                     // to mmH2O, and is passed to the fan simulation. It stays 0 when no saved
-                    // model is found in the grid. When a heating row also matches, it overwrites
-                    // the cooling value.
+                    // model is found in the grid. When a heating row also matches, its drop is
+                    // added to the cooling value, as the grid click does.
                     double dblLinhaDif = 0;
                     if (serpentinaResfriamento.DuploTrocador == OpcaoSimNao.Não)
                     {
@@ -207,7 +207,7 @@ namespace Vortex.GUI
                                 var medidaDpAirOrigem = selecao.TrocadorAquecimento.MedidaDpAir;
                                 // As in the cooling branch, the grid value is already in the saved
                                 // unit, so the conversion starts from that unit.
-                                dblLinhaDif = ConverteUnidade(medidaDpAirOrigem,
+                                dblLinhaDif += ConverteUnidade(medidaDpAirOrigem,
                                                               medidaMmH2O,
                                                               Convert.ToDouble(
                                                                   gridSerpentinaAquecimento["DpAir", i].Value));

@@ -92,8 +92,9 @@ namespace Vortex.GUI
                         comTipoVentilador.SelectedIndex = comTipoVentilador.FindString(selecao.TipoVentilador.ToString());
                     }
 
-                    // dpAir ends up as the air pressure drop of the last grid row whose model
-                    // equals the saved model, converted to mmH2O. It stays 0 when no row matches
+                    // dpAir ends up as the air pressure drop of the last cooling grid row whose
+                    // model equals the saved model, plus that of the matching heating row,
+                    // converted to mmH2O. It stays 0 when no row matches
                     // or the coils are hidden, and the fan simulation then runs with no coil
                     // pressure drop.
                     double dpAir = 0;
@@ -249,9 +250,9 @@ namespace Vortex.GUI
                                     Medida inMedidaDpAir = RetornaMedida("mmH2O");
                                     // The grid now shows values in the saved unit, so the cell is
                                     // converted from that unit. When the heating row matches, its
-                                    // dpAir replaces the cooling value.
+                                    // dpAir is added to the cooling value, as the grid click does.
                                     Medida outMedidaDpAir = selecao.TrocadorAquecimento.MedidaDpAir;
-                                    dpAir = ConverteUnidade(outMedidaDpAir, inMedidaDpAir, Convert.ToDouble(
+                                    dpAir += ConverteUnidade(outMedidaDpAir, inMedidaDpAir, Convert.ToDouble(
                                         gridSerpentinaAquecimento["DpAir", i].Value));
                                 }
                             }

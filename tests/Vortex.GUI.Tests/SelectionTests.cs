@@ -264,6 +264,23 @@ namespace Vortex.GUI.Tests
                 Assert.All(trocadores, c => Assert.True(c.CapTotal > 0));
                 Assert.Equal(trocadores[0].Modelo, pos.Maquina.Selecao.TrocadorResfriamento.Modelo);
                 Assert.Null(pos.Maquina.Selecao.Motor);
+
+                // With a heating coil whose air pressure drop is shown in mmH2O, the reopened selection gives the
+                // same total pressure drop as the one saved.
+                pos = Maquina(25, "tspSerpentinaAgAq");
+                Exclui(pos, "picConjuntoMotorVentilador");
+                string salvo = null, reaberto = null;
+                Selecao(pos, f =>
+                {
+                    DataGridView aquecimento = Campo<DataGridView>(f, "gridSerpentinaAquecimento");
+                    Chama(f, "gridSerpentinaAquecimento_ColumnHeaderMouseClick", aquecimento,
+                          new DataGridViewCellMouseEventArgs(7, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                    Campo<ToolStripMenuItem>(f, "emMmH2OToolStripMenuItem").PerformClick();
+                    salvo = Campo<Control>(f, "txtDPTotal").Text;
+                    Chama(f, "Salva");
+                });
+                Selecao(pos, f => reaberto = Campo<Control>(f, "txtDPTotal").Text);
+                Assert.Equal(salvo, reaberto);
             });
         }
 
