@@ -1397,7 +1397,7 @@ namespace Vortex.GUI
             this.txtAmbienteArRetorno.MouseClick += new System.Windows.Forms.MouseEventHandler(this.txtAmbienteArRetorno_MouseClick);
             this.txtAmbienteArRetorno.TextChanged += new System.EventHandler(this.txtAmbienteArRetorno_TextChanged);
             this.txtAmbienteArRetorno.Leave += new System.EventHandler(this.txtAmbienteArRetorno_Leave);
-            this.txtAmbienteArRetorno.MouseEnter += new System.EventHandler(this.txtAmbienteArRetorno_MouseEnter);
+            this.txtAmbienteArRetorno.Enter += new System.EventHandler(this.txtAmbienteArRetorno_Enter);
             // 
             // txtAmbienteArRenovacao
             // 

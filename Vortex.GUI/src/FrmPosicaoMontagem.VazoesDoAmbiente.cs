@@ -75,7 +75,7 @@ namespace Vortex.GUI
             txtAmbienteArRenovacaoVlr = txtAmbienteArRenovacao.Vlr;
         }
 
-        private void txtAmbienteArRetorno_MouseEnter(object sender, EventArgs e)
+        private void txtAmbienteArRetorno_Enter(object sender, EventArgs e)
         {
             txtAmbienteArRetornoVlr = txtAmbienteArRetorno.Vlr;
         }

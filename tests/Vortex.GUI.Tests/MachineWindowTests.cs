@@ -193,6 +193,15 @@ namespace Vortex.GUI.Tests
                 Assert.Equal(3000, double.Parse(txt("txtAmbienteVazao01").Text));
                 Assert.Equal(7000, double.Parse(txt("txtAmbienteVazao02").Text));
 
+                // A return-air percentage typed and then hovered is still an edit: 40 % leaves 60 % fresh air.
+                Chama(txt("txtAmbienteArRetorno"), "OnEnter", EventArgs.Empty);
+                txt("txtAmbienteArRetorno").Text = "40";
+                Chama(txt("txtAmbienteArRetorno"), "OnMouseEnter", EventArgs.Empty);
+                typeof(FrmPosicaoMontagem).GetField("toCalculate", Todos).SetValue(frm, true);
+                Chama(txt("txtAmbienteArRetorno"), "OnLeave", EventArgs.Empty);
+                Assert.Equal(60, double.Parse(txt("txtAmbienteArRenovacao").Text));
+                Assert.Equal(6000, double.Parse(txt("txtAmbienteVazao01").Text));
+
                 // A city fills altitude and pressure (92.6 kPa, in the box's first unit: mmHg).
                 ComboBox cidade = Campo<ComboBox>(frm, "comAmbienteCidade");
                 cidade.SelectedItem = cidade.Items.Cast<Cidade>().First(c => c.DscCidade == "São Paulo");
