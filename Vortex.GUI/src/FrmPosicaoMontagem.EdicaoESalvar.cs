@@ -125,8 +125,8 @@ namespace Vortex.GUI
         }
 
         /// <summary>
-        /// Editing the renovation dry-bulb recomputes the total from both branches. Inside the
-        /// guard, only this branch's humidity is refreshed.
+        /// Editing the renovation dry-bulb recomputes the total from both branches. This branch's
+        /// humidity is refreshed outside the guard, so also when the total handler rewrites it.
         /// </summary>
         void txtAquecTbs01_TextChanged(object sender, EventArgs e)
         {
@@ -138,26 +138,24 @@ namespace Vortex.GUI
                 // skips its own cascade back into the renovation and return fields.
                 this.txtAquecTbs.Text = CalculoTBS_TBU(TipoAmbiente.Aquecimento, TipoCalculo.TBSTotal).ToString();
 
-                double tbs = 0;
-                if (!String.IsNullOrEmpty(txtAquecTbs01.Text) && !txtAquecTbs01.Text.Equals("-"))
-                {
-                    Double.TryParse(this.txtAquecTbs01.Text, out tbs);
-                }
-
-                double tbu = 0;
-                if (!String.IsNullOrEmpty(txtAquecTbu01.Text) && !txtAquecTbu01.Text.Equals("-"))
-                {
-                    Double.TryParse(this.txtAquecTbu01.Text, out tbu);
-                }
-
-                double PressaoEmBar = conversaoAmbientePressao.Converter(1);
-
-                txtAquecUr01.Text = CalcularUmidadeRelativa(tbs, tbu, PressaoEmBar).ToString();
-
-                // The flag must be cleared on every path out, or later edits to any dry-bulb field
-                // would stop propagating.
                 this.isTBSEditing = false;
             }
+
+            double tbs = 0;
+            if (!String.IsNullOrEmpty(txtAquecTbs01.Text) && !txtAquecTbs01.Text.Equals("-"))
+            {
+                Double.TryParse(this.txtAquecTbs01.Text, out tbs);
+            }
+
+            double tbu = 0;
+            if (!String.IsNullOrEmpty(txtAquecTbu01.Text) && !txtAquecTbu01.Text.Equals("-"))
+            {
+                Double.TryParse(this.txtAquecTbu01.Text, out tbu);
+            }
+
+            double PressaoEmBar = conversaoAmbientePressao.Converter(1);
+
+            txtAquecUr01.Text = CalcularUmidadeRelativa(tbs, tbu, PressaoEmBar).ToString();
         }
 
         /// <summary>
@@ -171,24 +169,24 @@ namespace Vortex.GUI
 
                 this.txtAquecTbs.Text = CalculoTBS_TBU(TipoAmbiente.Aquecimento, TipoCalculo.TBSTotal).ToString();
 
-                double tbs = 0;
-                if (!String.IsNullOrEmpty(txtAquecTbs02.Text) && !txtAquecTbs02.Text.Equals("-"))
-                {
-                    tbs = Double.Parse(this.txtAquecTbs02.Text);
-                }
-
-                double tbu = 0;
-                if (!String.IsNullOrEmpty(txtAquecTbu02.Text) && !txtAquecTbu02.Text.Equals("-"))
-                {
-                    tbu = Double.Parse(this.txtAquecTbu02.Text);
-                }
-
-                double PressaoEmBar = conversaoAmbientePressao.Converter(1);
-
-                txtAquecUr02.Text = CalcularUmidadeRelativa(tbs, tbu, PressaoEmBar).ToString();
-
                 this.isTBSEditing = false;
             }
+
+            double tbs = 0;
+            if (!String.IsNullOrEmpty(txtAquecTbs02.Text) && !txtAquecTbs02.Text.Equals("-"))
+            {
+                tbs = Double.Parse(this.txtAquecTbs02.Text);
+            }
+
+            double tbu = 0;
+            if (!String.IsNullOrEmpty(txtAquecTbu02.Text) && !txtAquecTbu02.Text.Equals("-"))
+            {
+                tbu = Double.Parse(this.txtAquecTbu02.Text);
+            }
+
+            double PressaoEmBar = conversaoAmbientePressao.Converter(1);
+
+            txtAquecUr02.Text = CalcularUmidadeRelativa(tbs, tbu, PressaoEmBar).ToString();
         }
 
         /// <summary>

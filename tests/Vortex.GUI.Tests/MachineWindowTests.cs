@@ -236,6 +236,15 @@ namespace Vortex.GUI.Tests
                 Chama(txt("txtResfUr"), "OnLeave", EventArgs.Empty);
                 Assert.InRange(double.Parse(txt("txtResfTbu").Text), 17.5, 17.9);
 
+                // A heating total dry bulb of 20 °C (wet bulb 10 °C) gives 12/6 °C fresh and 8/4 °C return air, with their humidities.
+                Chama(frm, "txtAquecTbu_IniciouEdicao", null, EventArgs.Empty);
+                txt("txtAquecTbu").Text = "10";
+                Chama(frm, "txtAquecTbs_IniciouEdicao", null, EventArgs.Empty);
+                txt("txtAquecTbs").Text = "20";
+                double kpa = Campo<Conversao>(frm, "conversaoAmbientePressao").Converter(1);
+                Assert.Equal(frm.CalcularUmidadeRelativa(12, 6, kpa), double.Parse(txt("txtAquecUr01").Text), 1);
+                Assert.Equal(frm.CalcularUmidadeRelativa(8, 4, kpa), double.Parse(txt("txtAquecUr02").Text), 1);
+
                 // A humidity started with the decimal separator is read as "0,".
                 txt("txtResfUr").SelectAll();
                 txt("txtResfUr").Paste(",");
