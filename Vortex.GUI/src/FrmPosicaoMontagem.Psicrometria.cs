@@ -19,11 +19,12 @@ namespace Vortex.GUI {
             double tbuAquec = 0, tbuAquec01 = 0;
             double tbuAquec02 = 0;
                                   
-            // The ambient pressure is parsed before the switch, so any value of tipoAmbiente,
-            // including "ambiente", throws if the pressure box does not hold a number.
+            // The ambient pressure is parsed before the switch. An empty pressure box leaves Vlr at
+            // its default, as in UmidadeRelativa below.
             Conversao conversaoAmbPressao = new Conversao();
             conversaoAmbPressao.Medida = FrmProcessoSelecao.RetornaMedida(((Medida)comAmbientePressao.SelectedItem).DscMedida);
-            conversaoAmbPressao.Vlr = double.Parse(txtAmbientePressao.Text);
+            if (!String.IsNullOrEmpty(txtAmbientePressao.Text))
+                conversaoAmbPressao.Vlr = double.Parse(txtAmbientePressao.Text);
 
             switch (tipoAmbiente) {
                 case "ambiente":

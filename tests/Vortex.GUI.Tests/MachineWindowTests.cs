@@ -288,6 +288,10 @@ namespace Vortex.GUI.Tests
                 txt("txtAmbientePressao").Text = "50000";
                 msgs = new Roteiro().Executa(() => Chama(frm, "btnProcessoSelecao_Click", null, EventArgs.Empty));
                 Assert.Contains("Pressão atmosférica fora dos limites de aplicação", msgs);
+
+                // With the pressure box empty the humidity fill still runs.
+                txt("txtAmbientePressao").Text = "";
+                Chama(frm, "PreencheUr", "ambiente");
             });
         }
 
