@@ -122,17 +122,16 @@ namespace Vortex.GUI {
                     Medida medidaAquectbs = (Medida)comAquecTbs.SelectedItem;
                     Medida medidaAquectbu = (Medida)comAquecTbu.SelectedItem;
 
-                    // In this branch the dry-bulb values are copied from Vlr without a Converter
-                    // call.
+                    // As in the cooling "0F"/"C" branch, the dry-bulb values are converted.
                     if (comAquecTbs.Text == "0F" && comAquecTbu.Text == "C") {
                         conversaoAquecTBS.Vlr = txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0;
-                        tbsAquec = conversaoAquecTBS.Vlr;
+                        tbsAquec = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
                         conversaoAquecTBS.Vlr = txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0;
-                        tbsAquec01 = conversaoAquecTBS.Vlr;
+                        tbsAquec01 = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
                         conversaoAquecTBS.Vlr = txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0;
-                        tbsAquec02 = conversaoAquecTBS.Vlr;
+                        tbsAquec02 = conversaoAquecTBS.Converter(medidaAquectbs.VlrMedida);
 
                         // The pressure is refreshed from the ambient box only in this heating
                         // branch. The other branches use the pressaoKpa value already held by the
