@@ -48,11 +48,11 @@ namespace Vortex.GUI {
                         conversaoResfTBS.Vlr = txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0;
                         tbsResf02 = conversaoResfTBS.Converter(medidaResftbs.VlrMedida);
 
-                        // Only the dry-bulb side was converted here, so the wet-bulb text is
-                        // parsed as typed and throws if it is empty or "-".
-                        txtResfUr.Text = CalculoUmidadeRelativa(double.Parse(tbsResf.ToString()), double.Parse(txtResfTbu.Text), pressaoKpa).ToString();
-                        txtResfUr01.Text = CalculoUmidadeRelativa(double.Parse(tbsResf01.ToString()), double.Parse(txtResfTbu01.Text), pressaoKpa).ToString();
-                        txtResfUr02.Text = CalculoUmidadeRelativa(double.Parse(tbsResf02.ToString()), double.Parse(txtResfTbu02.Text), pressaoKpa).ToString();
+                        // Only the dry-bulb side was converted here, so the wet-bulb value is
+                        // taken as typed, with the same rule for a null Vlr or a lone "-".
+                        txtResfUr.Text = CalculoUmidadeRelativa(double.Parse(tbsResf.ToString()), txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0, pressaoKpa).ToString();
+                        txtResfUr01.Text = CalculoUmidadeRelativa(double.Parse(tbsResf01.ToString()), txtResfTbu01.Vlr != null && !txtResfTbu01.Text.Equals("-") ? double.Parse(txtResfTbu01.Vlr.ToString()) : 0, pressaoKpa).ToString();
+                        txtResfUr02.Text = CalculoUmidadeRelativa(double.Parse(tbsResf02.ToString()), txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0, pressaoKpa).ToString();
                     }
                     else if (comResfTbs.Text == "C" && comResfTbu.Text == "0F") {
                         // This mirrors the branch above with the scales swapped: the wet-bulb side
@@ -138,9 +138,9 @@ namespace Vortex.GUI {
                         // form.
                         pressaoKpa = conversaoAmbPressao.Converter(1);
 
-                        txtAquecUr.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec.ToString()), double.Parse(txtAquecTbu.Text), pressaoKpa).ToString();
-                        txtAquecUr01.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec01.ToString()), double.Parse(txtAquecTbu01.Text), pressaoKpa).ToString();
-                        txtAquecUr02.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec02.ToString()), double.Parse(txtAquecTbu02.Text), pressaoKpa).ToString();
+                        txtAquecUr.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec.ToString()), txtAquecTbu.Vlr != null && !txtAquecTbu.Text.Equals("-") ? double.Parse(txtAquecTbu.Vlr.ToString()) : 0, pressaoKpa).ToString();
+                        txtAquecUr01.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec01.ToString()), txtAquecTbu01.Vlr != null && !txtAquecTbu01.Text.Equals("-") ? double.Parse(txtAquecTbu01.Vlr.ToString()) : 0, pressaoKpa).ToString();
+                        txtAquecUr02.Text = CalculoUmidadeRelativa(double.Parse(tbsAquec02.ToString()), txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0, pressaoKpa).ToString();
                     }
                     else if (comAquecTbs.Text == "C" && comAquecTbu.Text == "0F") {
                         // The wet-bulb side is converted through conversaoAquecTBU using the
