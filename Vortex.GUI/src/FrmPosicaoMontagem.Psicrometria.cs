@@ -56,7 +56,7 @@ namespace Vortex.GUI {
                     }
                     else if (comResfTbs.Text == "C" && comResfTbu.Text == "0F") {
                         // This mirrors the branch above with the scales swapped: the wet-bulb side
-                        // is converted and the dry-bulb text is parsed directly.
+                        // is converted and the dry-bulb value is taken as typed.
                         conversaoResfTBU.Vlr = txtResfTbu.Vlr != null && !txtResfTbu.Text.Equals("-") ? double.Parse(txtResfTbu.Vlr.ToString()) : 0;
                         tbuResf = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
@@ -66,9 +66,9 @@ namespace Vortex.GUI {
                         conversaoResfTBU.Vlr = txtResfTbu02.Vlr != null && !txtResfTbu02.Text.Equals("-") ? double.Parse(txtResfTbu02.Vlr.ToString()) : 0;
                         tbuResf02 = conversaoResfTBU.Converter(medidaResftbu.VlrMedida);
 
-                        txtResfUr.Text = CalculoUmidadeRelativa(double.Parse(txtResfTbs.Text), double.Parse(tbuResf.ToString()), pressaoKpa).ToString();
-                        txtResfUr01.Text = CalculoUmidadeRelativa(double.Parse(txtResfTbs01.Text), double.Parse(tbuResf01.ToString()), pressaoKpa).ToString();
-                        txtResfUr02.Text = CalculoUmidadeRelativa(double.Parse(txtResfTbs02.Text), double.Parse(tbuResf02.ToString()), pressaoKpa).ToString();
+                        txtResfUr.Text = CalculoUmidadeRelativa(txtResfTbs.Vlr != null && !txtResfTbs.Text.Equals("-") ? double.Parse(txtResfTbs.Vlr.ToString()) : 0, double.Parse(tbuResf.ToString()), pressaoKpa).ToString();
+                        txtResfUr01.Text = CalculoUmidadeRelativa(txtResfTbs01.Vlr != null && !txtResfTbs01.Text.Equals("-") ? double.Parse(txtResfTbs01.Vlr.ToString()) : 0, double.Parse(tbuResf01.ToString()), pressaoKpa).ToString();
+                        txtResfUr02.Text = CalculoUmidadeRelativa(txtResfTbs02.Vlr != null && !txtResfTbs02.Text.Equals("-") ? double.Parse(txtResfTbs02.Vlr.ToString()) : 0, double.Parse(tbuResf02.ToString()), pressaoKpa).ToString();
 
                     } else if (comResfTbs.Text == "0F" && comResfTbu.Text == "0F") {
                         // Both sides are on the "0F" scale, so all six temperatures are converted
@@ -154,9 +154,9 @@ namespace Vortex.GUI {
                         conversaoAquecTBU.Vlr = txtAquecTbu02.Vlr != null && !txtAquecTbu02.Text.Equals("-") ? double.Parse(txtAquecTbu02.Vlr.ToString()) : 0;
                         tbuAquec02 = conversaoAquecTBU.Converter(medidaAquectbu.VlrMedida);
 
-                        txtAquecUr.Text = CalculoUmidadeRelativa(double.Parse(txtAquecTbs.Text), double.Parse(tbuAquec.ToString()), pressaoKpa).ToString();
-                        txtAquecUr01.Text = CalculoUmidadeRelativa(double.Parse(txtAquecTbs01.Text), double.Parse(tbuAquec01.ToString()), pressaoKpa).ToString();
-                        txtAquecUr02.Text = CalculoUmidadeRelativa(double.Parse(txtAquecTbs02.Text), double.Parse(tbuAquec02.ToString()), pressaoKpa).ToString();
+                        txtAquecUr.Text = CalculoUmidadeRelativa(txtAquecTbs.Vlr != null && !txtAquecTbs.Text.Equals("-") ? double.Parse(txtAquecTbs.Vlr.ToString()) : 0, double.Parse(tbuAquec.ToString()), pressaoKpa).ToString();
+                        txtAquecUr01.Text = CalculoUmidadeRelativa(txtAquecTbs01.Vlr != null && !txtAquecTbs01.Text.Equals("-") ? double.Parse(txtAquecTbs01.Vlr.ToString()) : 0, double.Parse(tbuAquec01.ToString()), pressaoKpa).ToString();
+                        txtAquecUr02.Text = CalculoUmidadeRelativa(txtAquecTbs02.Vlr != null && !txtAquecTbs02.Text.Equals("-") ? double.Parse(txtAquecTbs02.Vlr.ToString()) : 0, double.Parse(tbuAquec02.ToString()), pressaoKpa).ToString();
                     } else if (comAquecTbs.Text == "0F" && comAquecTbu.Text == "0F") {
                         // Both heating sides are converted before the three rows are calculated,
                         // matching the cooling "0F"/"0F" branch.
