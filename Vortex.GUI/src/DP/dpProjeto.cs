@@ -322,6 +322,18 @@ namespace Vortex.GUI.DP {
             return projeto;
         }
         /// <summary>
+        /// Entrega o projeto às máquinas abertas, que são do projeto principal, para que salvem sobre ele e não
+        /// sobre uma cópia antiga. Um projeto que não é o principal não é entregue.
+        /// </summary>
+        /// <param name="projeto">Projeto recém-salvo</param>
+        private void DefineProjetoDasMaquinasAbertas(Vortex.Entidade.Projeto projeto) {
+            if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
+                foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
+                    frmPosicaoMontagem.Projeto = projeto;
+                }
+            }
+        }
+        /// <summary>
         /// Carrega todas os projetos e suas máquinas nativas da pasta local do usúario (documents/vortex)
         /// </summary>
         /// <param name="fileNames">Arquivos de projeto="/*.Vtx"</param>
@@ -690,12 +702,8 @@ namespace Vortex.GUI.DP {
                 }
                 //Salvo no document o projeto
                 Facade.SetXml(projeto, projeto.FileName);
-                //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
-                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
-                    foreach (FrmPosicaoMontagem f in vortexMdi.AllFrmPosicaoMontagem) {
-                        f.Projeto = projeto;
-                    }
-                }
+                //Defino o projeto como novo projeto
+                DefineProjetoDasMaquinasAbertas(projeto);
 
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 // Starts an in-place rename on the new node. BeforeLabelEdit runs first and strips
@@ -764,13 +772,7 @@ namespace Vortex.GUI.DP {
                 frmMaqAtual.Close();
 
                 Facade.SetXml(projeto, fileName);
-                // The open machines of the main project save their own copy of it, so they are
-                // given the one without the deleted machine.
-                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
-                    foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                        frmPosicaoMontagem.Projeto = projeto;
-                    }
-                }
+                DefineProjetoDasMaquinasAbertas(projeto);
                 tvProjeto.SelectedNode.Remove();
 
             }
@@ -916,12 +918,8 @@ namespace Vortex.GUI.DP {
                 }
                 //Salvo no document o projeto
                 Facade.SetXml(projeto, projeto.FileName);
-                //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
-                if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
-                    foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                        frmPosicaoMontagem.Projeto = projeto;
-                    }
-                }
+                //Defino o projeto como novo projeto
+                DefineProjetoDasMaquinasAbertas(projeto);
             }
         }
 
@@ -1007,12 +1005,8 @@ namespace Vortex.GUI.DP {
                             }
                             vortexMdi.ShowDockContentPosicaoMontagem(false, maquina);
                         }
-                        //Defino o projeto como novo projeto das máquinas abertas, que são do projeto principal
-                        if (projeto.FileName.Equals(projetoPrincipal.FileName)) {
-                            foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                                frmPosicaoMontagem.Projeto = projeto;
-                            }
-                        }
+                        //Defino o projeto como novo projeto
+                        DefineProjetoDasMaquinasAbertas(projeto);
 
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                         tvProjeto.BeginEdit();
@@ -1080,13 +1074,7 @@ namespace Vortex.GUI.DP {
                                     Facade.SetXml(lProjeto, lProjeto.FileName);
                                 }
                             }
-                            // The open machines of the main project save their own copy of it, so
-                            // they are given the renamed one.
-                            if (lProjeto.FileName.Equals(projetoPrincipal.FileName)) {
-                                foreach (FrmPosicaoMontagem frmPosicaoMontagem in vortexMdi.AllFrmPosicaoMontagem) {
-                                    frmPosicaoMontagem.Projeto = lProjeto;
-                                }
-                            }
+                            DefineProjetoDasMaquinasAbertas(lProjeto);
                         }
 
                         // Restores the series suffix removed in BeforeLabelEdit. Tag holds
