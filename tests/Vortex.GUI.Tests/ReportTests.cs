@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -77,6 +78,18 @@ namespace Vortex.GUI.Tests
                 for (int i = 0; i < 3; i++)
                     Assert.True(File.Exists(modulos + "/modulo" + i + ".jpg"));
                 Assert.True(File.Exists(Mdi.Config.DiretorioProjetos + "/img_rodape.jpg"));
+                // Each paint draws the weights on a clean copy of the module's picture: painting again changes nothing.
+                Func<byte[]> figura = () =>
+                {
+                    MemoryStream png = new MemoryStream();
+                    Campo<PictureBox[]>(preview, "pictureBox")[1].Image.Save(png, ImageFormat.Png);
+                    return png.ToArray();
+                };
+                preview.Refresh();
+                byte[] primeira = figura();
+                preview.Refresh();
+                preview.Refresh();
+                Assert.Equal(primeira, figura());
                 preview.Close();
 
                 // A projects folder that can't be written: one error, and no preview painted with missing pictures.

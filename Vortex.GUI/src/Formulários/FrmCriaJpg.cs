@@ -328,6 +328,9 @@ namespace Vortex.GUI.Formulários
                 // which the layout reads.
                 if (indiceOndeSobeMontagem != 0 && i >= indiceOndeSobeMontagem)
                     yLargura = pictureBox[i].Location.Y - 15;
+                // Each paint draws on a fresh copy of the module's template, so texts neither
+                // pile up over repeated paints nor land on the template.
+                pictureBox[i].Image = (Image)picDim[i].Image.Clone();
                 grPic = Graphics.FromImage(pictureBox[i].Image);
                 
                 if (listaMods[i].PicModulo.Name.Equals("picCaixaMistura") || listaMods[i].PicModulo.Name.Equals("picCaixaMisturaComFiltro"))
@@ -465,9 +468,8 @@ namespace Vortex.GUI.Formulários
 
                     pictureBox[i] = new PictureBox();
                     pictureBox[i].Visible = true;
-                    // The template's Image object is shared, not copied. Text drawn on it later
-                    // through Graphics.FromImage therefore lands on the template and on every
-                    // module that uses the same template.
+                    // The template's Image object is shared until the first paint, which gives
+                    // each module a copy to draw its texts on (InsereDimensoesNasPics).
                     pictureBox[i].Image = picDim[i].Image;
                     pictureBox[i].Width = picDim[i].Width;
                     pictureBox[i].Height = picDim[i].Height;
